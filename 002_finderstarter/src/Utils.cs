@@ -17,9 +17,9 @@ using System.Net;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
-namespace finder_starter
+namespace CommonControlLibrary
 {
-    public static class Utils
+    public static partial class Utils
     {
         // 비동기로 폼 속성값을 변경시킬때 사용
         public static void BeginInvokeAction(Control control, Action action)
@@ -30,7 +30,7 @@ namespace finder_starter
                 action();
         }
 
-        public static void InvokeAction(Control control, Action action)
+        public static void InvokeAction(this Control control, Action action)
         {
             if (control.InvokeRequired)
                 control.Invoke(new MethodInvoker(action));
@@ -145,13 +145,13 @@ namespace finder_starter
             return path;
         }
 
-        public static DialogResult MessageBoxShow(string message, DialogResult[] dialogResult = null)
+        public static DialogResult MessageBoxShow(string message, params DialogResult[] dialogResult)
         {
             XtraMessageBoxArgs mArgs = new XtraMessageBoxArgs();
             mArgs.Caption = Defs.Brand_Name;
             mArgs.Text = message;
 
-            if (dialogResult == null)
+            if (dialogResult == null || dialogResult.Length == 0)
                 dialogResult = new DialogResult[] { DialogResult.OK };
 
             mArgs.Buttons = dialogResult;

@@ -1,3 +1,4 @@
+using CommonControlLibrary;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
