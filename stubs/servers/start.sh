@@ -23,3 +23,23 @@ if ! listening 21; then
     > "$STANDINS_DIR/ftp.log" 2>&1 &
   for i in $(seq 50); do listening 21 && break; sleep 0.1; done
 fi
+
+# Services (stubs/services/services.py): HTTPS for the service hosts, HTTP update server, middle server.
+tls="$STANDINS_DIR/tls"
+if [ ! -f "$tls/server.crt" ]; then
+  mkdir -p "$tls"
+  san=$(for h in $hosts; do printf 'DNS:%s,' "$h"; done)
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=renrirel stand-in services" \
+    -addext "subjectAltName=${san%,}" -keyout "$tls/server.key" -out "$tls/server.crt" 2>/dev/null
+  cp "$tls/server.crt" /usr/local/share/ca-certificates/renrirel-standins.crt
+  update-ca-certificates >/dev/null 2>&1 || true
+  cert-sync /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true
+fi
+if [ ! -d "$STANDINS_DIR/update" ]; then
+  cp -r "$here/../update" "$STANDINS_DIR/update"
+  (cd "$STANDINS_DIR/update/quatebex/starter" && /usr/bin/python3 -c "import zipfile,os; z=zipfile.ZipFile('../starter.zip','w'); [z.write(f) for f in os.listdir('.')]")
+fi
+if ! listening 443; then
+  nohup /usr/bin/python3 "$here/../services/services.py" > "$STANDINS_DIR/services.log" 2>&1 &
+  for i in $(seq 50); do listening 443 && break; sleep 0.1; done
+fi
