@@ -11,7 +11,6 @@ namespace DevExpress.LookAndFeel { internal static class NamespacePlaceholder { 
 namespace DevExpress.Mvvm.Native { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Skins { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Animation { internal static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Drawing { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Extensions { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Gesture { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Imaging { internal static class NamespacePlaceholder { } }
