@@ -41,4 +41,3 @@ namespace DevExpress.XtraSplashScreen { internal static class NamespacePlacehold
 namespace DevExpress.XtraTab.ViewInfo { internal static class NamespacePlaceholder { } }
 namespace DevExpress.XtraTreeList.ViewInfo { internal static class NamespacePlaceholder { } }
 namespace DevExpress.XtraWaitForm { internal static class NamespacePlaceholder { } }
-namespace DevExpress.Utils { internal static class NamespacePlaceholder { } }
