@@ -1807,13 +1807,13 @@ namespace renrirel.Page
             // 
             // comboBoxEdit베타옵션
             // 
-            this.comboBoxEdit베타옵션.EditValue = "옵션1";
             this.comboBoxEdit베타옵션.Dock = System.Windows.Forms.DockStyle.Fill;
             this.comboBoxEdit베타옵션.Properties.Items.AddRange(new object[] {
             "옵션1",
             "옵션2",
             "옵션3",
             "옵션4"});
+            this.comboBoxEdit베타옵션.EditValue = "옵션1";
             this.comboBoxEdit베타옵션.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.comboBoxEdit베타옵션.Name = "comboBoxEdit베타옵션";
             this.comboBoxEdit베타옵션.SelectedIndexChanged += new System.EventHandler(this.comboBoxEdit베타옵션_SelectedIndexChanged);

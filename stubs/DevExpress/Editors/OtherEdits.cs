@@ -237,7 +237,8 @@ namespace DevExpress.XtraEditors
 
     public class ComboBoxEdit : ComboBox
     {
-        public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
+        public ComboBoxEdit() { Properties = new RepositoryItemComboBox { Owner = this }; }
+        public RepositoryItemComboBox Properties { get; }
         public event EventHandler EditValueChanged;
         public object EditValue { get => SelectedItem ?? Text; set { if (Items.Contains(value)) SelectedItem = value; else Text = Convert.ToString(value); } }
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); EditValueChanged?.Invoke(this, e); }

@@ -115,7 +115,12 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; } = true;
     }
 
-    public class RepositoryItemComboBox : RepositoryItemButtonEdit { }
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        internal System.Windows.Forms.ComboBox Owner;
+        /// <summary>The items of the combo box these properties belong to.</summary>
+        public System.Windows.Forms.ComboBox.ObjectCollection Items => (Owner ?? (Owner = new System.Windows.Forms.ComboBox())).Items;
+    }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
