@@ -41,7 +41,7 @@ namespace renrirel.GarneriaAPI
     /// <summary>
     /// The values are explicit; keep them as they are. The member name also feeds RQSetter.GetHash.
     /// </summary>
-    public enum REALTYPE { HOGA = 1, PRICE = 21, INDEX = 101, CHE = 191, JAN = 192 }
+    public enum REALTYPE { HOGA = 1, PRICE = 21, INDEX = 101, CODE = 102, CHE = 191, JAN = 192 }
 
 }
 namespace renrirel.Connect
