@@ -592,6 +592,10 @@ namespace renrirel.Structs
         public BindingList<RSimulation> CodeSimulation { get; set; } = new BindingList<RSimulation>();
         public BandedGridView simulationView { get; set; } = null;
         #endregion
+        public List<GTSplitBlock> buyPriceSplits { get; set; } = new List<GTSplitBlock>();
+        public List<GTSplitBlock> sellPriceSplits { get; set; } = new List<GTSplitBlock>();
+        public DateTime discoveryEndAt { get; set; }
+        public DateTime updatetime { get; set; }
         public CONDITION_INFO()
             :base()
         {
@@ -679,6 +683,11 @@ namespace renrirel.Structs
                             // time and price. Key names are read exactly as spelled.
                             if (maker == "BELRITIX")
                             {
+                                // The strategy's staged buys and sells and its end, shown by Dialog_SplitInfo.
+                                buyPriceSplits = jobj["buyPrices"] is JArray buys ? buys.OfType<JObject>().Select(x => new GTSplitBlock(x)).ToList() : new List<GTSplitBlock>();
+                                sellPriceSplits = jobj["sellPrices"] is JArray sells ? sells.OfType<JObject>().Select(x => new GTSplitBlock(x)).ToList() : new List<GTSplitBlock>();
+                                if (DateTime.TryParse(jobj["discoveryEndAt"]?.ToString(), out DateTime endAt)) discoveryEndAt = endAt;
+                                if (DateTime.TryParse(jobj["updatedAt"]?.ToString(), out DateTime updatedAt)) updatetime = updatedAt;
                                 if (jobj.ContainsKey("discoveryAt"))
                                     recommendtime = jobj["discoveryAt"] == null ? default(DateTime) : jobj["discoveryAt"].ToObject<DateTime>();
                                 if (jobj.ContainsKey("baisisPrice"))
