@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using renrirel.Model;
 using System;

@@ -235,12 +235,36 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A ComboBox listing Properties.Items; EditValue is the chosen item (or a value set before the items came).</summary>
     public class ComboBoxEdit : ComboBox
     {
+        object editValue;
+
+        public ComboBoxEdit()
+        {
+            Properties.PropertiesChanged += (s, e) =>
+            {
+                DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+                if (!Properties.Items.SequenceEqual(Items.Cast<object>())) { Items.Clear(); Items.AddRange(Properties.Items.ToArray()); }
+                if (editValue != null && Items.Contains(editValue)) SelectedItem = editValue;
+            };
+        }
+
         public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
         public event EventHandler EditValueChanged;
-        public object EditValue { get => SelectedItem ?? Text; set { if (Items.Contains(value)) SelectedItem = value; else Text = Convert.ToString(value); } }
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); EditValueChanged?.Invoke(this, e); }
+
+        public object EditValue
+        {
+            get => editValue;
+            set { editValue = value; if (value != null && Items.Contains(value)) SelectedItem = value; else Text = Convert.ToString(value); EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (SelectedItem != null) editValue = SelectedItem;
+            EditValueChanged?.Invoke(this, e);
+        }
     }
 
     /// <summary>A box showing the chosen colour and its name; a click opens the colour dialog.</summary>

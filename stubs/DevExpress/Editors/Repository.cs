@@ -115,7 +115,24 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; } = true;
     }
 
-    public class RepositoryItemComboBox : RepositoryItemButtonEdit { }
+    public class ComboBoxItemCollection : IEnumerable<object>
+    {
+        readonly List<object> items = new List<object>();
+        internal event EventHandler Changed;
+        public int Count => items.Count;
+        public object this[int index] => items[index];
+        public void Add(object item) => AddRange(new[] { item });
+        public void AddRange(object[] range) { items.AddRange(range); Changed?.Invoke(this, EventArgs.Empty); }
+        public void Clear() { items.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
+        public IEnumerator<object> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        public RepositoryItemComboBox() { Items.Changed += (s, e) => OnPropertiesChanged(); }
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+    }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
