@@ -53,6 +53,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomDrawEventHandler CustomDrawGroupPanel;
         public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
         public event RowEventHandler GroupRowCollapsed, GroupRowExpanded;
+        public event EventHandler StartGrouping, EndGrouping;
 #pragma warning restore CS0067
 
         /// <summary>What lies at a point of the grid control (client coordinates).</summary>
