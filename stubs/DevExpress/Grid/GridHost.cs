@@ -37,6 +37,7 @@ namespace DevExpress.XtraGrid
             MultiSelect = false;
             BorderStyle = BorderStyle.None;
             BackgroundColor = SystemColors.Window;
+            DoubleBuffered = true;
         }
 
         ColumnView View => owner.MainView as ColumnView;
