@@ -1,5 +1,4 @@
 using CommonControlLibrary;
-using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json.Linq;
 using System.IO.Compression;
 using System.Windows.Forms;

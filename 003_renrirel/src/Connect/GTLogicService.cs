@@ -1,4 +1,3 @@
-using BFoundation.Settings;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

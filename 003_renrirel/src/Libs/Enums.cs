@@ -11,7 +11,7 @@ namespace renrirel.Structs
     /// <summary>
     /// Member order may match the function handling elsewhere; add new members only at the end.
     /// </summary>
-    public enum YS_FUNC { RequestPrice, RequestHoga, RequestMultiHogas, RequestChartData, RequestIndexChartData, RequestForignCo, Request_Miche, Request_Che, Request_Jango }
+    public enum YS_FUNC { RequestPrice, RequestHoga, RequestMultiHogas, RequestChartData, RequestIndexChartData, RequestForignCo, Request_Miche, Request_Che, Request_Jango, RequestSubPrice }
 }
 namespace renrirel.Structs
 {
@@ -41,12 +41,18 @@ namespace renrirel.GarneriaAPI
     /// <summary>
     /// The values are explicit; keep them as they are. The member name also feeds RQSetter.GetHash.
     /// </summary>
-    public enum REALTYPE { HOGA = 1, PRICE = 21, INDEX = 101, CHE = 191, JAN = 192 }
+    public enum REALTYPE { HOGA = 1, PRICE = 21, INDEX = 101, CHE = 191, JAN = 192, CODE = 111 } // CODE (sector index push) has no number in the files: 111 here and in the broker stand-in
+    public enum ORDER_BIDASK { 매도 = 1, 매수 = 2 }
+    public enum ORDER_MODCAN { 정정 = 2, 취소 = 3 } // 1 is a new order
 
 }
 namespace renrirel.Connect
 {
-    public enum CONNECT_TYPE { GET_IP, GET_ID, GET_REAL, GET_JAN };
+    // The middle server's packet types (two digits in the header). The files give no numbers: these are
+    // numbered once here, and the server stand-in uses the same: sent 0-3, received 10-22.
+    public enum CONNECT_TYPE { GET_IP, GET_ID, GET_REAL, GET_JAN,
+        NOTICE_GET = 10, GRADE_GET, BLIND_ASSET, HEART_RECV, FNSTOCK_RECV, SIG_CAL_RECV, NOTICE_RECV,
+        MSG_LOGOUT, BLOCK_ID, BLOCK_CLOSE, FORCE_LOGOUT, FORCE_EXIT, UNBLOCK_ID };
     public enum RECEIVE_TYPE
     {
         DEFAULT_NOTICE,

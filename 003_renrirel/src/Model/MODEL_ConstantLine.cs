@@ -1,6 +1,5 @@
 using DevExpress.XtraCharts;
 using renrirel.Module;
-using renrirel.ViewHelpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using DevExpress.XtraBars.Alerter;
-using renrirel.Handler;
 using renrirel.Structs;
 using System.Linq;
 using System.Collections.Generic;

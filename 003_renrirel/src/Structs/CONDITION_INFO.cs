@@ -1,6 +1,5 @@
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using renrirel.Dialog;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

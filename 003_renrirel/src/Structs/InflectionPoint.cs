@@ -1,4 +1,3 @@
-using CF_Customformula;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
@@ -10,7 +9,6 @@ using System.Linq;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using StockFinder.OHLC;
 using CommonControlLibrary;
 using DevExpress.XtraCharts;
 

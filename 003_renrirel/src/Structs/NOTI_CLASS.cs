@@ -1,14 +1,11 @@
-using HtmlToXamlDemo.Tools;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using renrirel.Data;
 using renrirel.Libs;
 using renrirel.Properties;
-using MQTTnet;
 
 namespace renrirel.Structs
 {
