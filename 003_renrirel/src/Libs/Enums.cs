@@ -41,7 +41,7 @@ namespace renrirel.GarneriaAPI
     /// <summary>
     /// The values are explicit; keep them as they are. The member name also feeds RQSetter.GetHash.
     /// </summary>
-    public enum REALTYPE { HOGA = 1, PRICE = 21, INDEX = 101, CHE = 191, JAN = 192, CODE = 111 } // CODE (sector index push) has no number in the files: 111 here and in the broker stand-in
+    public enum REALTYPE { HOGA = 1, PRICE = 21, INDEX = 101, CODE = 102, CHE = 191, JAN = 192 }
     public enum ORDER_BIDASK { 매도 = 1, 매수 = 2 }
     public enum ORDER_MODCAN { 정정 = 2, 취소 = 3 } // 1 is a new order
 
