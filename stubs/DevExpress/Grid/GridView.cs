@@ -93,7 +93,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void RaiseRowCellClick(MouseEventArgs m, int rowHandle, GridColumn column)
         {
-            RowCellClick?.Invoke(this, new RowCellClickEventArgs(m, rowHandle, column));
+            if (column != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(m, rowHandle, column));
             RowClick?.Invoke(this, new RowClickEventArgs(m, rowHandle));
         }
     }
