@@ -72,7 +72,8 @@ namespace DevExpress.XtraGrid
             RowHeadersVisible = o?.ShowIndicator ?? false;
             ColumnHeadersVisible = o == null || o.ShowColumnHeaders || gv is BandedGridView;
             AutoSizeColumnsMode = o != null && o.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            ScrollBars = (gv?.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal)
+            bool fill = AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; // columns fit the width: no horizontal scrolling
+            ScrollBars = (fill || gv?.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal)
                        | (gv?.VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical);
             bool noVertical = o?.ShowVerticalLines == DefaultBoolean.False, noHorizontal = o?.ShowHorizontalLines == DefaultBoolean.False;
             CellBorderStyle = noVertical && noHorizontal ? DataGridViewCellBorderStyle.None
