@@ -201,7 +201,7 @@ namespace renrirel.Connect
             return false;
         }
 
-        public static async Task<(bool, string)> DoCheckDuplicate(string checkedID, bool v)
+        public static async Task<(bool ret, string msg)> DoCheckDuplicate(string checkedID, bool v)
         {
             string req = $"https://member-api.example/smember/memberCheckN";
             JObject jObj = new JObject();

@@ -2,7 +2,7 @@ using DevExpress.Utils;
 using renrirel.Adapter;
 using renrirel.Connect;
 using renrirel.Model;
-using renrirel.Model.MODEL_SubIndicator;
+using static renrirel.Model.MODEL_SubIndicator;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

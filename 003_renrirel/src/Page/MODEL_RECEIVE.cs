@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using static renrirel.Structs;
+using renrirel.Structs;
 
 namespace renrirel.Page
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using renrirel.Control;
 using CommonControlLibrary;
 using System.Linq;
 using DevExpress.XtraGrid;

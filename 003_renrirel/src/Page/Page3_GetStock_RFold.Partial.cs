@@ -4,8 +4,6 @@ using DevExpress.Utils;
 using System.CodeDom;
 using System.Windows.Forms;
 using WinFormAnimation;
-using static renrirel.Struct_Chart;
-using static renrirel.Structs;
 
 namespace renrirel.Page
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using renrirel.Connect;
 using renrirel.Libs.PriceToolTip;
-using renrirel.Post;
 using renrirel.Structs;
 using renrirel.GarneriaAPI;
 using Newtonsoft.Json;

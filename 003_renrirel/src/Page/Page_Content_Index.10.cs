@@ -21,7 +21,6 @@ using System.Windows.Forms;
 
 using Color = System.Drawing.Color;
 using renrirel.Properties;
-using renrirel.Structs.ChampionAgent;
 #endregion
 
 namespace renrirel.Page

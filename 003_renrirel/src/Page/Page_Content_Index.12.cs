@@ -17,29 +17,17 @@ using renrirel.Structs;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using renrirel.Forms;
 using static System.Windows.Forms.AxHost;
-using renrirel.Connect.TechAnalysis;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using MQTTnet.Client;
-using renrirel.Connect.socket_storage;
 using renrirel.Page;
-using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.WinForms;
 using Formatting = Newtonsoft.Json.Formatting;
 using DevExpress.XtraBars;
 using Newtonsoft.Json.Linq;
 using System.Security.Policy;
-using renrirel.Connect.Javascript;
-using renrirel.Page.Index.Analysis;
-using renrirel.Page.Scroll;
 using CommonControlLibrary;
-using renrirel.Connect.QuatebexNews;
 using DevExpress.XtraEditors.Popup;
-using renrirel.Page.Page_Group;
-using static renrirel.Model.MODEL_GROUP_INFO;
 
 namespace renrirel.Page
 {

@@ -1,12 +1,9 @@
 using DevExpress.Charts.Native;
 using DevExpress.XtraCharts;
-using renrirel.Add;
 using renrirel.Connect;
 using renrirel.Libs;
 using renrirel.Model;
 using renrirel.Structs;
-using renrirel.Windows;
-using PresentationControls;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;
@@ -14,7 +11,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using renrirel.Copy;
 
 namespace renrirel.Page
 {

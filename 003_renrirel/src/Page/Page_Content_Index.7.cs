@@ -5,7 +5,6 @@ using DevExpress.XtraTreeList.Nodes;
 using renrirel.Connect;
 using renrirel.Dialog;
 using renrirel.Model;
-using renrirel.Module.SubIndicator;
 using renrirel.Module;
 using renrirel.Structs;
 using Newtonsoft.Json;

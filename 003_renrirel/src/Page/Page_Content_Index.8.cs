@@ -4,16 +4,11 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using renrirel.Adapter;
-using renrirel.Config;
 using renrirel.Connect;
-using renrirel.Events;
-using renrirel.Library;
 using renrirel.Libs;
 using renrirel.Model;
 using renrirel.Module;
-using renrirel.Control;
 using renrirel.Structs;
-using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -24,28 +19,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WinFormAnimation;
-using WPFtoWinFromControlLibrary;
 
 namespace renrirel.Page
 {
     public partial class Page_Content_Index : UserControl, ICanReceive_YOAData
     {
-        private QuatebexStockChart chartControl차트;
-        private String _indicatorFileName;
-
-        public MODEL_INDEX_INFO _MODEL_CODE_INFO { get; set; }
-        public AxisLabelXFormatter _AxisLabelXFormatter { get; set; }
-        public AxisLabelYFormatter_F2 _AxisLabelYFormatter_F2 { get; set; }
-        public AxisLabelYFormatter_N0 _AxisLabelYFormatter_N0 { get; set; }
-
-        private XYDiagram diagram
-        {
-            get
-            {
-                return chartControl차트.Diagram as XYDiagram;
-            }
-        }
-
         private void addSubIndicatorPane(MODEL_SubIndicator.INDICATOR_TYPE indicatorType, String name = "", MODEL_SubIndicator.Indicator _p_indicator = null)
         {
             MODEL_SubIndicator.Indicator indicator = null;
@@ -463,9 +441,9 @@ namespace renrirel.Page
                     // The format depends only on the indicator type, so it is the same for every
                     // line in the pane. N0 shows whole numbers, as volume does; other types show
                     // two decimals.
-                    AxisFormatTypeEnum axisType = MODEL_SubIndicator.getAxisFormatType(indicatorType);
+                    int axisType = MODEL_SubIndicator.getAxisFormatType(indicatorType);
 
-                    if (axisType == AxisFormatTypeEnum.N0)
+                    if (axisType == 0)
                     {
                         ((AxisLabel)seriesViewBase.AxisY.Label).Formatter = _AxisLabelYFormatter_N0;
                         seriesViewBase.AxisY.CrosshairAxisLabelOptions.Pattern = "{V:N0}";

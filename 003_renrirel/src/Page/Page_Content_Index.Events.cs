@@ -5,7 +5,6 @@ using renrirel.Connect;
 using renrirel.Libs;
 using renrirel.Model;
 using static renrirel.Model.MODEL_SubIndicatorConfigure;
-using renrirel.packet;
 using renrirel.Properties;
 using renrirel.Structs;
 using System;

@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 
-using renrirel.CTRLS.Model;
 using renrirel.Libs;
 using renrirel.Libs.ChartToolTip;
 using renrirel.Model;
@@ -24,7 +23,6 @@ using renrirel.Properties;
 using renrirel.Structs;
 using renrirel.GarneriaAPI;
 
-using MQTTnet.Protocol;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,24 +1,17 @@
 using DevExpress.Charts.Native;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using renrirel.API;
 using renrirel.Connect;
-using renrirel.DataFormat;
-using renrirel.Defines;
 using renrirel.Dialog;
-using renrirel.Helper;
 using renrirel.Libs;
 using renrirel.Model;
 using renrirel.Structs;
-using MQTTnet.Server.Status;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static renrirel.Libs.TP;
-using static renrirel.Model.MODEL_ThemeApply;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace renrirel.Page

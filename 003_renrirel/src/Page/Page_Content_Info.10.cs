@@ -1,4 +1,3 @@
-using ChampionTigerChartLib.Structs;
 using CommonControlLibrary;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
@@ -6,10 +5,7 @@ using DevExpress.Utils.Svg;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using renrirel.Common;
-using renrirel.Mod;
 using renrirel.Model;
-using renrirel.Page.modals;
 using renrirel.Structs;
 using renrirel.GarneriaAPI;
 using Newtonsoft.Json;

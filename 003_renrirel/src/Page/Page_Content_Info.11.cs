@@ -8,12 +8,7 @@ using renrirel.Connect;
 using renrirel.Dialog;
 using renrirel.Model;
 using renrirel.Module;
-using renrirel.Module.Debouncer;
-using renrirel.Module.SubIndicator;
-using renrirel.Module.Valid;
-using renrirel.Module.WebView2;
 using renrirel.Structs;
-using renrirel.UserController;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -22,7 +17,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static renrirel.ClassUtil;
 using static renrirel.Model.MODEL_SubIndicatorBullBear;
 
 namespace renrirel.Page

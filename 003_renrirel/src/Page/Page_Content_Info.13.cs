@@ -1,28 +1,10 @@
 using DevExpress.XtraCharts;
 using renrirel.Adapter;
-using renrirel.Bunjaengs;
 using renrirel.Connect;
-using renrirel.GlobalVariable;
-using renrirel.Helper;
-using renrirel.Helper.Chart;
 using renrirel.Libs;
 using renrirel.Model;
-using renrirel.Model.SubIndicatorConfigure;
-using renrirel.Module.Analysis;
-using renrirel.Module.SubIndicator;
-using renrirel.Objects;
-using renrirel.Objects.ChartViewer.Analysis.Fibonacci;
 using renrirel.Properties;
 using renrirel.Structs;
-using renrirel.Structs.Analysis;
-using renrirel.Structs.Candles;
-using renrirel.Structs.Communicator;
-using renrirel.Structs.Events;
-using renrirel.Structs.Events.ChartControl;
-using renrirel.Structs.SeriesDataAdjuster;
-using renrirel.Utils;
-using renrirel.Utils.serializers;
-using renrirel.ViewModel;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -30,7 +12,6 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static renrirel.Structs.module.YOAModuleContainerEventArgs;
 
 namespace renrirel.Page
 {

@@ -16,8 +16,6 @@ using DevExpress.XtraTreeList.Nodes;
 using renrirel.Libs;
 using renrirel.Model;
 using renrirel.Structs;
-using renrirel.Utils;
-using renrirel.Utils.CHART;
 
 using Microsoft.Win32;
 
@@ -31,9 +29,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraEditors;
 
-using renrirel.Pattern;
-using renrirel.Utils.AcutioneerAnalysis;
-using renrirel.Utils.Animation;
 using CommonControlLibrary;
 using WinFormAnimation;
 

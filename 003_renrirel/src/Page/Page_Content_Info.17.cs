@@ -455,7 +455,7 @@ namespace renrirel.Page
                             // Candle-type indicators use ATO_PFS with 2 decimals. Other indicators
                             // are rounded to 2 decimals and then shown as whole numbers by N0; for
                             // example, 1234.567 shows as "1,235".
-                            if (MODEL_SubIndicator.getAxisFormatType(indic.indicatorType) == (int)MODEL_SubIndicator.eAxixType.CANDLE_GRAPH)
+                            if (MODEL_SubIndicator.getAxisFormatType(indic.indicatorType) == 2)
                                 _ChartToolTipForm.AddBody(indicator.seriesName, CommonControlLibrary.Utils.ATO_PFS(((double)value).ToString(), 2));
                             else
                                 _ChartToolTipForm.AddBody(indicator.seriesName, string.Format("{0:N0}", Math.Round(((double)value), 2)));

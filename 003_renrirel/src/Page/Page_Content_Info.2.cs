@@ -1,10 +1,8 @@
-using renrirel.AlertSetter;
 using renrirel.Connect;
 using renrirel.Libs;
 using renrirel.Model;
 using renrirel.Structs;
 using DevExpress.XtraCharts;
-using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

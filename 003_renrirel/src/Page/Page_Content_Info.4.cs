@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using renrirel.Structs;
 using DevExpress.XtraBars.Docking2010;
-using renrirel.Public;
 using CommonControlLibrary;
 
 namespace renrirel.Page

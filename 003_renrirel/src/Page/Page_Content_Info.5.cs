@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using renrirel.Libs;
 using renrirel.Structs;
-using MQTTnet.Client;
 using Newtonsoft.Json;
 using System;
 using System.Linq.Expressions;

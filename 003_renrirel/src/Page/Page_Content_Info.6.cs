@@ -3,8 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Columns;
-using renrirel.Control;
-using renrirel.Control.Chart;
 using renrirel.Structs;
 using System;
 using System.Collections.Generic;
@@ -14,7 +12,6 @@ using WinFormAnimation;
 using DevExpress.XtraWaitForm;
 using DevExpress.Utils.Paint;
 using DevExpress.XtraGrid.Scrolling;
-using MQTTnet.Protocol;
 using DevExpress.XtraCharts;
 using System.Diagnostics;
 
@@ -563,11 +560,11 @@ namespace renrirel.Page
                     DateTime standIFPointTime_non1 = _MODEL_CODE_INFO._IndexBetaByInflectionPoint.변곡점무관포인트DT1;
                     if (standIFPointTime_non1 != default(DateTime))
                     {
-                        CODE_INFO[] standCandle = SERIES.Where(cp => cp.datetime == standIFPointTime_non1).ToArray();
+                        CODE_INFO[] standCandleNon1 = SERIES.Where(cp => cp.datetime == standIFPointTime_non1).ToArray();
 
-                        if (standCandle.Length != 0)
+                        if (standCandleNon1.Length != 0)
                         {
-                            double standPrice = standCandle[0].close;
+                            double standPrice = standCandleNon1[0].close;
                             double lastPrice = SERIES.Last().close;
                             double richRate = lastPrice - standPrice;
                             double rate = (richRate / standPrice) * 100;
@@ -594,11 +591,11 @@ namespace renrirel.Page
                     DateTime standIFPointTime_non2 = _MODEL_CODE_INFO._IndexBetaByInflectionPoint.변곡점무관포인트DT2;
                     if (standIFPointTime_non2 != default(DateTime))
                     {
-                        CODE_INFO[] standCandle = SERIES.Where(cp => cp.datetime == standIFPointTime_non2).ToArray();
+                        CODE_INFO[] standCandleNon2 = SERIES.Where(cp => cp.datetime == standIFPointTime_non2).ToArray();
 
-                        if (standCandle.Length != 0)
+                        if (standCandleNon2.Length != 0)
                         {
-                            double standPrice = standCandle[0].close;
+                            double standPrice = standCandleNon2[0].close;
                             double lastPrice = SERIES.Last().close;
                             double richRate = lastPrice - standPrice;
                             double rate = (richRate / standPrice) * 100;
@@ -625,11 +622,11 @@ namespace renrirel.Page
                     DateTime standIFPointTime_non3 = _MODEL_CODE_INFO._IndexBetaByInflectionPoint.변곡점무관포인트DT3;
                     if (standIFPointTime_non3 != default(DateTime))
                     {
-                        CODE_INFO[] standCandle = SERIES.Where(cp => cp.datetime == standIFPointTime_non3).ToArray();
+                        CODE_INFO[] standCandleNon3 = SERIES.Where(cp => cp.datetime == standIFPointTime_non3).ToArray();
 
-                        if (standCandle.Length != 0)
+                        if (standCandleNon3.Length != 0)
                         {
-                            double standPrice = standCandle[0].close;
+                            double standPrice = standCandleNon3[0].close;
                             double lastPrice = SERIES.Last().close;
                             double richRate = lastPrice - standPrice;
                             double rate = (richRate / standPrice) * 100;
@@ -656,11 +653,11 @@ namespace renrirel.Page
                     DateTime standIFPointTime_non4 = _MODEL_CODE_INFO._IndexBetaByInflectionPoint.변곡점무관포인트DT4;
                     if (standIFPointTime_non4 != default(DateTime))
                     {
-                        CODE_INFO[] standCandle = SERIES.Where(cp => cp.datetime == standIFPointTime_non4).ToArray();
+                        CODE_INFO[] standCandleNon4 = SERIES.Where(cp => cp.datetime == standIFPointTime_non4).ToArray();
 
-                        if (standCandle.Length != 0)
+                        if (standCandleNon4.Length != 0)
                         {
-                            double standPrice = standCandle[0].close;
+                            double standPrice = standCandleNon4[0].close;
                             double lastPrice = SERIES.Last().close;
                             double richRate = lastPrice - standPrice;
                             double rate = (richRate / standPrice) * 100;

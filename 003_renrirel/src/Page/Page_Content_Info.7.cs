@@ -8,14 +8,12 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using renrirel.Libs;
-using renrirel.Forms;
 using renrirel.Structs;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static renrirel.Libs.CPubFunction;
 
 namespace renrirel.Page
 {

@@ -4,14 +4,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.IdentityModel.Tokens.Jwt;
-using Microsoft.Web.WebView2.WinForms;
-using Microsoft.Web.WebView2.Core;
 using static DevExpress.XtraCharts.Functions.Atr;
 using Newtonsoft.Json;
 using CircularProgressBar;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
-using static renrirel.Page.Page_Content_Condition;
 using CommonControlLibrary;
 using renrirel.Model;
 using DevExpress.Data.ChartDataSources;
@@ -22,16 +19,12 @@ using DevExpress.Data.Extensions;
 using DevExpress.Mvvm.Native;
 using renrirel.Structs;
 using renrirel.Connect;
-using CommonControlLibrary.Structs;
 using DevExpress.XtraEditors.Popup;
 using System.IO.Compression;
-using static renrirel.Connect.YOA_Connector;
 using DevExpress.Charts.Native;
 using renrirel.Libs;
 using Microsoft.CSharp.RuntimeBinder;
 using DevExpress.XtraBars.Docking.Helpers;
-using renrirel.Form.Subs;
-using static renrirel.Page.Page_Content_Work.FilterList_Control;
 
 namespace renrirel.Page
 {
@@ -443,7 +436,7 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    LoadChartInfo(Model_SubIndicatorConfigure.getChartInfo(Connector_BP.ID, _MODEL_CODE_INFO.CODE, _MODEL_CODE_INFO.SELECT_CHART_TYPE, _MODEL_CODE_INFO.SELECT_CHART_TICK, _indicatorFileName)?.state);
+                    LoadChartInfo(MODEL_SubIndicatorConfigure.getChartInfo(Connector_BP.ID, _MODEL_CODE_INFO.CODE, _MODEL_CODE_INFO.SELECT_CHART_TYPE, _MODEL_CODE_INFO.SELECT_CHART_TICK, _indicatorFileName)?.state);
                 }
             }
             catch (Exception ex)
@@ -499,7 +492,7 @@ namespace renrirel.Page
                             if (int.TryParse(ss, out sss))
                             {
                                 if (inflectionPoint.SpecialAnglelines.Count > sss - 1)
-                                    diff = inflectionPoint.SpecialAnglelines[sss - 1].angle;
+                                    diff = inflectionPoint.SpecialAnglelines[sss - 1].val;
                                 else continue;
                             }
                             else continue;

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
-using renrirel.Page.SUi.Theme.A;
 using renrirel.Structs;
 using renrirel.GarneriaAPI;
 using renrirel.GarneriaAPI.Data;

@@ -6,8 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab.ViewInfo;
-using renrirel.Data;
-using renrirel.Detail;
 using renrirel.Structs;
 using renrirel.GarneriaAPI;
 using Newtonsoft.Json.Linq;

@@ -1,8 +1,3 @@
-using renrirel.Core;
-using renrirel.EXTERNAL;
-using renrirel.finder.Common;
-using renrirel.finder.Service;
-using renrirel.Page.SubForm;
 using renrirel.Properties;
 using renrirel.Structs;
 using DevExpress.XtraBars.Alerter;
@@ -16,7 +11,6 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static renrirel.Page.TradeSignalSend;
 
 namespace renrirel.Page
 {

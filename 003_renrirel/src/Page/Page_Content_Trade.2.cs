@@ -90,8 +90,8 @@ namespace renrirel.Page
 
             // Holdings and fills are requested once, then real-time fill and holdings feeds are
             // registered under the login ID.
-            _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_JAN, this);
-            _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_CHE, this);
+            _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_JAN, this, "", "", true);
+            _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_CHE, this, "", "", true);
 
             _Main._YConnect.RealRegister(REALTYPE.CHE, _Main._Page1_YSLogin._MODEL_YSLOGIN.ID, this);
             _Main._YConnect.RealRegister(REALTYPE.JAN, _Main._Page1_YSLogin._MODEL_YSLOGIN.ID, this);

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using renrirel.Libs;
 using renrirel.Structs;
-using renrirel.Styles;
 using renrirel.GarneriaAPI;
 using renrirel.GarneriaAPI.Data;
 using System;
@@ -451,7 +450,7 @@ namespace renrirel.Page
                             prev.cheCount += ysRealche.count;
                             prev.micheCount -= ysRealche.count;
                             prev.chePrice = ysRealche.price;
-                            if (prev.micheCount < 0) _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_CHE, this);
+                            if (prev.micheCount < 0) _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_CHE, this, "", "", true);
                         }
                     }
                 }
@@ -565,7 +564,7 @@ namespace renrirel.Page
                             prev.cheCount += ysRealche.count;
                             prev.micheCount -= ysRealche.count;
                             prev.chePrice = ysRealche.price;
-                            if (prev.micheCount < 0) _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_CHE, this);
+                            if (prev.micheCount < 0) _Main._YConnect.RequestY(YREQTYPE.ACCOUNT_CHE, this, "", "", true);
                         }
                     }
                 }

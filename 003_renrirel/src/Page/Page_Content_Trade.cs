@@ -6,7 +6,6 @@ using renrirel.Model;
 using renrirel.Structs;
 using renrirel.GarneriaAPI;
 using renrirel.GarneriaAPI.Data;
-using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,9 +13,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CommonControlLibrary;
-using renrirel.ETC;
-using static renrirel.GarneriaAPI.YuantaAPI;
-using renrirel.Comm;
 
 namespace renrirel.Page
 {

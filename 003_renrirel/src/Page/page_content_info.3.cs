@@ -14,7 +14,6 @@ using renrirel.Structs;
 using static renrirel.Page.Page_Content_Trade;
 using static renrirel.Properties.Resources;
 using Application = System.Windows.Forms.Application;
-using renrirel.Controls;
 using Utils = CommonControlLibrary.Utils;
 using renrirel.Libs;
 using renrirel.GarneriaAPI;
@@ -326,7 +325,6 @@ namespace renrirel.Page
 			}));
 		}
 
-		private delegate void CustomAxisYLabelChangeExDelegate();
 
 		/// <summary>
 		/// Marshals onto the UI thread. A control disposed during the call is ignored, so late data
