@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
@@ -90,7 +92,11 @@ namespace DevExpress.XtraGrid
             foreach (var col in shown)
             {
                 bool check = props.Find(col.FieldName, false)?.PropertyType == typeof(bool);
-                DataGridViewColumn c = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                var buttons = col.ColumnEdit as RepositoryItemButtonEdit;
+                DataGridViewColumn c = check ? new DataGridViewCheckBoxColumn()
+                    : buttons != null && buttons.TextEditStyle == TextEditStyles.HideTextEditor // a cell that is only a button
+                        ? new DataGridViewButtonColumn { Text = buttons.Buttons.FirstOrDefault(b => b.Visible)?.Glyph, UseColumnTextForButtonValue = true }
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 int width = col.Width > 0 ? col.Width : 75;
                 c.Tag = col;
                 c.Name = col.Name;
@@ -203,7 +209,7 @@ namespace DevExpress.XtraGrid
             s.Font = a.Font;
             s.Alignment = Align(a.TextOptions.HAlignment, IsNumber(e.Value));
             if (gv != null && !gv.OptionsSelection.EnableAppearanceFocusedRow) { s.SelectionBackColor = s.BackColor; s.SelectionForeColor = s.ForeColor; }
-            if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
+            if (!(Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
             e.Value = view.RaiseCustomColumnDisplayText(col, e.RowIndex, e.Value, col.DisplayFormat.GetDisplayText(e.Value));
             e.FormattingApplied = true;
         }
@@ -224,7 +230,7 @@ namespace DevExpress.XtraGrid
             base.OnCellPainting(e);
             var gv = View as GridView;
             var col = ColumnAt(e.ColumnIndex);
-            if (e.Handled || gv == null || col == null || e.RowIndex < 0 || !gv.HasCustomDrawCell || Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
+            if (e.Handled || gv == null || col == null || e.RowIndex < 0 || !gv.HasCustomDrawCell || !(Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
             string text = Convert.ToString(e.FormattedValue);
             var a = new AppearanceObject
