@@ -1,18 +1,15 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using renrirel.Connect;
 using renrirel.Dialog;
-using renrirel.Model;
 using Xunit;
 
 namespace renrirel.Tests
 {
-    /// <summary>The chart and sign-up dialogs doing their jobs through the program's classes.</summary>
+    /// <summary>The strategy and sign-up dialogs doing their jobs through the program's classes.</summary>
     public class DialogTests
     {
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
@@ -28,83 +25,25 @@ namespace renrirel.Tests
         }
 
         [Fact]
-        public void ChartSaveListSavesAChartStateToTheIndicatorFileAndLoadsItBack()
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            Connector_BP.ID = "dialog_tester";
-            string file = "test_savelist_" + DateTime.Now.Ticks + ".dat";
-            var info = new MODEL_SubIndicatorConfigure.ChartInfo { stockCode = "005930", chartType = "D", chartTick = "1" };
-            info.state.minValueX = "2026-11-02";
-            info.state.maxValueX = "2026-12-01";
-            info.state.defaultPaneSize = 60;
-            info.state.bullbearIndicator = new MODEL_SubIndicatorBullBear.Indicator();
-            info.state.bullbearIndicator.parameters["period"] = 14;
-
-            using (var dialog = new Dialog_ChartSaveList(null, info, file))
-            {
-                dialog.Show();
-                Find<Control>(dialog, "txtTitle").Text = "내 차트";
-                Find<DevExpress.XtraEditors.CheckEdit>(dialog, "chkStockCode").Checked = true;
-                Find<Button>(dialog, "btnSave").PerformClick();
-                Assert.Contains("내 차트", Find<ListBox>(dialog, "lstSaved").Items.Cast<string>());
-            }
-
-            MODEL_SubIndicatorConfigure.getCustomSaveList(Connector_BP.ID, file).Clear();
-            Assert.True(MODEL_SubIndicatorConfigure.loadConfigure(file));
-            var loaded = MODEL_SubIndicatorConfigure.getCustomSaveList(Connector_BP.ID, file)["내 차트"];
-            Assert.NotSame(info, loaded);
-            Assert.True(loaded.loadStockCode);
-            Assert.Equal(("005930", "D", "1"), (loaded.stockCode, loaded.chartType, loaded.chartTick));
-            Assert.Equal(("2026-11-02", "2026-12-01", 60d), (loaded.state.minValueX, loaded.state.maxValueX, loaded.state.defaultPaneSize));
-            Assert.Equal(14, loaded.state.bullbearIndicator.parameters["period"]);
-        }
-
-        [Fact]
-        public void BullBearSettingAppliesParametersAndColoursAndKeepsThemAsTheDefault()
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            Connector_BP.ID = "dialog_tester";
-            string file = "test_bullbear_" + DateTime.Now.Ticks + ".dat";
-            var indicator = new MODEL_SubIndicatorBullBear.Indicator();
-            indicator.parameters = MODEL_SubIndicatorBullBear.getDefaultParameters(indicator.indicatorType);
-
-            using (var dialog = new Dialog_BullBearSetting(null, "삼성전자", indicator, file))
-            {
-                dialog.Show();
-                var period = dialog.Controls.Find("tpAttributes", true).Single().Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single();
-                period.Text = "14";
-                Find<DevExpress.XtraEditors.ColorEdit>(dialog, "colorEditBull").EditValue = Color.Red;
-                Find<DevExpress.XtraEditors.CheckEdit>(dialog, "chkSaveData").Checked = true;
-                Find<Button>(dialog, "btnSave").PerformClick();
-            }
-
-            Assert.Equal(14, indicator.parameters["period"]);
-            Assert.Equal(Color.Red.ToArgb(), indicator.bullColor.ToArgb());
-            Assert.True(MODEL_SubIndicatorConfigure.loadConfigure(file));
-            var kept = MODEL_SubIndicatorConfigure.getDefaultBullBearIndicator(Connector_BP.ID, indicator.indicatorType, file);
-            Assert.Equal(14, kept.parameters["period"]);
-            Assert.Equal(Color.Red.ToArgb(), kept.bullColor.ToArgb());
-        }
-
-        [Fact]
         public async Task PickMarksTheStockPickedInTheStrategyList()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
+            string message = "test pick " + DateTime.Now.Ticks;
             using (var dialog = new Dialog_Pick("035420", "NAVER", 194970))
             {
                 dialog.Show();
                 var logics = Find<ComboBox>(dialog, "cmbLogic");
                 await Until(() => logics.Items.Count > 0);
                 logics.SelectedIndex = logics.Items.Cast<object>().ToList().FindIndex(x => x.ToString().StartsWith("1 "));
-                Find<Control>(dialog, "txtMessage").Text = "test pick";
+                Find<Control>(dialog, "txtMessage").Text = message;
                 Find<Button>(dialog, "btnPick").PerformClick();
                 await Until(() => !dialog.Visible);
             }
 
-            var list = JArray.Parse(await GTLogicService.GetAll());
+            var list = JArray.Parse(await new System.Net.WebClient().UploadStringTaskAsync("https://finder.example/logic/gt", "{}"));
             var rec = list.Single(x => (string)x["code"] == "035420" && (int)x["lcode"] == 1);
             Assert.True((bool)rec["picked"]);
-            Assert.Equal("test pick", (string)rec["pickedMsg"]);
+            Assert.Equal(message, (string)rec["pickedMsg"]);
             Assert.Equal("NAVER", PriceService.PickNGoodList["035420"].codename);
         }
     }

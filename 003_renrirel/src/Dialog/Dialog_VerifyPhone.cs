@@ -38,7 +38,7 @@ namespace renrirel.Dialog
             if (!sent) return;
             sentPhone = phone;
             sentCode = code;
-            Utils.MessageBoxShow("인증번호를 보냈습니다.");
+            lblStatus.Text = "인증번호를 보냈습니다.";
         }
 
         private void btnVerify_Click(object sender, EventArgs e)
@@ -65,6 +65,7 @@ namespace renrirel.Dialog
         private DevExpress.XtraEditors.TextEdit txtCode;
         private Button btnVerify;
         private Button btnClose;
+        private DevExpress.XtraEditors.LabelControl lblStatus;
 
         protected override void Dispose(bool disposing)
         {
@@ -84,6 +85,7 @@ namespace renrirel.Dialog
             this.txtCode = new DevExpress.XtraEditors.TextEdit();
             this.btnVerify = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
+            this.lblStatus = new DevExpress.XtraEditors.LabelControl();
             this.SuspendLayout();
             // 
             // labelControl1
@@ -139,6 +141,12 @@ namespace renrirel.Dialog
             this.btnClose.Text = "닫기";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
+            // lblStatus
+            // 
+            this.lblStatus.Location = new System.Drawing.Point(12, 84);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Text = "";
+            // 
             // Dialog_VerifyPhone
             // 
             this.ClientSize = new System.Drawing.Size(338, 116);
@@ -149,6 +157,7 @@ namespace renrirel.Dialog
             this.Controls.Add(this.txtCode);
             this.Controls.Add(this.btnVerify);
             this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.lblStatus);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
