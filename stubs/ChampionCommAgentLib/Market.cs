@@ -310,7 +310,7 @@ namespace ChampionCommAgentLib
             foreach (Bar d in r.Page(days, key, count > 1 ? count : 20))
             {
                 double move = (d.Close - d.Open) / d.Open;
-                double noise = ((uint)(d.Time.DayOfYear * 2654435761u + int.Parse(s.Code)) % 200 - 100) / 1000.0;
+                double noise = ((int)((uint)(d.Time.DayOfYear * 2654435761u + int.Parse(s.Code)) % 200) - 100) / 1000.0;
                 var row = r.Row("OutRec1");
                 row["LDATE"] = d.Time.ToString("yyyyMMdd");
                 row["LVALUE9"] = ((long)(d.Volume * (move * 4 + noise))).ToString();
