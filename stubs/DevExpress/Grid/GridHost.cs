@@ -311,15 +311,16 @@ namespace DevExpress.XtraGrid
             base.OnCellValuePushed(e);
             var view = View;
             var col = ColumnAt(e.ColumnIndex);
-            if (view == null || col == null) return;
+            if (view == null || col == null || Equals(view.GetRowCellValue(e.RowIndex, col)?.ToString(), e.Value?.ToString())) return;
             view.RaiseCellValueChanging(e.RowIndex, col, e.Value);
             view.SetRowCellValue(e.RowIndex, col, e.Value);
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        /// <summary>A check box click posts its value at once.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
+            base.OnCellContentClick(e);
+            if (ColumnAt(e.ColumnIndex) != null && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && IsCurrentCellInEditMode) EndEdit();
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
