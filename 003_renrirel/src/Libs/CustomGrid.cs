@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -33,27 +31,15 @@ namespace renrirel.Libs
     }
 
     /// <summary>
-    /// The fill alert: an AlertControl whose pop-up can take a back colour per message (red for
-    /// buys, blue for sells).
+    /// The fill alert of the order page. The real AlertControl has no per-message colour; this
+    /// subclass is where the program got its <c>Show(owner, caption, text, image, color)</c>
+    /// (red for buys, blue for sells). The stand-in's AlertControl already takes that colour, so
+    /// here it only keeps the program's type.
     /// </summary>
     public class CustomAlertControl : AlertControl
     {
-        private Color? _nextColor;
-
         public CustomAlertControl(IContainer container) : base(container)
         {
-            BeforeFormShow += (s, e) =>
-            {
-                if (_nextColor.HasValue)
-                    e.AlertForm.BackColor = _nextColor.Value;
-                _nextColor = null;
-            };
-        }
-
-        public void Show(Form owner, string caption, string text, Image image, Color color)
-        {
-            _nextColor = color;
-            Show(owner, caption, text, image);
         }
     }
 }

@@ -89,7 +89,6 @@ namespace renrirel.Page
             // 
             this.spinEdit매수금액.EditValue = new decimal(new int[] { 10000000, 0, 0, 0 });
             this.spinEdit매수금액.Location = new System.Drawing.Point(110, 31);
-            this.spinEdit매수금액.Properties.Increment = new decimal(new int[] { 1000000, 0, 0, 0 });
             this.spinEdit매수금액.Properties.MaxValue = new decimal(new int[] { 1000000000, 0, 0, 0 });
             this.spinEdit매수금액.Properties.MaskSettings.Set("mask", "N0");
             this.spinEdit매수금액.Properties.UseMaskAsDisplayFormat = true;
