@@ -125,7 +125,7 @@ namespace renrirel.Libs
     }
 
     /// <summary>
-    /// Sector (index) picker: its master is the broker's index master; a picked index is shown on
+    /// Sector (index) picker: its master is the program's index code master (or the broker's index master before that is loaded); a picked index is shown on
     /// the sector chart.
     /// </summary>
     public class IndexComboCtrl : CodeComboCtrlBase
@@ -134,7 +134,8 @@ namespace renrirel.Libs
 
         public void SetMaster(Main main)
         {
-            MasterList = new BindingList<ICODE>(main._YConnect.GetiMaster().Select(m => new ICODE(m.market, m.code, m.codename)).ToList());
+            MasterList = main._IndexCodeMaster != null && main._IndexCodeMaster.ALLs.Count > 0 ? main._IndexCodeMaster.ALLs
+                : new BindingList<ICODE>(main._YConnect.GetiMaster().Select(m => new ICODE(m.market, m.code, m.codename)).ToList());
             Fill(main, MasterList.Select(x => new Entry { code = x.code, codename = x.codename, chosung = x.chosung }));
         }
 
@@ -151,7 +152,7 @@ namespace StockComboControl
     using renrirel.Libs;
 
     /// <summary>
-    /// Stock picker: its master is the broker's stock master; a picked stock becomes the program's
+    /// Stock picker: its master is the program's stock code master (or the broker's stock master before that is loaded); a picked stock becomes the program's
     /// current stock (chart, order and alert pages follow it).
     /// </summary>
     public class StockComboCtrl : CodeComboCtrlBase
@@ -160,7 +161,8 @@ namespace StockComboControl
 
         public void SetMaster(Main main)
         {
-            MasterList = new BindingList<MCODE>(main._YConnect.GetMaster().Select(m => new MCODE(m.market, m.code, m.codename, m.stand)).ToList());
+            MasterList = main._CodeMaster != null && main._CodeMaster.ALLs.Count > 0 ? main._CodeMaster.ALLs
+                : new BindingList<MCODE>(main._YConnect.GetMaster().Select(m => new MCODE(m.market, m.code, m.codename, m.stand)).ToList());
             Fill(main, MasterList.Select(x => new Entry { code = x.code, codename = x.codename, chosung = x.chosung }));
         }
 
