@@ -227,7 +227,7 @@ namespace renrirel.GarneriaAPI
                 ComponentResourceManager resources = new ComponentResourceManager(mainWindow.GetType());
                 axChampionCommAgent1.Enabled = true;
                 axChampionCommAgent1.Name = "axChampionCommAgent1";
-                axChampionCommAgent1.OcxState = (AxHost.State)resources.GetObject("axChampionCommAgent1.OcxState");
+                axChampionCommAgent1.OcxState = (System.Windows.Forms.AxHost.State)resources.GetObject("axChampionCommAgent1.OcxState");
                 axChampionCommAgent1.OnGetTranData += new _DChampionCommAgentEvents_OnGetTranDataEventHandler(axChampionCommAgent1_OnGetTranData);
                 axChampionCommAgent1.OnGetFidData += new _DChampionCommAgentEvents_OnGetFidDataEventHandler(axChampionCommAgent1_OnGetFidData);
                 axChampionCommAgent1.OnGetRealData += new _DChampionCommAgentEvents_OnGetRealDataEventHandler(axChampionCommAgent1_OnGetRealData);
