@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using renrirel.Connect;
+using renrirel.Dialog;
+using Xunit;
+
+namespace renrirel.Tests
+{
+    /// <summary>The strategy and sign-up dialogs doing their jobs through the program's classes.</summary>
+    public class DialogTests
+    {
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        static async Task Until(Func<bool> done, int seconds = 15)
+        {
+            for (var end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end;)
+            {
+                Application.DoEvents();
+                await Task.Delay(50);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public async Task PickMarksTheStockPickedInTheStrategyList()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            string message = "test pick " + DateTime.Now.Ticks;
+            using (var dialog = new Dialog_Pick("035420", "NAVER", 194970))
+            {
+                dialog.Show();
+                var logics = Find<ComboBox>(dialog, "cmbLogic");
+                await Until(() => logics.Items.Count > 0);
+                logics.SelectedIndex = logics.Items.Cast<object>().ToList().FindIndex(x => x.ToString().StartsWith("1 "));
+                Find<Control>(dialog, "txtMessage").Text = message;
+                Find<Button>(dialog, "btnPick").PerformClick();
+                await Until(() => !dialog.Visible);
+            }
+
+            var list = JArray.Parse(await new System.Net.WebClient().UploadStringTaskAsync("https://finder.example/logic/gt", "{}"));
+            var rec = list.Single(x => (string)x["code"] == "035420" && (int)x["lcode"] == 1);
+            Assert.True((bool)rec["picked"]);
+            Assert.Equal(message, (string)rec["pickedMsg"]);
+            Assert.Equal("NAVER", PriceService.PickNGoodList["035420"].codename);
+        }
+    }
+}
