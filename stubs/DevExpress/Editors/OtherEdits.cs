@@ -69,6 +69,7 @@ namespace DevExpress.XtraEditors
             {
                 ThousandsSeparator = true;
                 DecimalPlaces = int.TryParse(mask.Substring(1), out int d) ? d : 2;
+                UpdateEditText();
             }
             else if (mask.Length > 0) DecimalPlaces = mask.Contains('.') ? mask.Length - mask.IndexOf('.') - 1 : 0;
             if (p.Appearance.TextOptions.HAlignment != HorzAlignment.Default) TextAlign = Look.Horizontal(p.Appearance.TextOptions.HAlignment);

@@ -96,18 +96,22 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         /// <summary>Each visible editor button becomes a small button docked at the box's right edge.</summary>
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyProperties(); }
+
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
             foreach (var old in Controls.OfType<Button>().ToList()) { Controls.Remove(old); old.Dispose(); }
+            int right = ClientSize.Width, left = 0;
             foreach (var eb in Properties.Buttons.Where(b => b.Visible).Reverse())
             {
                 var editorButton = eb;
                 var image = eb.Image ?? eb.ImageOptions.Image;
                 var b = new Button
                 {
-                    Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right,
                     Width = eb.Width > 0 ? eb.Width : 20,
+                    Height = ClientSize.Height,
+                    Anchor = AnchorStyles.Top | AnchorStyles.Bottom | (eb.IsLeft ? AnchorStyles.Left : AnchorStyles.Right),
                     Image = image,
                     Text = image == null ? eb.Glyph : "",
                     Enabled = eb.Enabled,
@@ -116,6 +120,7 @@ namespace DevExpress.XtraEditors
                     FlatStyle = FlatStyle.Flat,
                 };
                 b.FlatAppearance.BorderSize = 0;
+                if (eb.IsLeft) { b.Left = left; left += b.Width; } else { right -= b.Width; b.Left = right; }
                 b.Click += (s, e) => Properties.RaiseButtonClick(this, editorButton);
                 Controls.Add(b);
             }
