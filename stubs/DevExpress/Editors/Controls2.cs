@@ -175,12 +175,7 @@ namespace DevExpress.XtraEditors
         public XtraForm()
         {
             Appearance.Changed += (s, e) => Look.Apply(this, Appearance);
-            IconOptions.Changed += (s, e) =>
-            {
-                ShowIcon = IconOptions.ShowIcon;
-                if (IconOptions.Image is Bitmap bmp)
-                    try { Icon = Icon.FromHandle(bmp.GetHicon()); } catch (Exception) { } // no icon where the platform makes none
-            };
+            IconOptions.Changed += (s, e) => ShowIcon = IconOptions.ShowIcon; // the image is kept only
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
