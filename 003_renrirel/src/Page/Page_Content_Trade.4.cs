@@ -405,9 +405,8 @@ namespace renrirel.Page
 
             if (Utils.MessageBoxShow(currentMessage, DialogResult.Yes, DialogResult.No) == DialogResult.Yes)
             {
-                // Type 3 sends a modify and type 4 a cancel, matching the modcan codes handled in
-                // Update_Jan.
-                _Main._YConnect.SendOldOrder(ysCode, 3, ysCheno, pchargeCondPrice, nchargeCondPrice, "지정가", this);
+                // The modcan codes are those of ORDER_MODCAN, which Update_Jan and YConnect also use.
+                _Main._YConnect.SendOldOrder(ysCode, (int)ORDER_MODCAN.정정, ysCheno, pchargeCondPrice, nchargeCondPrice, "지정가", this);
             }
         }
 
@@ -446,7 +445,7 @@ namespace renrirel.Page
             {
                 // A cancel resends the original order price, and only the quantity comes from the
                 // input.
-                _Main._YConnect.SendOldOrder(ysCode, 4, ysCheno, orderPrice, nchargeCondPrice, "지정가", this);
+                _Main._YConnect.SendOldOrder(ysCode, (int)ORDER_MODCAN.취소, ysCheno, orderPrice, nchargeCondPrice, "지정가", this);
             }
         }
 

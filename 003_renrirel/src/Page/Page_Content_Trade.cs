@@ -399,11 +399,11 @@ namespace renrirel.Page
                     // through to the return without sending.
                     if (Utils.MessageBoxShow(msg, new DialogResult[] { DialogResult.Yes, DialogResult.No }) == DialogResult.Yes)
                     {
-                        // Order type 4 with the original order number requests cancellation of
+                        // A cancel (ORDER_MODCAN.취소) with the original order number requests cancellation of
                         // that order, passing this page as the receiver of the reply. The method
                         // returns afterwards either way, so a cancel click never fills the amend
                         // form.
-                        _Main._YConnect.SendOldOrder(code, 4, orderno, price, qty, "지정가", this);
+                        _Main._YConnect.SendOldOrder(code, (int)ORDER_MODCAN.취소, orderno, price, qty, "지정가", this);
                     }
                     
                     return;
