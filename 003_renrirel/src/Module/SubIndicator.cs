@@ -1490,13 +1490,13 @@ namespace renrirel.Module
                         case MA_TYPE.STANDARD:
                             // Volumes and their averages use cheVol, while the other volume
                             // indicators use indicator_vol.
-                            ma1.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period1 - 1), period1).Select(x => x.cheVol).ToArray(), period1));
+                            ma1.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period1 - 1), period1).Select(x => (double)x.cheVol).ToArray(), period1));
                             break;
                         case MA_TYPE.EXPONENTIAL:
-                            ma1.Add(ExponentialMovingAverage(CPS.GetRange(0, period1 + (i - period1 + 1)).Select(x => x.cheVol).ToList(), period1));
+                            ma1.Add(ExponentialMovingAverage(CPS.GetRange(0, period1 + (i - period1 + 1)).Select(x => (double)x.cheVol).ToList(), period1));
                             break;
                         case MA_TYPE.WEIGHTED:
-                            ma1.Add(WeightedMovingAverage(CPS.GetRange(0, period1 + (i - period1 + 1)).Select(x => x.cheVol).ToList(), period1));
+                            ma1.Add(WeightedMovingAverage(CPS.GetRange(0, period1 + (i - period1 + 1)).Select(x => (double)x.cheVol).ToList(), period1));
                             break;
                         default:
                             break;
@@ -1510,13 +1510,13 @@ namespace renrirel.Module
                     switch (type)
                     {
                         case MA_TYPE.STANDARD:
-                            ma2.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period2 - 1), period2).Select(x => x.cheVol).ToArray(), period2));
+                            ma2.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period2 - 1), period2).Select(x => (double)x.cheVol).ToArray(), period2));
                             break;
                         case MA_TYPE.EXPONENTIAL:
-                            ma2.Add(ExponentialMovingAverage(CPS.GetRange(0, period2 + (i - period2 + 1)).Select(x => x.cheVol).ToList(), period2));
+                            ma2.Add(ExponentialMovingAverage(CPS.GetRange(0, period2 + (i - period2 + 1)).Select(x => (double)x.cheVol).ToList(), period2));
                             break;
                         case MA_TYPE.WEIGHTED:
-                            ma2.Add(WeightedMovingAverage(CPS.GetRange(0, period2 + (i - period2 + 1)).Select(x => x.cheVol).ToList(), period2));
+                            ma2.Add(WeightedMovingAverage(CPS.GetRange(0, period2 + (i - period2 + 1)).Select(x => (double)x.cheVol).ToList(), period2));
                             break;
                         default:
                             break;
@@ -1530,13 +1530,13 @@ namespace renrirel.Module
                     switch (type)
                     {
                         case MA_TYPE.STANDARD:
-                            ma3.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period3 - 1), period3).Select(x => x.cheVol).ToArray(), period3));
+                            ma3.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period3 - 1), period3).Select(x => (double)x.cheVol).ToArray(), period3));
                             break;
                         case MA_TYPE.EXPONENTIAL:
-                            ma3.Add(ExponentialMovingAverage(CPS.GetRange(0, period3 + (i - period3 + 1)).Select(x => x.cheVol).ToList(), period3));
+                            ma3.Add(ExponentialMovingAverage(CPS.GetRange(0, period3 + (i - period3 + 1)).Select(x => (double)x.cheVol).ToList(), period3));
                             break;
                         case MA_TYPE.WEIGHTED:
-                            ma3.Add(WeightedMovingAverage(CPS.GetRange(0, period3 + (i - period3 + 1)).Select(x => x.cheVol).ToList(), period3));
+                            ma3.Add(WeightedMovingAverage(CPS.GetRange(0, period3 + (i - period3 + 1)).Select(x => (double)x.cheVol).ToList(), period3));
                             break;
                         default:
                             break;
@@ -1550,13 +1550,13 @@ namespace renrirel.Module
                     switch (type)
                     {
                         case MA_TYPE.STANDARD:
-                            ma4.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period4 - 1), period4).Select(x => x.cheVol).ToArray(), period4));
+                            ma4.Add(Indexing.StandardMoveAverageLast(CPS.GetRange(i - (period4 - 1), period4).Select(x => (double)x.cheVol).ToArray(), period4));
                             break;
                         case MA_TYPE.EXPONENTIAL:
-                            ma4.Add(ExponentialMovingAverage(CPS.GetRange(0, period4 + (i - period4 + 1)).Select(x => x.cheVol).ToList(), period4));
+                            ma4.Add(ExponentialMovingAverage(CPS.GetRange(0, period4 + (i - period4 + 1)).Select(x => (double)x.cheVol).ToList(), period4));
                             break;
                         case MA_TYPE.WEIGHTED:
-                            ma4.Add(WeightedMovingAverage(CPS.GetRange(0, period4 + (i - period4 + 1)).Select(x => x.cheVol).ToList(), period4));
+                            ma4.Add(WeightedMovingAverage(CPS.GetRange(0, period4 + (i - period4 + 1)).Select(x => (double)x.cheVol).ToList(), period4));
                             break;
                         default:
                             break;
@@ -1568,7 +1568,7 @@ namespace renrirel.Module
 
             return new List<SeriesData>
             {
-                new SeriesData{ name = "거래량", values = CPS.Select(x => x.cheVol).ToList(), viewType = ViewType.Bar, lineColor = Color.FromArgb(57, 154, 156), barStyle = new Model.MODEL_SubIndicator.Indicator.BarStyle { upperColor = Color.FromArgb(252, 81, 133), lowerColor = Color.FromArgb(30, 144, 255), compareType = Model.MODEL_SubIndicator.Indicator.BarStyle.COMPARE_TYPE.PREVIOUS_VALUE } },
+                new SeriesData{ name = "거래량", values = CPS.Select(x => (double)x.cheVol).ToList(), viewType = ViewType.Bar, lineColor = Color.FromArgb(57, 154, 156), barStyle = new Model.MODEL_SubIndicator.Indicator.BarStyle { upperColor = Color.FromArgb(252, 81, 133), lowerColor = Color.FromArgb(30, 144, 255), compareType = Model.MODEL_SubIndicator.Indicator.BarStyle.COMPARE_TYPE.PREVIOUS_VALUE } },
                 new SeriesData{ name = $"{Enumerations.GetEnumDescription(type)} {period1}", values = ma1, lineColor = Color.FromArgb(219, 27, 180), lineStyle = new Model.MODEL_SubIndicator.Indicator.LineStyle { upperColor = Color.FromArgb(255, 153, 204), lowerColor = Color.FromArgb(153, 204, 255) } },
                 new SeriesData{ name = $"{period2}", values = ma2, lineColor = Color.FromArgb(239, 174, 0), lineStyle = new Model.MODEL_SubIndicator.Indicator.LineStyle { upperColor = Color.FromArgb(255, 153, 204), lowerColor = Color.FromArgb(153, 204, 255) } },
                 new SeriesData{ name = $"{period3}", values = ma3, lineColor = Color.FromArgb(12, 155, 58), lineStyle = new Model.MODEL_SubIndicator.Indicator.LineStyle { upperColor = Color.FromArgb(255, 153, 204), lowerColor = Color.FromArgb(153, 204, 255) } },
