@@ -66,10 +66,10 @@ namespace DevExpress.XtraEditors.Controls
         /// <summary>The text a plain button shows for this kind when it has no caption or image.</summary>
         internal string Glyph =>
             !string.IsNullOrEmpty(Caption) ? Caption :
-            kind == ButtonPredefines.Close || kind == ButtonPredefines.Delete ? "×" :
-            kind == ButtonPredefines.Combo || kind == ButtonPredefines.Down ? "▾" :
-            kind == ButtonPredefines.Up ? "▴" : kind == ButtonPredefines.Plus ? "+" : kind == ButtonPredefines.Minus ? "-" :
-            kind == ButtonPredefines.Glyph ? "" : "…";
+            kind == ButtonPredefines.Close || kind == ButtonPredefines.Delete ? "x" :
+            kind == ButtonPredefines.Combo || kind == ButtonPredefines.Down ? "v" :
+            kind == ButtonPredefines.Up ? "^" : kind == ButtonPredefines.Plus ? "+" : kind == ButtonPredefines.Minus ? "-" :
+            kind == ButtonPredefines.Glyph ? "" : "...";
     }
 
     public class EditorButtonCollection : IEnumerable<EditorButton>

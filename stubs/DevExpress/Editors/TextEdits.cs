@@ -117,9 +117,9 @@ namespace DevExpress.XtraEditors
                     Enabled = eb.Enabled,
                     Cursor = Cursors.Default,
                     TabStop = false,
-                    FlatStyle = FlatStyle.Flat,
+                    BackColor = SystemColors.Control,
+                    UseVisualStyleBackColor = true,
                 };
-                b.FlatAppearance.BorderSize = 0;
                 if (eb.IsLeft) { b.Left = left; left += b.Width; } else { right -= b.Width; b.Left = right; }
                 b.Click += (s, e) => Properties.RaiseButtonClick(this, editorButton);
                 Controls.Add(b);
