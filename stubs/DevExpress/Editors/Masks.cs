@@ -9,7 +9,9 @@ namespace DevExpress.XtraEditors.Mask
 
     public class MaskProperties
     {
-        public string EditMask { get; set; } = "";
+        internal event EventHandler Changed;
+        string editMask = "";
+        public string EditMask { get => editMask; set { editMask = value ?? ""; Changed?.Invoke(this, EventArgs.Empty); } }
         public MaskType MaskType { get; set; }
     }
 }
@@ -26,7 +28,8 @@ namespace DevExpress.Data.Mask.Internal
     public class MaskSettings
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        public void Set(string name, object value) => values[name] = value;
+        internal event EventHandler Changed;
+        public void Set(string name, object value) { values[name] = value; Changed?.Invoke(this, EventArgs.Empty); }
         public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
 
         /// <summary>The mask text ("mask" entry), or "" when none is set.</summary>

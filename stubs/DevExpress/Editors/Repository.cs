@@ -57,6 +57,12 @@ namespace DevExpress.XtraEditors.Repository
         bool useSystemPasswordChar;
         int maxLength;
 
+        public RepositoryItemTextEdit()
+        {
+            MaskSettings.Changed += (s, e) => OnPropertiesChanged();
+            Mask.Changed += (s, e) => OnPropertiesChanged();
+        }
+
         public MaskSettings<MaskType> MaskSettings { get; } = new MaskSettings<MaskType>();
         public MaskProperties Mask { get; } = new MaskProperties();
         public bool UseMaskAsDisplayFormat { get; set; }
