@@ -21,7 +21,10 @@ namespace renrirel
             // elsewhere it throws, and the program goes on without it.
             try { SleepModeHelper.Prevent(); }
             catch (Exception e) { Utils.WriteSystemLogToLocal("SleepModeHelper : " + e.Message); }
+            CreateWorkspaceParts();
         }
+
+        partial void CreateWorkspaceParts();
 
         partial void OnClosingParts()
         {

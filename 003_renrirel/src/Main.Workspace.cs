@@ -40,7 +40,7 @@ namespace renrirel
         readonly Dictionary<string, CONDITION_INFO> financedInfos = new Dictionary<string, CONDITION_INFO>();
         bool isBrokerInit;
 
-        void CreateWorkspaceParts()
+        partial void CreateWorkspaceParts()
         {
             // Before the pages: their constructors read the settings (PageSub_Filter) and the
             // cancel token (Page_Content_Info).

@@ -115,7 +115,7 @@ namespace renrirel.Tests
             Assert.Equal(-5.5, back["FILTER"]["VALUE_RATIO_FROM"].ToDouble(0));
             Assert.Equal("2024-01-02 09:00:00", back["FILTER"]["시간From"].Value);
             Assert.Equal(3, back["FILTER"]["VALUE_PROFIT"].ToInt(3));
-            Assert.Equal("", back["NONE"]["X"].Value);
+            Assert.Null(back["NONE"]["X"].Value);
         }
 
         [Fact]

@@ -71,7 +71,8 @@ namespace renrirel.Libs
     public struct IniValue
     {
         readonly string _value;
-        public string Value => _value ?? "";
+        /// <summary>Null for a key the file does not hold (PageSub_Filter tests for null).</summary>
+        public string Value => _value;
         public IniValue(string value) { _value = value; }
 
         public bool ToBool(bool def = false)
