@@ -347,7 +347,7 @@ namespace renrirel.Page
             gridControl계산결과.DataSource = _MODEL_CHECK_DATA._CHECK_BLOCKs;
 
             TextBox종목명.DataBindings.Add(new System.Windows.Forms.Binding("Text", _MODEL_CODE_INFO, "CODENAME"));
-            TextBox시장구분.DataBindings.Add(new System.Windows.Forms.Binding("Text", _MODEL_CODE_INFO, "MARKET")).Format += (s, e) =>
+            TextBox시장구분.DataBindings.Add("Text", _MODEL_CODE_INFO, "MARKET").Format += (s, e) =>
             {
                 if (e.Value != null)
                 {

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using renrirel.Page;
-using renrirel.Page.탭컨트롤;
 
 namespace renrirel.Page
 {

@@ -354,8 +354,8 @@ namespace renrirel.Page
                 // sell of the whole position at its close price.
                 xtraTabControl주문.SelectedTabPageIndex = 1;
 
-                ((s as DevExpress.XtraGrid.Views.BandedGrid.BandedGridView).OptionsBehavior.CacheValuesOnRowUpdating =
-                    DevExpress.Data.CacheRowValuesMode.Disabled);
+                (s as DevExpress.XtraGrid.Views.BandedGrid.BandedGridView).OptionsBehavior.CacheValuesOnRowUpdating =
+                    DevExpress.Data.CacheRowValuesMode.Disabled;
 
             };
 
