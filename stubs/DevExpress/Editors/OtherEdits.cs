@@ -31,7 +31,10 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event SpinEventHandler Spin;
 
-        public object EditValue { get => Value; set => Value = Clamp(value == null ? 0m : Convert.ToDecimal(value)); }
+        public object EditValue { get => Value; set => Value = value == null ? 0m : Convert.ToDecimal(value); }
+
+        /// <summary>A value outside the limits is brought within them.</summary>
+        public new decimal Value { get => base.Value; set => base.Value = Clamp(value); }
         public object OldEditValue => oldEditValue;
 
         decimal Clamp(decimal v) => Math.Max(Minimum, Math.Min(Maximum, v));
@@ -80,6 +83,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Common part of the date and time editors: EditValue keeps what was set until the user picks a value.</summary>
     public abstract class DateTimeEditBase : DateTimePicker
     {
+        static readonly string[] Formats = { "yyyyMMdd", "yyyyMMddHHmm", "yyyyMMddHHmmss", "HHmmss", "HHmm" };
         object editValue;
         bool setting;
 
@@ -91,7 +95,8 @@ namespace DevExpress.XtraEditors
             set
             {
                 editValue = value;
-                DateTime? shown = value is DateTime dt ? dt : value is string s && DateTime.TryParse(s, out var p) ? p : (DateTime?)null;
+                DateTime? shown = value is DateTime dt ? dt : value is string s && (DateTime.TryParseExact(s, Formats, null, System.Globalization.DateTimeStyles.None, out var p)
+                    || DateTime.TryParse(s, out p)) ? p : (DateTime?)null;
                 if (shown.HasValue && shown.Value >= MinDate && shown.Value <= MaxDate)
                 {
                     setting = true;
@@ -163,6 +168,7 @@ namespace DevExpress.XtraEditors
         {
             Text = Properties.Caption;
             AutoCheck = !Properties.ReadOnly;
+            AutoSize = Properties.AutoWidth;
             Look.Apply(this, Properties.Appearance);
         }
     }
@@ -330,7 +336,10 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
         public event EventHandler EditValueChanged;
-        public object EditValue { get => Value; set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
+        public object EditValue { get => Value; set => Value = Convert.ToInt32(value); }
+
+        /// <summary>A value outside Minimum..Maximum is brought within them.</summary>
+        public new int Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         public string ToolTip { get => toolTip; set { toolTip = value; Look.SetToolTip(this, value); } }
         public ToolTipAnchor ToolTipAnchor { get; set; }
 
