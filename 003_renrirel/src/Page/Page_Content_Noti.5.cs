@@ -6,28 +6,17 @@ using System.Windows.Forms;
 using DevExpress.Charts.Native;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
-using renrirel.Controls;
-using renrirel.Core;
-using renrirel.Core.Service;
 using renrirel.Dialog;
-using renrirel.Etc;
-using renrirel.Filters.MannerFilter;
-using renrirel.Filters.ReplaceFilter;
-using renrirel.JCS;
-using renrirel.Rules;
-using renrirel.Library;
 using renrirel.Properties;
 using renrirel.Structs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using renrirel.Talk;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using renrirel.Page;
-using renrirel.Page.탭컨트롤;
 
 namespace renrirel.Page
 {

@@ -6,7 +6,6 @@ using renrirel.Model;
 using renrirel.Structs;
 using renrirel.GarneriaAPI;
 using renrirel.GarneriaAPI.Data;
-using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,9 +13,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CommonControlLibrary;
-using renrirel.ETC;
-using static renrirel.GarneriaAPI.YuantaAPI;
-using renrirel.Comm;
 
 namespace renrirel.Page
 {
@@ -358,8 +354,8 @@ namespace renrirel.Page
                 // sell of the whole position at its close price.
                 xtraTabControl주문.SelectedTabPageIndex = 1;
 
-                ((s as DevExpress.XtraGrid.Views.BandedGrid.BandedGridView).OptionsBehavior.CacheValuesOnRowUpdating =
-                    DevExpress.Data.CacheRowValuesMode.Disabled);
+                (s as DevExpress.XtraGrid.Views.BandedGrid.BandedGridView).OptionsBehavior.CacheValuesOnRowUpdating =
+                    DevExpress.Data.CacheRowValuesMode.Disabled;
 
             };
 
@@ -403,11 +399,11 @@ namespace renrirel.Page
                     // through to the return without sending.
                     if (Utils.MessageBoxShow(msg, new DialogResult[] { DialogResult.Yes, DialogResult.No }) == DialogResult.Yes)
                     {
-                        // Order type 4 with the original order number requests cancellation of
+                        // A cancel (ORDER_MODCAN.취소) with the original order number requests cancellation of
                         // that order, passing this page as the receiver of the reply. The method
                         // returns afterwards either way, so a cancel click never fills the amend
                         // form.
-                        _Main._YConnect.SendOldOrder(code, 4, orderno, price, qty, "지정가", this);
+                        _Main._YConnect.SendOldOrder(code, (int)ORDER_MODCAN.취소, orderno, price, qty, "지정가", this);
                     }
                     
                     return;

@@ -57,6 +57,12 @@ namespace DevExpress.XtraEditors.Repository
         bool useSystemPasswordChar;
         int maxLength;
 
+        public RepositoryItemTextEdit()
+        {
+            MaskSettings.Changed += (s, e) => OnPropertiesChanged();
+            Mask.Changed += (s, e) => OnPropertiesChanged();
+        }
+
         public MaskSettings<MaskType> MaskSettings { get; } = new MaskSettings<MaskType>();
         public MaskProperties Mask { get; } = new MaskProperties();
         public bool UseMaskAsDisplayFormat { get; set; }
@@ -115,11 +121,23 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; } = true;
     }
 
+    public class ComboBoxItemCollection : IEnumerable<object>
+    {
+        readonly List<object> items = new List<object>();
+        internal event EventHandler Changed;
+        public int Count => items.Count;
+        public object this[int index] => items[index];
+        public void Add(object item) => AddRange(new[] { item });
+        public void AddRange(object[] range) { items.AddRange(range); Changed?.Invoke(this, EventArgs.Empty); }
+        public void Clear() { items.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
+        public IEnumerator<object> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        internal System.Windows.Forms.ComboBox Owner;
-        /// <summary>The items of the combo box these properties belong to.</summary>
-        public System.Windows.Forms.ComboBox.ObjectCollection Items => (Owner ?? (Owner = new System.Windows.Forms.ComboBox())).Items;
+        public RepositoryItemComboBox() { Items.Changed += (s, e) => OnPropertiesChanged(); }
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
