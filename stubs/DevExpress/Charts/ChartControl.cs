@@ -249,7 +249,7 @@ namespace DevExpress.XtraCharts
             dragStart = e.Location;
             if (hit.InAnnotation && hit.Annotation.RuntimeMoving) dragged = hit.Annotation;
             else if (hit.InConstantLine && hit.ConstantLine.RuntimeMoving) { dragged = hit.ConstantLine; dragOldValue = hit.ConstantLine.AxisValue; }
-            else if (hit.InDiagram && !hit.InSeries && diagram is XYDiagram xy && xy.EnableAxisXScrolling)
+            else if (hit.InDiagram && !hit.InSeries && diagram is XYDiagram xy && xy.EnableAxisXScrolling && hit.Pane.EnableAxisXScrolling != DefaultBoolean.False)
             {
                 Layout layout = GetLayout();
                 dragged = xy.AxisX;
@@ -267,7 +267,8 @@ namespace DevExpress.XtraCharts
                 ChartHitInfo hit = CalcHitInfo(e.Location);
                 object target = (object)hit.Annotation ?? (object)hit.CustomLegendItem ?? (object)hit.ConstantLine ?? hit.Series;
                 if (target != null) ObjectHotTracked?.Invoke(this, new HotTrackEventArgs(target, hit));
-                var args = new QueryCursorEventArgs(target != null ? CursorType.Hand : CursorType.Default, target != null ? Cursors.Hand : Cursors.Default);
+                bool hand = target != null || (hit.InDiagram && diagram is XYDiagram xy && xy.EnableAxisXScrolling);
+                var args = new QueryCursorEventArgs(hand ? CursorType.Hand : CursorType.Default, hand ? Cursors.Hand : Cursors.Default);
                 QueryCursor?.Invoke(this, args);
                 if (args.Cursor != null) Cursor = args.Cursor;
                 return;
