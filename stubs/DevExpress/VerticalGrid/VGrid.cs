@@ -106,7 +106,7 @@ namespace DevExpress.XtraVerticalGrid
                 int h = row.Height > 0 ? row.Height : Font.Height + 4;
                 var header = new Rectangle(0, y, RowHeaderWidth, h);
                 g.FillRectangle(SystemBrushes.Control, header);
-                DrawText(g, row.Properties.Caption, header, row.AppearanceHeader, SystemColors.ControlText);
+                DrawText(g, row.Properties.Caption, header, row.AppearanceHeader, SystemColors.ControlText, Appearance.RowHeaderPanel.Font);
                 for (int i = 0; records != null && i < records.Count; i++)
                 {
                     var cell = new Rectangle(RowHeaderWidth + i * RecordWidth, y, RecordWidth, h);
@@ -115,7 +115,7 @@ namespace DevExpress.XtraVerticalGrid
                     CustomDrawRowValueCell?.Invoke(this, new CustomDrawRowValueCellEventArgs(look, new RowValueInfo(row.Properties), i, cell));
                     look.FillRectangle(g, cell);
                     var prop = records[i] == null ? null : TypeDescriptor.GetProperties(records[i]).Find(row.Properties.FieldName ?? "", true);
-                    DrawText(g, row.Properties.DisplayFormat.GetDisplayText(prop?.GetValue(records[i])), cell, look, ForeColor);
+                    DrawText(g, row.Properties.DisplayFormat.GetDisplayText(prop?.GetValue(records[i])), cell, look, ForeColor, Appearance.RecordValue.Font);
                     g.DrawRectangle(SystemPens.ControlLight, cell);
                 }
                 g.DrawRectangle(SystemPens.ControlDark, header);
@@ -124,13 +124,13 @@ namespace DevExpress.XtraVerticalGrid
             base.OnPaint(e);
         }
 
-        void DrawText(Graphics g, string text, Rectangle bounds, AppearanceObject look, Color defaultColor)
+        void DrawText(Graphics g, string text, Rectangle bounds, AppearanceObject look, Color defaultColor, Font defaultFont)
         {
             var h = look.TextOptions.HAlignment;
             var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis |
                 (h == HorzAlignment.Far ? TextFormatFlags.Right : h == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
             bounds.Inflate(-2, 0);
-            TextRenderer.DrawText(g, text ?? "", look.Font ?? Font, bounds, look.ForeColor.IsEmpty ? defaultColor : look.ForeColor, flags);
+            TextRenderer.DrawText(g, text ?? "", look.Font ?? defaultFont ?? Font, bounds, look.ForeColor.IsEmpty ? defaultColor : look.ForeColor, flags);
         }
 
         void ISupportInitialize.BeginInit() { }
