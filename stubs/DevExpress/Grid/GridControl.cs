@@ -53,8 +53,7 @@ namespace DevExpress.XtraGrid
             get => dataSource;
             set
             {
-                if (dataSource is IBindingList old) old.ListChanged -= OnListChanged;
-                if (dataSource is INotifyCollectionChanged oldc) oldc.CollectionChanged -= OnListChanged;
+                Unhook();
                 dataSource = value;
                 DataList = ReadList(value);
                 if (value is IBindingList list) list.ListChanged += OnListChanged;
@@ -77,6 +76,18 @@ namespace DevExpress.XtraGrid
                 }
                 ViewChanged();
             }
+        }
+
+        void Unhook()
+        {
+            if (dataSource is IBindingList old) old.ListChanged -= OnListChanged;
+            if (dataSource is INotifyCollectionChanged oldc) oldc.CollectionChanged -= OnListChanged;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Unhook();
+            base.Dispose(disposing);
         }
 
         static IList ReadList(object source) =>
