@@ -31,7 +31,10 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event SpinEventHandler Spin;
 
-        public object EditValue { get => Value; set => Value = Clamp(value == null ? 0m : Convert.ToDecimal(value)); }
+        public object EditValue { get => Value; set => Value = value == null ? 0m : Convert.ToDecimal(value); }
+
+        /// <summary>A value outside the limits is brought within them.</summary>
+        public new decimal Value { get => base.Value; set => base.Value = Clamp(value); }
         public object OldEditValue => oldEditValue;
 
         decimal Clamp(decimal v) => Math.Max(Minimum, Math.Min(Maximum, v));
@@ -69,6 +72,7 @@ namespace DevExpress.XtraEditors
             {
                 ThousandsSeparator = true;
                 DecimalPlaces = int.TryParse(mask.Substring(1), out int d) ? d : 2;
+                UpdateEditText();
             }
             else if (mask.Length > 0) DecimalPlaces = mask.Contains('.') ? mask.Length - mask.IndexOf('.') - 1 : 0;
             if (p.Appearance.TextOptions.HAlignment != HorzAlignment.Default) TextAlign = Look.Horizontal(p.Appearance.TextOptions.HAlignment);
@@ -79,6 +83,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Common part of the date and time editors: EditValue keeps what was set until the user picks a value.</summary>
     public abstract class DateTimeEditBase : DateTimePicker
     {
+        static readonly string[] Formats = { "yyyyMMdd", "yyyyMMddHHmm", "yyyyMMddHHmmss", "HHmmss", "HHmm" };
         object editValue;
         bool setting;
 
@@ -90,7 +95,8 @@ namespace DevExpress.XtraEditors
             set
             {
                 editValue = value;
-                DateTime? shown = value is DateTime dt ? dt : value is string s && DateTime.TryParse(s, out var p) ? p : (DateTime?)null;
+                DateTime? shown = value is DateTime dt ? dt : value is string s && (DateTime.TryParseExact(s, Formats, null, System.Globalization.DateTimeStyles.None, out var p)
+                    || DateTime.TryParse(s, out p)) ? p : (DateTime?)null;
                 if (shown.HasValue && shown.Value >= MinDate && shown.Value <= MaxDate)
                 {
                     setting = true;
@@ -162,6 +168,7 @@ namespace DevExpress.XtraEditors
         {
             Text = Properties.Caption;
             AutoCheck = !Properties.ReadOnly;
+            AutoSize = Properties.AutoWidth;
             Look.Apply(this, Properties.Appearance);
         }
     }
@@ -235,13 +242,36 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A ComboBox listing Properties.Items; EditValue is the chosen item (or a value set before the items came).</summary>
     public class ComboBoxEdit : ComboBox
     {
-        public ComboBoxEdit() { Properties = new RepositoryItemComboBox { Owner = this }; }
-        public RepositoryItemComboBox Properties { get; }
+        object editValue;
+
+        public ComboBoxEdit()
+        {
+            Properties.PropertiesChanged += (s, e) =>
+            {
+                DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+                if (!Properties.Items.SequenceEqual(Items.Cast<object>())) { Items.Clear(); Items.AddRange(Properties.Items.ToArray()); }
+                if (editValue != null && Items.Contains(editValue)) SelectedItem = editValue;
+            };
+        }
+
+        public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
         public event EventHandler EditValueChanged;
-        public object EditValue { get => SelectedItem ?? Text; set { if (Items.Contains(value)) SelectedItem = value; else Text = Convert.ToString(value); } }
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); EditValueChanged?.Invoke(this, e); }
+
+        public object EditValue
+        {
+            get => editValue;
+            set { editValue = value; if (value != null && Items.Contains(value)) SelectedItem = value; else Text = Convert.ToString(value); EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (SelectedItem != null) editValue = SelectedItem;
+            EditValueChanged?.Invoke(this, e);
+        }
     }
 
     /// <summary>A box showing the chosen colour and its name; a click opens the colour dialog.</summary>
@@ -306,7 +336,10 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
         public event EventHandler EditValueChanged;
-        public object EditValue { get => Value; set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
+        public object EditValue { get => Value; set => Value = Convert.ToInt32(value); }
+
+        /// <summary>A value outside Minimum..Maximum is brought within them.</summary>
+        public new int Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         public string ToolTip { get => toolTip; set { toolTip = value; Look.SetToolTip(this, value); } }
         public ToolTipAnchor ToolTipAnchor { get; set; }
 
