@@ -26,6 +26,7 @@ namespace DevExpress.XtraGrid
         readonly GridControl owner;
         readonly int uiThread = Thread.CurrentThread.ManagedThreadId;
         int syncQueued;
+        bool painting;
 
         internal GridHost(GridControl owner)
         {
@@ -115,7 +116,8 @@ namespace DevExpress.XtraGrid
         /// <summary>Takes the view's row count and sort, and repaints.</summary>
         internal void SyncRows()
         {
-            if (Thread.CurrentThread.ManagedThreadId != uiThread || InvokeRequired)
+            // Off the control's thread, or asked by a handler while the grid paints: done once, a little later.
+            if (Thread.CurrentThread.ManagedThreadId != uiThread || InvokeRequired || painting)
             {
                 if (IsHandleCreated && Interlocked.Exchange(ref syncQueued, 1) == 0)
                     BeginInvoke((Action)(() => { syncQueued = 0; SyncRows(); }));
@@ -150,6 +152,7 @@ namespace DevExpress.XtraGrid
         internal void FocusRow(int rowHandle)
         {
             if (!OnUiThread(() => FocusRow(rowHandle))) return;
+            if (painting) { BeginInvoke((Action)(() => FocusRow(rowHandle))); return; }
             if (IsCurrentCellInEditMode) EndEdit();
             CurrentCell = rowHandle >= 0 && rowHandle < RowCount && ColumnCount > 0 ? this[Math.Max(0, CurrentCell?.ColumnIndex ?? 0), rowHandle] : null;
         }
@@ -265,7 +268,9 @@ namespace DevExpress.XtraGrid
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            painting = true;
+            try { base.OnPaint(e); }
+            finally { painting = false; }
             if (RowCount > 0 || !(View is GridView gv)) return;
             int top = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
             var a = new AppearanceObject { Font = Font, ForeColor = ForeColor, BackColor = BackgroundColor };
