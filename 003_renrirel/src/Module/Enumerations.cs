@@ -8,7 +8,7 @@ namespace renrirel.Module
     public static class Enumerations
     {
         /// <summary>The [Description] text of an enum value, or its name when it has none.</summary>
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             var field = value.GetType().GetField(value.ToString());
             var attr = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
