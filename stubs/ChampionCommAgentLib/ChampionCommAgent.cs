@@ -29,7 +29,7 @@ namespace ChampionCommAgentLib
         const int DeliveryDelay = 30, TickInterval = 1000;
 
         readonly object gate = new object();
-        readonly SynchronizationContext ui;
+        readonly Control ui;
         readonly List<_DChampionCommAgentEvents> sinks = new List<_DChampionCommAgentEvents>();
         readonly ConcurrentQueue<Action> outbox = new ConcurrentQueue<Action>();
         readonly Market market;
@@ -45,7 +45,9 @@ namespace ChampionCommAgentLib
         public ChampionCommAgent()
         {
             // Created on the UI thread (the control's handle creation): replies and pushes are posted there.
-            ui = SynchronizationContext.Current as WindowsFormsSynchronizationContext ?? new WindowsFormsSynchronizationContext();
+            // (a control of its own: Mono's WindowsFormsSynchronizationContext posts to the first thread that used it)
+            ui = new Control();
+            ui.CreateControl();
             market = new Market(Path.Combine(Folder, "mst"), Path.Combine(Folder, "standin", "market.csv"));
             accounts = new Accounts(Path.Combine(Folder, "standin", "accounts.txt"), market);
         }
@@ -305,13 +307,13 @@ namespace ChampionCommAgentLib
             {
                 try
                 {
-                    ui.Post(__ =>
+                    ui.BeginInvoke((Action)(() =>
                     {
                         if (!outbox.TryDequeue(out var next))
                             return;
                         try { next(); }
                         catch (Exception e) { Console.Error.WriteLine("ChampionCommAgent event handler: " + e); }
-                    }, null);
+                    }));
                 }
                 catch (Exception) { } // the UI is gone
             });
