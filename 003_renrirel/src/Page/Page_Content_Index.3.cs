@@ -150,7 +150,7 @@ namespace renrirel.Page
 										// line's Tag.
 										constantLineStatus.constantLine.constantLine = newConstantLine;
 										newConstantLine.Tag = constantLineStatus.constantLine;
-										newConstantLine.Title.Text = Math.Round(constantLineStatus.constantLine.currentValue, 2).ToString();
+										newConstantLine.Title.Text = Math.Round(Convert.ToDouble(constantLineStatus.constantLine.currentValue), 2).ToString();
 										((firstSeries.SeriesView as XYDiagramSeriesViewBase).AxisY as Axis2D).ConstantLines.Add(newConstantLine);
 									}
 								}
@@ -186,7 +186,7 @@ namespace renrirel.Page
 					newConstantLine.Tag = constantLineStatus.constantLine;
 					if (constantLineStatus.constantLine.isAxisY)
 					{
-						newConstantLine.Title.Text = Math.Round(constantLineStatus.constantLine.currentValue, 2).ToString();
+						newConstantLine.Title.Text = Math.Round(Convert.ToDouble(constantLineStatus.constantLine.currentValue), 2).ToString();
 						diagram.AxisY.ConstantLines.Add(newConstantLine);
 					}
 					else

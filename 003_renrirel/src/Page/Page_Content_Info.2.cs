@@ -134,7 +134,7 @@ namespace renrirel.Page
                                         // the model from the Tag.
                                         constantLineStatus.constantLine.constantLine = constantLine;
                                         constantLine.Tag = constantLineStatus.constantLine;
-                                        constantLine.Title.Text = Math.Round(constantLineStatus.constantLine.currentValue, 2).ToString();
+                                        constantLine.Title.Text = Math.Round(Convert.ToDouble(constantLineStatus.constantLine.currentValue), 2).ToString();
                                         (customIndicatorSeries.SeriesView as XYDiagramSeriesViewBase).AxisY.ConstantLines.Add(constantLine);
                                     }
                                 }
@@ -174,7 +174,7 @@ namespace renrirel.Page
                     constantLine.Tag = constantLineStatus.constantLine;
                     if (constantLineStatus.constantLine.isAxisY)
                     {
-                        constantLine.Title.Text = Math.Round(constantLineStatus.constantLine.currentValue, 2).ToString();
+                        constantLine.Title.Text = Math.Round(Convert.ToDouble(constantLineStatus.constantLine.currentValue), 2).ToString();
                         diagram.AxisY.ConstantLines.Add(constantLine);
                     }
                     else
