@@ -14,18 +14,14 @@ namespace renrirel.Tests
     {
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        static async Task Until(Func<bool> done, int seconds = 15)
+        static void Until(Func<bool> done, int seconds = 15)
         {
-            for (var end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end;)
-            {
-                Application.DoEvents();
-                await Task.Delay(50);
-            }
+            WrapperTests.Pump(done, seconds * 1000); // on the dialog's own thread
             Assert.True(done());
         }
 
         [Fact]
-        public async Task PickMarksTheStockPickedInTheStrategyList()
+        public void PickMarksTheStockPickedInTheStrategyList()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             string message = "test pick " + DateTime.Now.Ticks;
@@ -33,14 +29,14 @@ namespace renrirel.Tests
             {
                 dialog.Show();
                 var logics = Find<ComboBox>(dialog, "cmbLogic");
-                await Until(() => logics.Items.Count > 0);
+                Until(() => logics.Items.Count > 0);
                 logics.SelectedIndex = logics.Items.Cast<object>().ToList().FindIndex(x => x.ToString().StartsWith("1 "));
                 Find<Control>(dialog, "txtMessage").Text = message;
                 Find<Button>(dialog, "btnPick").PerformClick();
-                await Until(() => !dialog.Visible);
+                Until(() => !dialog.Visible);
             }
 
-            var list = JArray.Parse(await new System.Net.WebClient().UploadStringTaskAsync("https://finder.example/logic/gt", "{}"));
+            var list = JArray.Parse(new System.Net.WebClient().UploadString("https://finder.example/logic/gt", "{}"));
             var rec = list.Single(x => (string)x["code"] == "035420" && (int)x["lcode"] == 1);
             Assert.True((bool)rec["picked"]);
             Assert.Equal(message, (string)rec["pickedMsg"]);
