@@ -430,6 +430,7 @@ namespace renrirel.Model
             잔고요약[0].d2_dt = ysJan.d2_dt;
             잔고요약[0].d1_dpo = ysJan.d1_dpo;
             잔고요약[0].d2_dpo = ysJan.d2_dpo;
+            잔고요약[0].주문가능현금 = ysJan.주문가능현금;
             잔고요약[0].총평가금액 = ysJan.총평가금액;
             잔고요약[0].총평가손익 = ysJan.총평가손익;
             잔고요약[0].총수익률 = ysJan.총수익률;
