@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using renrirel.Connect;
 using renrirel.Dialog;
 using renrirel.Model;
 using Xunit;
@@ -15,11 +14,18 @@ namespace renrirel.Tests
     {
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
+        /// <summary>The signed-in ID the dialogs keep their settings under (Connector_BP is internal).</summary>
+        static string SignIn(string id)
+        {
+            typeof(Main).Assembly.GetType("renrirel.Connect.Connector_BP").GetProperty("ID").SetValue(null, id);
+            return id;
+        }
+
         [Fact]
         public void ChartSaveListSavesAChartStateToTheIndicatorFileAndLoadsItBack()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
-            Connector_BP.ID = "dialog_tester";
+            string id = SignIn("dialog_tester");
             string file = "test_savelist_" + DateTime.Now.Ticks + ".dat";
             var info = new MODEL_SubIndicatorConfigure.ChartInfo { stockCode = "005930", chartType = "D", chartTick = "1" };
             info.state.minValueX = "2026-11-02";
@@ -37,9 +43,9 @@ namespace renrirel.Tests
                 Assert.Contains("내 차트", Find<ListBox>(dialog, "lstSaved").Items.Cast<string>());
             }
 
-            MODEL_SubIndicatorConfigure.getCustomSaveList(Connector_BP.ID, file).Clear();
+            MODEL_SubIndicatorConfigure.getCustomSaveList(id, file).Clear();
             Assert.True(MODEL_SubIndicatorConfigure.loadConfigure(file));
-            var loaded = MODEL_SubIndicatorConfigure.getCustomSaveList(Connector_BP.ID, file)["내 차트"];
+            var loaded = MODEL_SubIndicatorConfigure.getCustomSaveList(id, file)["내 차트"];
             Assert.NotSame(info, loaded);
             Assert.True(loaded.loadStockCode);
             Assert.Equal(("005930", "D", "1"), (loaded.stockCode, loaded.chartType, loaded.chartTick));
@@ -51,7 +57,7 @@ namespace renrirel.Tests
         public void BullBearSettingAppliesParametersAndColoursAndKeepsThemAsTheDefault()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
-            Connector_BP.ID = "dialog_tester";
+            string id = SignIn("dialog_tester");
             string file = "test_bullbear_" + DateTime.Now.Ticks + ".dat";
             var indicator = new MODEL_SubIndicatorBullBear.Indicator();
             indicator.parameters = MODEL_SubIndicatorBullBear.getDefaultParameters(indicator.indicatorType);
@@ -69,7 +75,7 @@ namespace renrirel.Tests
             Assert.Equal(14, indicator.parameters["period"]);
             Assert.Equal(Color.Red.ToArgb(), indicator.bullColor.ToArgb());
             Assert.True(MODEL_SubIndicatorConfigure.loadConfigure(file));
-            var kept = MODEL_SubIndicatorConfigure.getDefaultBullBearIndicator(Connector_BP.ID, indicator.indicatorType, file);
+            var kept = MODEL_SubIndicatorConfigure.getDefaultBullBearIndicator(id, indicator.indicatorType, file);
             Assert.Equal(14, kept.parameters["period"]);
             Assert.Equal(Color.Red.ToArgb(), kept.bullColor.ToArgb());
         }

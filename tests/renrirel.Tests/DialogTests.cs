@@ -42,5 +42,27 @@ namespace renrirel.Tests
             Assert.Equal(message, (string)rec["pickedMsg"]);
             Assert.Equal("NAVER", PriceService.PickNGoodList["035420"].codename);
         }
+
+        [Fact]
+        public void VerifyPhoneSendsACodeAndTheCodeTypedBackVerifiesTheSignUp()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            string phone = "010" + (DateTime.Now.Ticks % 100000000).ToString("D8");
+            using (var signUp = new renrirel.Page.Page0_GTLogin_SignUp(null))
+            using (var dialog = new Dialog_VerifyPhone(signUp))
+            {
+                var verify = (Control)signUp.Controls.Find("simpleButton실명인증", true).Single();
+                dialog.Show();
+                Find<Control>(dialog, "txtPhone").Text = phone;
+                Find<Button>(dialog, "btnSend").PerformClick();
+                Until(() => Find<Control>(dialog, "lblStatus").Text != "");
+
+                var sent = JObject.Parse(new System.Net.WebClient().DownloadString("https://smsauth.example/_standin/sms?phone=" + phone));
+                Find<Control>(dialog, "txtCode").Text = (string)sent["auth_number"];
+                Find<Button>(dialog, "btnVerify").PerformClick();
+                Until(() => !verify.Enabled);
+                Assert.False(dialog.Visible);
+            }
+        }
     }
 }
