@@ -398,8 +398,7 @@ namespace renrirel.Page
             // 
             // simpleButton조회
             // 
-            this.simpleButton조회.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.simpleButton조회.Location = new System.Drawing.Point(1354, 3);
+            this.simpleButton조회.Location = new System.Drawing.Point(624, 3);
             this.simpleButton조회.Size = new System.Drawing.Size(59, 24);
             this.simpleButton조회.Text = "조회";
             this.simpleButton조회.Name = "simpleButton조회";
@@ -965,8 +964,7 @@ namespace renrirel.Page
             this.groupControl4.Controls.Add(this.textEdit_CandleCount);
             this.groupControl4.Controls.Add(this.labelControl1);
             this.groupControl4.Controls.Add(this.textEdit_CandleTotCount);
-            this.groupControl4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupControl4.Location = new System.Drawing.Point(790, 2);
+            this.groupControl4.Location = new System.Drawing.Point(500, 2);
             this.groupControl4.Size = new System.Drawing.Size(90, 24);
             this.groupControl4.ShowCaption = false;
             this.groupControl4.Name = "groupControl4";
@@ -999,108 +997,108 @@ namespace renrirel.Page
             this.checkEdit기준각.EditValue = true;
             this.checkEdit기준각.Location = new System.Drawing.Point(3, 32);
             this.checkEdit기준각.Properties.Caption = "기준각";
-            this.checkEdit기준각.Size = new System.Drawing.Size(58, 20);
+            this.checkEdit기준각.Size = new System.Drawing.Size(62, 20);
             this.checkEdit기준각.Name = "checkEdit기준각";
             this.checkEdit기준각.CheckedChanged += new System.EventHandler(this.checkEdit기준각_CheckedChanged);
             // 
             // checkEdit각도설명
             // 
             this.checkEdit각도설명.EditValue = true;
-            this.checkEdit각도설명.Location = new System.Drawing.Point(61, 32);
+            this.checkEdit각도설명.Location = new System.Drawing.Point(69, 32);
             this.checkEdit각도설명.Properties.Caption = "각도설명";
-            this.checkEdit각도설명.Size = new System.Drawing.Size(70, 20);
+            this.checkEdit각도설명.Size = new System.Drawing.Size(76, 20);
             this.checkEdit각도설명.Name = "checkEdit각도설명";
             this.checkEdit각도설명.CheckedChanged += new System.EventHandler(this.checkEdit각도설명_CheckedChanged);
             // 
             // checkEditLv01
             // 
             this.checkEditLv01.EditValue = true;
-            this.checkEditLv01.Location = new System.Drawing.Point(138, 32);
+            this.checkEditLv01.Location = new System.Drawing.Point(149, 32);
             this.checkEditLv01.Properties.Caption = "저항선1";
-            this.checkEditLv01.Size = new System.Drawing.Size(70, 20);
+            this.checkEditLv01.Size = new System.Drawing.Size(76, 20);
             this.checkEditLv01.Name = "checkEditLv01";
             this.checkEditLv01.CheckedChanged += new System.EventHandler(this.checkEditLv01_CheckedChanged);
             // 
             // checkEditLv02
             // 
             this.checkEditLv02.EditValue = true;
-            this.checkEditLv02.Location = new System.Drawing.Point(210, 32);
+            this.checkEditLv02.Location = new System.Drawing.Point(229, 32);
             this.checkEditLv02.Properties.Caption = "저항선2";
-            this.checkEditLv02.Size = new System.Drawing.Size(70, 20);
+            this.checkEditLv02.Size = new System.Drawing.Size(76, 20);
             this.checkEditLv02.Name = "checkEditLv02";
             this.checkEditLv02.CheckedChanged += new System.EventHandler(this.checkEditLv02_CheckedChanged);
             // 
             // checkEdit대체선
             // 
             this.checkEdit대체선.EditValue = true;
-            this.checkEdit대체선.Location = new System.Drawing.Point(280, 32);
+            this.checkEdit대체선.Location = new System.Drawing.Point(309, 32);
             this.checkEdit대체선.Properties.Caption = "대체선";
-            this.checkEdit대체선.Size = new System.Drawing.Size(58, 20);
+            this.checkEdit대체선.Size = new System.Drawing.Size(62, 20);
             this.checkEdit대체선.Name = "checkEdit대체선";
             this.checkEdit대체선.CheckedChanged += new System.EventHandler(this.checkEdit대체선_CheckedChanged);
             // 
             // checkEditLv03
             // 
             this.checkEditLv03.EditValue = true;
-            this.checkEditLv03.Location = new System.Drawing.Point(343, 32);
+            this.checkEditLv03.Location = new System.Drawing.Point(375, 32);
             this.checkEditLv03.Properties.Caption = "지지선";
-            this.checkEditLv03.Size = new System.Drawing.Size(58, 20);
+            this.checkEditLv03.Size = new System.Drawing.Size(62, 20);
             this.checkEditLv03.Name = "checkEditLv03";
             this.checkEditLv03.CheckedChanged += new System.EventHandler(this.checkEditLv03_CheckedChanged);
             // 
             // checkEdit대
             // 
-            this.checkEdit대.Location = new System.Drawing.Point(405, 32);
+            this.checkEdit대.Location = new System.Drawing.Point(441, 32);
             this.checkEdit대.Properties.Caption = "대추세";
-            this.checkEdit대.Size = new System.Drawing.Size(58, 20);
+            this.checkEdit대.Size = new System.Drawing.Size(62, 20);
             this.checkEdit대.Name = "checkEdit대";
             this.checkEdit대.CheckedChanged += new System.EventHandler(this.checkEdit대_CheckedChanged);
             // 
             // checkEdit중
             // 
-            this.checkEdit중.Location = new System.Drawing.Point(466, 32);
+            this.checkEdit중.Location = new System.Drawing.Point(507, 32);
             this.checkEdit중.Properties.Caption = "중추세";
-            this.checkEdit중.Size = new System.Drawing.Size(58, 20);
+            this.checkEdit중.Size = new System.Drawing.Size(62, 20);
             this.checkEdit중.Name = "checkEdit중";
             this.checkEdit중.CheckedChanged += new System.EventHandler(this.checkEdit중_CheckedChanged);
             // 
             // checkEdit소
             // 
-            this.checkEdit소.Location = new System.Drawing.Point(527, 32);
+            this.checkEdit소.Location = new System.Drawing.Point(573, 32);
             this.checkEdit소.Properties.Caption = "소추세";
-            this.checkEdit소.Size = new System.Drawing.Size(58, 20);
+            this.checkEdit소.Size = new System.Drawing.Size(62, 20);
             this.checkEdit소.Name = "checkEdit소";
             this.checkEdit소.CheckedChanged += new System.EventHandler(this.checkEdit소_CheckedChanged);
             // 
             // checkEditLv1
             // 
-            this.checkEditLv1.Location = new System.Drawing.Point(588, 32);
+            this.checkEditLv1.Location = new System.Drawing.Point(639, 32);
             this.checkEditLv1.Properties.Caption = "Lv1";
-            this.checkEditLv1.Size = new System.Drawing.Size(58, 20);
+            this.checkEditLv1.Size = new System.Drawing.Size(50, 20);
             this.checkEditLv1.Name = "checkEditLv1";
             this.checkEditLv1.CheckedChanged += new System.EventHandler(this.checkEditLv1_CheckedChanged);
             // 
             // checkEditLv2
             // 
-            this.checkEditLv2.Location = new System.Drawing.Point(634, 32);
+            this.checkEditLv2.Location = new System.Drawing.Point(693, 32);
             this.checkEditLv2.Properties.Caption = "Lv2";
-            this.checkEditLv2.Size = new System.Drawing.Size(58, 20);
+            this.checkEditLv2.Size = new System.Drawing.Size(50, 20);
             this.checkEditLv2.Name = "checkEditLv2";
             this.checkEditLv2.CheckedChanged += new System.EventHandler(this.checkEditLv2_CheckedChanged);
             // 
             // checkEditLv3
             // 
-            this.checkEditLv3.Location = new System.Drawing.Point(680, 32);
+            this.checkEditLv3.Location = new System.Drawing.Point(747, 32);
             this.checkEditLv3.Properties.Caption = "Lv3";
-            this.checkEditLv3.Size = new System.Drawing.Size(58, 20);
+            this.checkEditLv3.Size = new System.Drawing.Size(50, 20);
             this.checkEditLv3.Name = "checkEditLv3";
             this.checkEditLv3.CheckedChanged += new System.EventHandler(this.checkEditLv3_CheckedChanged);
             // 
             // checkEditLv40
             // 
-            this.checkEditLv40.Location = new System.Drawing.Point(726, 32);
+            this.checkEditLv40.Location = new System.Drawing.Point(801, 32);
             this.checkEditLv40.Properties.Caption = "Lv4";
-            this.checkEditLv40.Size = new System.Drawing.Size(58, 20);
+            this.checkEditLv40.Size = new System.Drawing.Size(50, 20);
             this.checkEditLv40.Name = "checkEditLv40";
             this.checkEditLv40.CheckedChanged += new System.EventHandler(this.checkEditLv40_CheckedChanged);
             // 
@@ -1392,6 +1390,7 @@ namespace renrirel.Page
             this.gridView분할가목록.OptionsView.ShowGroupPanel = false;
             this.gridView분할가목록.OptionsView.ShowIndicator = false;
             this.gridView분할가목록.Name = "gridView분할가목록";
+            this.gridView분할가목록.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView분할가목록_CustomColumnDisplayText);
             // 
             // gridColumn분할
             // 
@@ -1695,6 +1694,7 @@ namespace renrirel.Page
             this.numericUpDown분할가이격율.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0});
             this.numericUpDown분할가이격율.Properties.MinValue = new decimal(new int[] { 1, 0, 0, 0});
             this.numericUpDown분할가이격율.Name = "numericUpDown분할가이격율";
+            this.numericUpDown분할가이격율.TextChanged += new System.EventHandler(this.numericUpDown분할가이격율_TextChanged);
             // 
             // numericUpDown균등분할율
             // 
@@ -1703,6 +1703,7 @@ namespace renrirel.Page
             this.numericUpDown균등분할율.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0});
             this.numericUpDown균등분할율.Properties.MinValue = new decimal(new int[] { 1, 0, 0, 0});
             this.numericUpDown균등분할율.Name = "numericUpDown균등분할율";
+            this.numericUpDown균등분할율.TextChanged += new System.EventHandler(this.numericUpDown균등분할율_TextChanged);
             // 
             // groupControl3
             // 
@@ -1809,11 +1810,15 @@ namespace renrirel.Page
             // 
             this.comboBoxEdit베타옵션.Dock = System.Windows.Forms.DockStyle.Fill;
             this.comboBoxEdit베타옵션.Properties.Items.AddRange(new object[] {
-            "옵션1",
-            "옵션2",
-            "옵션3",
-            "옵션4"});
-            this.comboBoxEdit베타옵션.EditValue = "옵션1";
+            "변곡점 1",
+            "변곡점 2",
+            "변곡점 3",
+            "변곡점 4",
+            "변곡점 무관 1",
+            "변곡점 무관 2",
+            "변곡점 무관 3",
+            "변곡점 무관 4"});
+            this.comboBoxEdit베타옵션.EditValue = "변곡점 1";
             this.comboBoxEdit베타옵션.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.comboBoxEdit베타옵션.Name = "comboBoxEdit베타옵션";
             this.comboBoxEdit베타옵션.SelectedIndexChanged += new System.EventHandler(this.comboBoxEdit베타옵션_SelectedIndexChanged);

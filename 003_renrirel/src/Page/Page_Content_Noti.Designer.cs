@@ -172,9 +172,8 @@ namespace renrirel.Page
             // 
             // Button초기화
             // 
-            this.Button초기화.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.Button초기화.Location = new System.Drawing.Point(700, 3);
-            this.Button초기화.Size = new System.Drawing.Size(70, 24);
+            this.Button초기화.Dock = System.Windows.Forms.DockStyle.Right;
+            this.Button초기화.Size = new System.Drawing.Size(70, 30);
             this.Button초기화.Text = "초기화";
             this.Button초기화.Name = "Button초기화";
             this.Button초기화.Click += new System.EventHandler(this.Button초기화_Click);

@@ -332,7 +332,11 @@ namespace DevExpress.XtraEditors
     {
         string toolTip;
 
-        public TrackBarControl() { Properties.PropertiesChanged += (s, e) => ApplyProperties(); }
+        public TrackBarControl()
+        {
+            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            base.ValueChanged += (s, e) => RaiseValueChanged();
+        }
 
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
         public event EventHandler EditValueChanged;
@@ -343,7 +347,18 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get => toolTip; set { toolTip = value; Look.SetToolTip(this, value); } }
         public ToolTipAnchor ToolTipAnchor { get; set; }
 
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); }
+        int lastValue;
+
+        /// <summary>Carries the old and the new value (ChangingEventArgs), which the pages read.</summary>
+        public new event EventHandler ValueChanged;
+
+        void RaiseValueChanged()
+        {
+            var args = new ChangingEventArgs(lastValue, Value);
+            lastValue = Value;
+            ValueChanged?.Invoke(this, args);
+            EditValueChanged?.Invoke(this, args);
+        }
 
         void ApplyProperties()
         {
