@@ -79,5 +79,33 @@ namespace renrirel.Tests
             Assert.Equal(14, kept.parameters["period"]);
             Assert.Equal(Color.Red.ToArgb(), kept.bullColor.ToArgb());
         }
+
+        [Fact]
+        public void ChartSettingsMovingAveragePeriodChangesTheSeriesPoints()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SignIn("dialog_tester");
+            var bars = Enumerable.Range(1, 30).Select(i => new Structs.CODE_INFO { close = i * i, open = i, high = i * i, low = 1 }).ToList();
+            var type = MODEL_SubIndicator.INDICATOR_TYPE.PMR;
+            var indicator = new MODEL_SubIndicator.Indicator { indicatorType = type, parameters = MODEL_SubIndicator.getDefaultParameters(type) };
+            var before = MODEL_SubIndicator.getSubIndicatorData(bars, type, indicator.parameters).resultData;
+            foreach (var d in before)
+                indicator.Indicators.Add(new MODEL_SubIndicator.Indicator.IndicatorData { seriesName = d.name, viewType = d.viewType, values = d.values });
+
+            using (var dialog = new Dialog_ChartSetting(null, "삼성전자", indicator, "test_chartsetting_" + DateTime.Now.Ticks + ".dat"))
+            {
+                dialog.Show();
+                var rows = (DevExpress.Utils.Layout.TablePanel)dialog.Controls.Find("tpAttributes", true).Single();
+                var label = rows.Controls.Cast<Control>().Single(c => c.Text == "기간1");
+                rows.Controls.Cast<Control>().Single(c => rows.GetRow(c) == rows.GetRow(label) && rows.GetColumn(c) == 1).Text = "3";
+                Find<Button>(dialog, "btnSave").PerformClick();
+            }
+
+            Assert.Equal(3, indicator.parameters["기간1"]);
+            var after = MODEL_SubIndicator.getSubIndicatorData(bars, type, indicator.parameters).resultData;
+            Assert.True(double.IsNaN(before[0].values[2]) || before[0].values[2] != after[0].values[2]);
+            Assert.Equal((1 + 4 + 9) / 3.0, after[0].values[2], 6);
+            Assert.Equal(before[1].values, after[1].values);
+        }
     }
 }
