@@ -107,5 +107,42 @@ namespace renrirel.Tests
             Assert.Equal((1 + 4 + 9) / 3.0, after[0].values[2], 6);
             Assert.Equal(before[1].values, after[1].values);
         }
+
+        [Fact]
+        public void ConstantLineSettingMovesTheLineAndColoursIt()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var line = new DevExpress.XtraCharts.ConstantLine { AxisValue = 100d };
+            var model = new MODEL_ConstantLine(line, true);
+            var last = new DevExpress.XtraCharts.SeriesPoint("2026-12-01", new double[] { 95, 110, 100, 105 });
+            using (var dialog = new Dialog_ConstantLineSetting(null, model, true, last, "yyyy-MM-dd"))
+            {
+                dialog.Show();
+                var value = Find<Control>(dialog, "txtCurrentValue");
+                value.Text = "123.5";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(value, new object[] { EventArgs.Empty });
+                Find<DevExpress.XtraEditors.ColorEdit>(dialog, "colorEditLineColor").EditValue = Color.Red;
+                Find<Button>(dialog, "btnClose").PerformClick();
+            }
+            Assert.Equal(123.5, model.currentValue);
+            Assert.Equal(123.5, line.AxisValue);
+            Assert.Equal(Color.Red.ToArgb(), line.Color.ToArgb());
+        }
+
+        [Fact]
+        public void TextAnnotationSettingsKeepTheTextAndBackground()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var model = new MODEL_TextAnnotation(new DevExpress.XtraCharts.TextAnnotation()) { text = "메모", font = new Font(FontFamily.GenericSansSerif, 9) };
+            using (var dialog = new Dialog_TextAnnotationSettings(null, model))
+            {
+                dialog.Show();
+                Find<Control>(dialog, "meInputText").Text = "지지선 확인";
+                Find<DevExpress.XtraEditors.CheckEdit>(dialog, "chkBackColor").Checked = false;
+                Find<Button>(dialog, "btnClose").PerformClick();
+            }
+            Assert.Equal("지지선 확인", model.text);
+            Assert.False(model.isBackColor);
+        }
     }
 }
