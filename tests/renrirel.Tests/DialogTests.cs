@@ -64,5 +64,43 @@ namespace renrirel.Tests
                 Assert.False(dialog.Visible);
             }
         }
+
+        [Fact]
+        public void SimulationOptionStartsWithTheChosenSplitCountAndKeepsIt()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var ci = new renrirel.Structs.CONDITION_INFO { code = "005930", codename = "삼성전자" };
+            using (var dialog = new Dialog_SimulationOption(null, ci))
+            {
+                dialog.Show();
+                var indexes = (System.ComponentModel.BindingList<renrirel.Structs.INDEX_INFO>)Find<DevExpress.XtraGrid.GridControl>(dialog, "gridControl지표목록").DataSource;
+                indexes[0].indexUse = true;
+                Find<DevExpress.XtraEditors.CheckEdit>(dialog, "checkEdit분할가개수").Checked = false;
+                Find<TrackBar>(dialog, "trackBar분할수").Value = 70;
+                Assert.Equal(70, Find<ProgressBar>(dialog, "circularProgressBar분할수").Value);
+                Find<Button>(dialog, "simpleButton시작").PerformClick();
+                Assert.True(dialog.bStart);
+            }
+            Assert.Equal(7, ci._SimulationPartCondition.custom_SplitCount);
+            Assert.False(ci._SimulationPartCondition.bUse_Recommend_SplitCount);
+            var kept = JObject.Parse(System.IO.File.ReadAllText(Application.StartupPath + "/default_simulation.json"));
+            Assert.Equal(7, (int)kept["custom_SplitCount"]);
+        }
+
+        [Fact]
+        public void SplitInfoListsTheSplitsWithTheirAveragesAndTheStage()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var ci = new renrirel.Structs.CONDITION_INFO { code = "005930", codename = "삼성전자" };
+            ci.buyPriceSplits.Add(new renrirel.Structs.GTSplitBlock(JObject.Parse("{'date':'2026-12-01 09:10','price':70000}")));
+            ci.buyPriceSplits.Add(new renrirel.Structs.GTSplitBlock(JObject.Parse("{'date':'2026-12-02 09:10','price':68000}")));
+            using (var dialog = new Dialog_SplitInfo("삼성전자(005930) 분할정보", ci))
+            {
+                var rows = (System.Collections.Generic.List<renrirel.Structs.GTSplitBlock>)Find<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
+                Assert.Equal(new[] { 70000d, 68000d }, rows.Select(x => x.price));
+                Assert.All(rows, x => Assert.Equal("매수 분할 2회 평균매수단가 69,000원", x.group));
+                Assert.Equal("분할매수 진행중", Find<Control>(dialog, "labelControl단계").Text);
+            }
+        }
     }
 }
