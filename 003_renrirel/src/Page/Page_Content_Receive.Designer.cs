@@ -231,7 +231,7 @@ namespace renrirel.Page
             // 
             // gc전체_sign
             // 
-            this.gc전체_sign.Caption = "";
+            this.gc전체_sign.Caption = "부호";
             this.gc전체_sign.FieldName = "sign";
             this.gc전체_sign.Name = "gc전체_sign";
             this.gc전체_sign.Visible = true;
@@ -406,7 +406,7 @@ namespace renrirel.Page
             // 
             // gc당일_sign
             // 
-            this.gc당일_sign.Caption = "";
+            this.gc당일_sign.Caption = "부호";
             this.gc당일_sign.FieldName = "sign";
             this.gc당일_sign.Name = "gc당일_sign";
             this.gc당일_sign.Visible = true;
@@ -581,7 +581,7 @@ namespace renrirel.Page
             // 
             // gc필터_sign
             // 
-            this.gc필터_sign.Caption = "";
+            this.gc필터_sign.Caption = "부호";
             this.gc필터_sign.FieldName = "sign";
             this.gc필터_sign.Name = "gc필터_sign";
             this.gc필터_sign.Visible = true;
