@@ -464,7 +464,7 @@ namespace renrirel.Page
         /// </summary>
         public bool CheckBuyTrackCode(string code, out WAIT_SPLIT_BLOCK WSB)
         {
-            var tff = _Main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_SplitAsk._MODEL_SPLITASK.대기분할리스트.Where(w => w.code == code).ToArray();
+            var tff = _MODEL_TRADE.대기분할리스트.Where(w => w.code == code).ToArray();
             if (tff.Length > 0)
             {
                 WSB = tff.First();
