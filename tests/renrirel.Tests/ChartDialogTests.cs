@@ -144,5 +144,35 @@ namespace renrirel.Tests
             Assert.Equal("지지선 확인", model.text);
             Assert.False(model.isBackColor);
         }
+
+        [Fact]
+        public void TrendLineSettingMovesTheSecondEndAndColoursTheLine()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var chart = new renrirel.Libs.QuatebexStockChart();
+            var price = new DevExpress.XtraCharts.Series("주가", DevExpress.XtraCharts.ViewType.CandleStick);
+            var line = new DevExpress.XtraCharts.Series("trendLine", DevExpress.XtraCharts.ViewType.Line);
+            line.Points.Add(new DevExpress.XtraCharts.SeriesPoint("2026-12-01", 100d));
+            line.Points.Add(new DevExpress.XtraCharts.SeriesPoint("2026-12-05", 110d));
+            chart.Series.Add(price);
+            chart.Series.Add(line);
+            var model = new MODEL_TrendLine(line, new DevExpress.XtraCharts.TextAnnotation(), new DevExpress.XtraCharts.TextAnnotation(),
+                new MODEL_TrendLine.PointArgument { argument = "2026-12-01", value = 100 }, false, false, true, "yyyy-MM-dd", Color.Blue, 1, DevExpress.XtraCharts.DashStyle.Solid)
+            { second = new MODEL_TrendLine.PointArgument { argument = "2026-12-05", value = 110, location = new Point(50, 10) } };
+            line.Tag = model;
+
+            using (var dialog = new Dialog_TrendLineSetting(null, model, null, chart, price))
+            {
+                dialog.Show();
+                var value = Find<Control>(dialog, "txtSecondValue");
+                value.Text = "120";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(value, new object[] { EventArgs.Empty });
+                Find<DevExpress.XtraEditors.ColorEdit>(dialog, "colorEditLineColor").EditValue = Color.Red;
+                Find<Button>(dialog, "btnSave").PerformClick();
+            }
+            Assert.Equal(120, model.second.value);
+            Assert.Equal(120, line.Points[1].Values[0]);
+            Assert.Equal(Color.Red.ToArgb(), line.View.Color.ToArgb());
+        }
     }
 }
