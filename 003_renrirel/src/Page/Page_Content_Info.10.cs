@@ -471,8 +471,6 @@ namespace renrirel.Page {
 						break;
 
 				}
-			} else {
-				_MODEL_CODE_INFO.SELECT_CHART_TYPE = tickOrtype;
 			}
 
 			if (bTickOrType == false) _MODEL_CODE_INFO.SELECT_CHART_TYPE = tickOrtype;

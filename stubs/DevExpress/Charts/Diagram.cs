@@ -188,7 +188,7 @@ namespace DevExpress.XtraCharts
         public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
     }
 
-    public class AxisX : AxisXBase { }
+    public class AxisX : AxisXBase { public AxisX() { Name = "Primary AxisX"; } }
 
     public class SecondaryAxisX : AxisXBase, ISupportInitialize
     {
@@ -198,7 +198,7 @@ namespace DevExpress.XtraCharts
 
     public class AxisYBase : Axis { }
 
-    public class AxisY : AxisYBase { }
+    public class AxisY : AxisYBase { public AxisY() { Name = "Primary AxisY"; } }
 
     public class SecondaryAxisY : AxisYBase, ISupportInitialize
     {
