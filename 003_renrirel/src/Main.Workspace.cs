@@ -107,7 +107,11 @@ namespace renrirel
             }
         }
 
-        partial void LoadAccountInfos() => _YConnect.SetAccountInfos();
+        partial void LoadAccountInfos()
+        {
+            try { _YConnect.SetAccountInfos(); }
+            catch (Exception e) { WRITE_LOG(LOG_CATEGORY.ERROR, "계좌정보를 가져오지 못했습니다 : " + e.Message); }
+        }
 
         /// <summary>
         /// The broker sign-in passed: first the account to trade with and its password, then the

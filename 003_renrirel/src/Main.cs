@@ -28,6 +28,8 @@ namespace renrirel
         /// <summary>Set from worker threads when something new arrived; the menu item blinks until clicked.</summary>
         public bool onBlink_menuBar_Noti { get; set; }
         public bool IsWorkspaceBuilt { get; private set; }
+        /// <summary>The window is being closed (or the program ended): its screens close with it instead of hiding.</summary>
+        public bool IsClosing { get; private set; }
 
         MenuStrip menuStrip;
         ToolStripMenuItem menu설정, menu화면, menu알림, menu종료;
@@ -197,6 +199,7 @@ namespace renrirel
             if (!CancelTokenSource.IsCancellationRequested)
                 CancelTokenSource.Cancel();
             WRITE_LOG("[시스템]", "프로그램을 종료합니다.");
+            IsClosing = true;
             OnUI(() => Application.Exit());
         }
 
@@ -285,6 +288,7 @@ namespace renrirel
 
         protected override void WndProc(ref Message m)
         {
+            if (m.Msg == 0x0010) IsClosing = true; // WM_CLOSE
             base.WndProc(ref m);
             ForwardWndProc(ref m);
         }
@@ -292,7 +296,7 @@ namespace renrirel
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            if (e.Cancel) return;
+            if (e.Cancel) { IsClosing = false; return; }
             if (!CancelTokenSource.IsCancellationRequested)
                 CancelTokenSource.Cancel();
             OnClosingParts();

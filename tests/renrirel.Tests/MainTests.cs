@@ -4,6 +4,7 @@ using Xunit;
 namespace renrirel.Tests
 {
     /// <summary>The start and the steps of the program, through the real main window.</summary>
+    [Collection("Main")]
     public class MainTests
     {
         [Fact]

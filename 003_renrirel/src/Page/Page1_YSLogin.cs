@@ -30,6 +30,8 @@ namespace renrirel.Page
         private ComboBox comboBox서버;
         private Button simpleButton로그인;
         private Panel panel계좌;
+        /// <summary>The account form is shown (after the broker sign-in).</summary>
+        public bool IsAccountForm => panel계좌.Visible;
         private ComboBox comboBox계좌;
         private TextBox textEdit계좌비밀번호;
         private Button simpleButton계좌확인;
@@ -58,10 +60,11 @@ namespace renrirel.Page
         /// Signs in to the broker. The broker reports the end through Main.LoginCompleted and
         /// ChangeStep (YSLogin_Succeed), or shows why it refused.
         /// </summary>
-        public void DoLogin()
+        public void DoLogin() => DoLogin(textEdit아이디.Text.Trim(), textEdit비밀번호.Text, textEdit인증서비밀번호.Text);
+
+        public void DoLogin(string id, string pw, string certPw)
         {
-            string id = textEdit아이디.Text.Trim();
-            if (id.Length == 0 || textEdit비밀번호.Text.Length == 0)
+            if (id.Length == 0 || pw.Length == 0)
             {
                 Utils.MessageBoxShow("아이디와 비밀번호를 입력하세요.");
                 return;
@@ -73,7 +76,8 @@ namespace renrirel.Page
 
             _Main.WRITE_LOG(LOG_CATEGORY.SYSTEM, string.Format("증권사 로그인 : {0} ({1})", id, comboBox서버.Text));
             _Main.YUANTA_MESSSAGE("유진투자증권 로그인 중입니다.");
-            _Main._YConnect.SetLogIn(id, textEdit비밀번호.Text, textEdit인증서비밀번호.Text, PARTNER_CODE);
+            _Main.InitBroker();
+            _Main._YConnect.SetLogIn(id, pw, certPw, PARTNER_CODE);
         }
 
         /// <summary>
@@ -85,7 +89,7 @@ namespace renrirel.Page
             comboBox계좌.Items.Clear();
             comboBox계좌.Items.AddRange(accounts);
             string saved = _Main.INI_SETTING[SECTION]["ACCOUNT"].Value;
-            comboBox계좌.SelectedIndex = Math.Max(0, Array.IndexOf(accounts, saved));
+            if (accounts.Length > 0) comboBox계좌.SelectedIndex = Math.Max(0, Array.IndexOf(accounts, saved));
             textEdit계좌비밀번호.Text = "";
             panel로그인.Visible = false;
             panel계좌.Visible = true;
@@ -94,16 +98,17 @@ namespace renrirel.Page
         }
 
         /// <summary>Asks the broker whether the password fits the account; the answer comes to CallBack_ReceiveAccountData.</summary>
-        public void CheckAccount()
+        public void CheckAccount() => CheckAccount(comboBox계좌.Text, textEdit계좌비밀번호.Text);
+
+        public void CheckAccount(string acc, string pw)
         {
-            string acc = comboBox계좌.Text;
-            if (string.IsNullOrEmpty(acc) || textEdit계좌비밀번호.Text.Length == 0)
+            if (string.IsNullOrEmpty(acc) || pw.Length == 0)
             {
                 Utils.MessageBoxShow("계좌와 계좌비밀번호를 입력하세요.");
                 return;
             }
             simpleButton계좌확인.Enabled = false;
-            _Main._YConnect.CheckAccPassword(acc, textEdit계좌비밀번호.Text, this);
+            _Main._YConnect.CheckAccPassword(acc, pw, this);
         }
 
         public Control GetControl() => this;

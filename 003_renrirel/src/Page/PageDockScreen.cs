@@ -326,7 +326,8 @@ namespace renrirel.Page
         {
             // Only when the main MDI form closes does this window really close. Any other close
             // hides it and cancels, so the form and its page stay alive and can be shown again.
-            if (((FormClosingEventArgs)e).CloseReason == CloseReason.MdiFormClosing)
+            // Mono passes a plain CancelEventArgs here, so the main window's own closing counts too.
+            if ((e as FormClosingEventArgs)?.CloseReason == CloseReason.MdiFormClosing || main?.IsClosing == true)
             {
                 // Do as normal
             }
