@@ -14,18 +14,14 @@ namespace renrirel.Tests
     {
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        static async Task Until(Func<bool> done, int seconds = 15)
+        static void Until(Func<bool> done, int seconds = 15)
         {
-            for (var end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end;)
-            {
-                Application.DoEvents();
-                await Task.Delay(50);
-            }
+            WrapperTests.Pump(done, seconds * 1000); // on the dialog's own thread
             Assert.True(done());
         }
 
         [Fact]
-        public async Task PickMarksTheStockPickedInTheStrategyList()
+        public void PickMarksTheStockPickedInTheStrategyList()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             string message = "test pick " + DateTime.Now.Ticks;
@@ -33,18 +29,40 @@ namespace renrirel.Tests
             {
                 dialog.Show();
                 var logics = Find<ComboBox>(dialog, "cmbLogic");
-                await Until(() => logics.Items.Count > 0);
+                Until(() => logics.Items.Count > 0);
                 logics.SelectedIndex = logics.Items.Cast<object>().ToList().FindIndex(x => x.ToString().StartsWith("1 "));
                 Find<Control>(dialog, "txtMessage").Text = message;
                 Find<Button>(dialog, "btnPick").PerformClick();
-                await Until(() => !dialog.Visible);
+                Until(() => !dialog.Visible);
             }
 
-            var list = JArray.Parse(await new System.Net.WebClient().UploadStringTaskAsync("https://finder.example/logic/gt", "{}"));
+            var list = JArray.Parse(new System.Net.WebClient().UploadString("https://finder.example/logic/gt", "{}"));
             var rec = list.Single(x => (string)x["code"] == "035420" && (int)x["lcode"] == 1);
             Assert.True((bool)rec["picked"]);
             Assert.Equal(message, (string)rec["pickedMsg"]);
             Assert.Equal("NAVER", PriceService.PickNGoodList["035420"].codename);
+        }
+
+        [Fact]
+        public void VerifyPhoneSendsACodeAndTheCodeTypedBackVerifiesTheSignUp()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            string phone = "010" + (DateTime.Now.Ticks % 100000000).ToString("D8");
+            using (var signUp = new renrirel.Page.Page0_GTLogin_SignUp(null))
+            using (var dialog = new Dialog_VerifyPhone(signUp))
+            {
+                var verify = (Control)signUp.Controls.Find("simpleButton실명인증", true).Single();
+                dialog.Show();
+                Find<Control>(dialog, "txtPhone").Text = phone;
+                Find<Button>(dialog, "btnSend").PerformClick();
+                Until(() => Find<Control>(dialog, "lblStatus").Text != "");
+
+                var sent = JObject.Parse(new System.Net.WebClient().DownloadString("https://smsauth.example/_standin/sms?phone=" + phone));
+                Find<Control>(dialog, "txtCode").Text = (string)sent["auth_number"];
+                Find<Button>(dialog, "btnVerify").PerformClick();
+                Until(() => !verify.Enabled);
+                Assert.False(dialog.Visible);
+            }
         }
     }
 }
