@@ -1,5 +1,8 @@
 using System;
+using Newtonsoft.Json.Linq;
 using System.IO;
+using System.Net;
+using System.Text;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -23,6 +26,43 @@ namespace renrirel.Tests
         }
 
         static readonly string[] Screens = { "발굴", "GT전략", "주식차트", "업종차트", "주문", "관심", "재무", "알림", "분할정보", "로그" };
+
+        [Fact]
+        public void ServiceSignInIsRefusedWithoutPaymentAndLeadsToTheBrokerSignInOncePaid()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            string id = "u" + DateTime.Now.Ticks % 100000000, pw = "pw!" + id;
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+            using (var main = new Main())
+            {
+                web.Headers[HttpRequestHeader.ContentType] = "application/json";
+                web.UploadString("https://api.service.example/user/signup", new JObject { ["userid"] = id, ["passwd"] = pw }.ToString());
+                string shown = null;
+                var closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main && f.Visible && f.Modal);
+                    if (box == null) return;
+                    // Mono's message box draws its text itself and keeps it in a field.
+                    shown = string.Join(" ", box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+                    box.Close();
+                };
+                closer.Start();
+                var refused = main._Page0_GTLogin.DoLogin(id, pw);
+                WrapperTests.Pump(() => refused.IsCompleted, 15000);
+                Assert.False(refused.Result);
+                Assert.Contains("결제정보가 없습니다", shown ?? "no message shown");
+                Assert.Equal(Main.PAGE_STEP.GTLogin, main.CurrentStep);
+
+                web.Headers[HttpRequestHeader.ContentType] = "application/json";
+                web.UploadString("https://api.service.example/_standin/pay", new JObject { ["id"] = id }.ToString());
+                var passed = main._Page0_GTLogin.DoLogin(id, pw);
+                WrapperTests.Pump(() => passed.IsCompleted && main.CurrentStep == Main.PAGE_STEP.GTLogin_Succeed, 15000);
+                closer.Stop();
+                Assert.True(passed.Result);
+                Assert.NotNull(main._Page1_YSLogin.Parent);
+            }
+        }
 
         [Fact]
         public void BrokerSignInIsShownAfterServiceSignInAndAgainOnFailure()

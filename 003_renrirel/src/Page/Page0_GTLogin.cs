@@ -73,13 +73,13 @@ namespace renrirel.Page
         /// Signs in to the service. Connector_BP refuses (with its message) a wrong password or an
         /// account without subscription and payment; only a success leads to the broker sign-in.
         /// </summary>
-        public async Task<bool> DoLogin()
+        public Task<bool> DoLogin() => DoLogin(textEdit아이디.Text.Trim(), textEdit비밀번호.Text);
+
+        public async Task<bool> DoLogin(string id, string pw)
         {
             simpleButton로그인.Enabled = false;
             try
             {
-                string id = textEdit아이디.Text.Trim();
-                string pw = textEdit비밀번호.Text;
                 _Main.WRITE_LOG(LOG_CATEGORY.SYSTEM, "서비스 로그인 : " + id);
                 if (!await Connector_BP.DoLogin(id, pw))
                 {
