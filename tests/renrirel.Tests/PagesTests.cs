@@ -45,6 +45,27 @@ namespace renrirel.Tests
         }
 
         [Fact]
+        public void ReceiveSimulatesEvenSplitBuysAgainstTheBarsSinceThePick()
+        {
+            var pick = new CONDITION_INFO() { code = "005930", recommendPrice = 10000, recommendtime = DateTime.Today.AddDays(-3), close = 9800 };
+            pick._SimulationPartCondition = new SimulationStartCondition() { bUse_Recommend_SplitCount = false, custom_SplitCount = 3, bUse_Recommend_PairSplitOffset = false, custom_PairSplitOffset = 5 };
+            var bars = new System.Collections.Generic.List<CODE_INFO>
+            {
+                new CODE_INFO() { datetime = DateTime.Today.AddDays(-5), low = 8000 },
+                new CODE_INFO() { datetime = DateTime.Today.AddDays(-2), low = 9400 },
+                new CODE_INFO() { datetime = DateTime.Today, low = 9600 },
+            };
+
+            typeof(Page_Content_Receive).GetMethod("RunSimulation", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { pick, bars });
+
+            // Splits at 9500, 9000, 8500: only 9500 was reached after the pick (the 8000 low came before it).
+            Assert.Equal(new double[] { 10000, 9500, 9000, 8500 }, pick.CodeSimulation.Select(x => x.splitprice).ToArray());
+            Assert.Equal(new[] { true, true, false, false }, pick.CodeSimulation.Select(x => x.reach).ToArray());
+            Assert.Equal((9800 - 9750) / 9750.0 * 100, pick.simulationProfit, 6);
+            Assert.Equal(SIMUL_STATE.COMPLETE, pick.simulstate);
+        }
+
+        [Fact]
         public void SplitBuySetUpOnSplitAskIsKeptInItsListAndSavedAndReleased()
         {
             using (var main = NewMain())

@@ -9,7 +9,7 @@ using renrirel.Structs;
 namespace renrirel.Libs
 {
     /// <summary>
-    /// A code picker over a code master: shows the name of the current code, finds a typed code,
+    /// A code picker over a code master: shows the current code, finds a typed code,
     /// name or initial consonants (Enter) or a picked list item, and hands the new code to the
     /// page that shows it. <see cref="Text"/> is the current code (pages bind it to their model).
     /// </summary>
@@ -55,7 +55,7 @@ namespace renrirel.Libs
             Controls.Add(_combo);
         }
 
-        /// <summary>The current code; setting it shows that code's name.</summary>
+        /// <summary>The current code; setting it shows it.</summary>
         [Bindable(true), Browsable(true)]
         public override string Text
         {
@@ -108,10 +108,10 @@ namespace renrirel.Libs
                 ?? Entries.FirstOrDefault(x => x.codename != null && x.codename.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
+        /// <summary>The box shows the code; the pages show its name beside it.</summary>
         private void ShowCurrent()
         {
-            var en = Entries.FirstOrDefault(x => x.code == _code);
-            _combo.Text = en != null ? en.codename : _code;
+            _combo.Text = _code;
         }
 
         private void Pick(Entry en)
