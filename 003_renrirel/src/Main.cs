@@ -53,7 +53,9 @@ namespace renrirel
             Text = Defs.Brand_Name;
             IsMdiContainer = true;
             Size = new Size(1280, 900);
-            StartPosition = FormStartPosition.CenterScreen;
+            // The whole screen also where no window manager maximises it (Xvfb).
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
 
             menuStrip = new MenuStrip();
@@ -130,9 +132,17 @@ namespace renrirel
             if (page == null) return;
             page.Anchor = AnchorStyles.None;
             panel로그인.Controls.Add(page);
-            page.Location = new Point(Math.Max(0, (panel로그인.ClientSize.Width - page.Width) / 2), Math.Max(0, (panel로그인.ClientSize.Height - page.Height) / 2));
+            page.SizeChanged -= CenterLoginPage;
+            page.SizeChanged += CenterLoginPage;
+            CenterLoginPage(page, EventArgs.Empty);
             page.Visible = true;
             page.Focus();
+        }
+
+        void CenterLoginPage(object sender, EventArgs e)
+        {
+            var page = (Control)sender;
+            page.Location = new Point(Math.Max(0, (panel로그인.ClientSize.Width - page.Width) / 2), Math.Max(0, (panel로그인.ClientSize.Height - page.Height) / 2));
         }
 
         /// <summary>Leaves the sign-in pages for the workspace (the MDI area).</summary>

@@ -23,6 +23,8 @@ namespace renrirel.Page
         private Main _Main { get; set; }
         public MODEL_GTLOGIN _MODEL_GTLOGIN { get; set; } = new MODEL_GTLOGIN();
         private Page0_GTLogin_SignUp _Page0_GTLogin_SignUp;
+        /// <summary>The password of the last sign-in, encrypted, saved when the auto sign-in is (or gets) switched on.</summary>
+        private string encryptedPw = "";
 
         private Panel panel로그인;
         private TextBox textEdit아이디;
@@ -45,7 +47,7 @@ namespace renrirel.Page
             {
                 if (e.PropertyName != "AUTO") return;
                 _Main.INI_SETTING[SECTION]["AUTO"] = _MODEL_GTLOGIN.AUTO;
-                if (!_MODEL_GTLOGIN.AUTO) _Main.INI_SETTING[SECTION]["PW"] = "";
+                _Main.INI_SETTING[SECTION]["PW"] = _MODEL_GTLOGIN.AUTO ? encryptedPw : "";
                 _Main.INI_SETTING.Save(FileMode.Create);
             };
         }
@@ -61,6 +63,7 @@ namespace renrirel.Page
             try
             {
                 textEdit비밀번호.Text = Utils.Decrypt(saved, PW_KEY, PW_IV);
+                encryptedPw = saved;
             }
             catch (Exception)
             {
@@ -90,7 +93,8 @@ namespace renrirel.Page
                 _MODEL_GTLOGIN.ID = id;
                 _Main.INI_SETTING[SECTION]["ID"] = id;
                 _Main.INI_SETTING[SECTION]["AUTO"] = _MODEL_GTLOGIN.AUTO;
-                _Main.INI_SETTING[SECTION]["PW"] = _MODEL_GTLOGIN.AUTO ? Utils.Encrypt(pw, PW_KEY, PW_IV) : "";
+                encryptedPw = Utils.Encrypt(pw, PW_KEY, PW_IV);
+                _Main.INI_SETTING[SECTION]["PW"] = _MODEL_GTLOGIN.AUTO ? encryptedPw : "";
                 _Main.INI_SETTING.Save(FileMode.Create);
 
                 _Main.YUANTA_MESSSAGE("서비스 로그인 완료" + (Connector_BP.RemainDay > 0 ? string.Format(" (구독 {0}일 남음)", Connector_BP.RemainDay) : ""));
