@@ -54,7 +54,16 @@ namespace ChampionCommAgentLib
 
         public void Advise(object sink) { lock (gate) sinks.Add((_DChampionCommAgentEvents)sink); }
 
-        public void Unadvise(object sink) { lock (gate) sinks.Remove((_DChampionCommAgentEvents)sink); }
+        /// <summary>The host lets go (its control is disposed): with no one left to tell, the session ends.</summary>
+        public void Unadvise(object sink)
+        {
+            lock (gate)
+            {
+                sinks.Remove((_DChampionCommAgentEvents)sink);
+                if (sinks.Count == 0)
+                    CommLogout(accounts.User);
+            }
+        }
 
         #region sign-in
         public int CommLoginPartner(int nVersionPassKey, string sUserID, string sPwd, string sCertPwd, string sPartnerCode)
