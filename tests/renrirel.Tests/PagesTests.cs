@@ -36,11 +36,16 @@ namespace renrirel.Tests
                 receive.Receive(body);
                 receive.Receive("{\"conditions\":[{\"condition\":\"돌파\",\"data\":[{\"code\":\"005930\",\"codename\":\"삼성전자\",\"recommendtime\":\"" + now + "\"}]}]}");
 
+                // The screening server's records: flat, with the pick price and badges.
+                receive.Receive("[{\"code\":\"035420\",\"codename\":\"NAVER\",\"lcode\":3,\"lname\":\"눌림\",\"onceTrueTime\":\"" + now + "\",\"onceTruePrice\":190000,\"medals\":[{\"area\":\"테마\",\"type\":\"금\"}]}]");
+
                 var all = receive._MODEL_RECEIVE.CONDITION_INFOS_STACK전체;
-                Assert.Equal(new[] { "000660", "005930" }, all.Select(x => x.code).OrderBy(x => x).ToArray());
+                Assert.Equal(new[] { "000660", "005930", "035420" }, all.Select(x => x.code).OrderBy(x => x).ToArray());
+                var naver = all.Single(x => x.code == "035420");
+                Assert.Equal(("눌림", 190000.0, 1), (naver.condition, naver.recommendPrice, naver.MedalCnt));
                 Assert.Equal(2, all.Single(x => x.code == "005930").recommendCount);
-                Assert.Equal(2, receive._MODEL_RECEIVE.CONDITION_INFOS_노필터당일.Count);
-                Assert.Equal("돌파", all[0].condition);
+                Assert.Equal(3, receive._MODEL_RECEIVE.CONDITION_INFOS_노필터당일.Count);
+                Assert.Equal("돌파", all.Single(x => x.code == "000660").condition);
             }
         }
 

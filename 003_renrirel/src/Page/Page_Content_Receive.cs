@@ -87,7 +87,8 @@ namespace renrirel.Page
         /// Takes a recommendation body from the middle server. It is JSON: either the conditions
         /// with their stocks, <c>{"conditions":[{"condition":"…","data":[{"code","codename",
         /// "recommendtime"}]}]}</c>, or a record or array of records of the screening server
-        /// (<c>code, codename, lcode, lname, onceTrueTime, onceTruePrice, …</c>). A stock picked
+        /// (<c>code, codename, lcode, lname, onceTrueTime, onceTruePrice, …</c>, with optional
+        /// <c>medals</c>). A stock picked
         /// again by the same condition counts once more; a new one is added and its prices are
         /// asked for.
         /// </summary>
@@ -117,6 +118,7 @@ namespace renrirel.Page
                 }
                 if (string.IsNullOrEmpty(pick.codename)) pick.codename = _Main._YConnect.GetCodeName(pick.code);
                 pick.recommendCount = 1;
+                pick.bMedalView = pick.MedalCnt > 0 && _Main.INI_SETTING["SET"]["ALWAYS_FOLD_MEDAL_INFO"].ToBool(false);
                 var saved = _Main.GetFinancedInfoSaved(pick.code);
                 if (saved != null) CopyFinance(saved, pick);
                 _MODEL_RECEIVE.CONDITION_INFOS_STACK전체.Insert(0, pick);
@@ -153,6 +155,9 @@ namespace renrirel.Page
                 var ci = new CONDITION_INFO();
                 ci.GetGTRec(rec);
                 if (ci.recommendtime == default(DateTime)) ci.recommendtime = DateTime.Now;
+                // Optional badges of the stock: [{"area":"테마","type":"금","areaInfo1":"…"}].
+                if (rec["medals"] is JArray medals)
+                    ci.SetMedal(medals.OfType<JObject>().Select(m => { var md = m.ToObject<MedalDetail>(); md.code = ci.code; md.codename = ci.codename; return md; }).ToList());
                 list.Add(ci);
             }
             return list;
