@@ -71,6 +71,25 @@ namespace renrirel.Tests
         }
 
         [Fact]
+        public void StockComboFindsATypedNameAndMakesItTheCurrentStock()
+        {
+            using (var main = NewMain())
+            using (var combo = new StockComboControl.StockComboCtrl())
+            {
+                main._YConnect.LoadMaster();
+                combo.SetMaster(main);
+                var box = (ComboBox)typeof(renrirel.Libs.CodeComboCtrlBase).GetField("_combo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
+
+                box.Text = "SK하이";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                Assert.Equal("000660", combo.Text);
+                Assert.Equal("000660", main.GetMainCode());
+                Assert.Equal("SK하이닉스", main.GetMainCodeModel().CODENAME);
+            }
+        }
+
+        [Fact]
         public void SplitBuySetUpOnSplitAskIsKeptInItsListAndSavedAndReleased()
         {
             using (var main = NewMain())
@@ -81,6 +100,7 @@ namespace renrirel.Tests
                 Application.DoEvents();
                 var fold = main._Page3_GetStock._Page3_GetStock_LFold;
                 var split = fold._Page_Content_SplitAsk;
+                bool wasFavourite = fold._Page_Content_Favor.IS_FAVOR("005930");
                 var info = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
                 info._MODEL_CODE_INFO.CODE = "005930";
                 info._MODEL_CODE_INFO.CODENAME = "삼성전자";
@@ -107,6 +127,7 @@ namespace renrirel.Tests
                 Assert.True(split.분할매수해제("005930"));
                 Assert.Empty(split._MODEL_SPLITASK.대기분할리스트);
                 Assert.DoesNotContain("005930", File.ReadAllText(Page_Content_SplitAsk.FilePath));
+                if (!wasFavourite) fold._Page_Content_Favor.DeleteData("005930");
             }
         }
 

@@ -58,7 +58,19 @@ namespace renrirel.Page
             var records = new List<CONDITION_INFO>();
             records.AddRange(Read(gt, null));
             records.AddRange(Read(strategies, "BELRITIX"));
-            SetRecords(records);
+            // The replies may come back on a pool thread: the lists bound to the grid are changed
+            // on the UI thread only.
+            if (IsHandleCreated && InvokeRequired)
+            {
+                var shown = new TaskCompletionSource<bool>();
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    try { SetRecords(records); shown.SetResult(true); }
+                    catch (Exception e) { shown.SetException(e); }
+                }));
+                await shown.Task;
+            }
+            else SetRecords(records);
             return records.Count;
         }
 
