@@ -14,7 +14,7 @@ namespace renrirel.Tests
     public class MainFlowTests
     {
         /// <summary>The broker stand-in's files, read from the program's folder (in the tests, the test host's).</summary>
-        static void InstallBrokerFiles()
+        internal static void InstallBrokerFiles()
         {
             string from = Path.GetDirectoryName(new Uri(typeof(Main).Assembly.CodeBase).LocalPath);
             foreach (string file in Directory.GetFiles(Path.Combine(from, "EugeneFN"), "*", SearchOption.AllDirectories).Append(Path.Combine(from, "systems", "apiversion.dat")))
