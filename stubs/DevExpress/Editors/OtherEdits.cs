@@ -33,8 +33,8 @@ namespace DevExpress.XtraEditors
 
         public object EditValue { get => Value; set => Value = value == null ? 0m : Convert.ToDecimal(value); }
 
-        /// <summary>A value outside the limits is brought within them.</summary>
-        public new decimal Value { get => base.Value; set => base.Value = Clamp(value); }
+        /// <summary>A value outside the limits is brought within them; a number being typed counts once read.</summary>
+        public new decimal Value { get { if (UserEdit) ValidateEditText(); return base.Value; } set => base.Value = Clamp(value); }
         public object OldEditValue => oldEditValue;
 
         decimal Clamp(decimal v) => Math.Max(Minimum, Math.Min(Maximum, v));
