@@ -36,11 +36,56 @@ namespace renrirel.Tests
                 receive.Receive(body);
                 receive.Receive("{\"conditions\":[{\"condition\":\"돌파\",\"data\":[{\"code\":\"005930\",\"codename\":\"삼성전자\",\"recommendtime\":\"" + now + "\"}]}]}");
 
+                // The screening server's records: flat, with the pick price and badges.
+                receive.Receive("[{\"code\":\"035420\",\"codename\":\"NAVER\",\"lcode\":3,\"lname\":\"눌림\",\"onceTrueTime\":\"" + now + "\",\"onceTruePrice\":190000,\"medals\":[{\"area\":\"테마\",\"type\":\"금\"}]}]");
+
                 var all = receive._MODEL_RECEIVE.CONDITION_INFOS_STACK전체;
-                Assert.Equal(new[] { "000660", "005930" }, all.Select(x => x.code).OrderBy(x => x).ToArray());
+                Assert.Equal(new[] { "000660", "005930", "035420" }, all.Select(x => x.code).OrderBy(x => x).ToArray());
+                var naver = all.Single(x => x.code == "035420");
+                Assert.Equal(("눌림", 190000.0, 1), (naver.condition, naver.recommendPrice, naver.MedalCnt));
                 Assert.Equal(2, all.Single(x => x.code == "005930").recommendCount);
-                Assert.Equal(2, receive._MODEL_RECEIVE.CONDITION_INFOS_노필터당일.Count);
-                Assert.Equal("돌파", all[0].condition);
+                Assert.Equal(3, receive._MODEL_RECEIVE.CONDITION_INFOS_노필터당일.Count);
+                Assert.Equal("돌파", all.Single(x => x.code == "000660").condition);
+            }
+        }
+
+        [Fact]
+        public void ReceiveSimulatesEvenSplitBuysAgainstTheBarsSinceThePick()
+        {
+            var pick = new CONDITION_INFO() { code = "005930", recommendPrice = 10000, recommendtime = DateTime.Today.AddDays(-3), close = 9800 };
+            pick._SimulationPartCondition = new SimulationStartCondition() { bUse_Recommend_SplitCount = false, custom_SplitCount = 3, bUse_Recommend_PairSplitOffset = false, custom_PairSplitOffset = 5 };
+            var bars = new System.Collections.Generic.List<CODE_INFO>
+            {
+                new CODE_INFO() { datetime = DateTime.Today.AddDays(-5), low = 8000 },
+                new CODE_INFO() { datetime = DateTime.Today.AddDays(-2), low = 9400 },
+                new CODE_INFO() { datetime = DateTime.Today, low = 9600 },
+            };
+
+            typeof(Page_Content_Receive).GetMethod("RunSimulation", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { pick, bars });
+
+            // Splits at 9500, 9000, 8500: only 9500 was reached after the pick (the 8000 low came before it).
+            Assert.Equal(new double[] { 10000, 9500, 9000, 8500 }, pick.CodeSimulation.Select(x => x.splitprice).ToArray());
+            Assert.Equal(new[] { true, true, false, false }, pick.CodeSimulation.Select(x => x.reach).ToArray());
+            Assert.Equal((9800 - 9750) / 9750.0 * 100, pick.simulationProfit, 6);
+            Assert.Equal(SIMUL_STATE.COMPLETE, pick.simulstate);
+        }
+
+        [Fact]
+        public void StockComboFindsATypedNameAndMakesItTheCurrentStock()
+        {
+            using (var main = NewMain())
+            using (var combo = new StockComboControl.StockComboCtrl())
+            {
+                main._YConnect.LoadMaster();
+                combo.SetMaster(main);
+                var box = (ComboBox)typeof(renrirel.Libs.CodeComboCtrlBase).GetField("_combo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
+
+                box.Text = "SK하이";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                Assert.Equal("000660", combo.Text);
+                Assert.Equal("000660", main.GetMainCode());
+                Assert.Equal("SK하이닉스", main.GetMainCodeModel().CODENAME);
             }
         }
 
@@ -55,6 +100,7 @@ namespace renrirel.Tests
                 Application.DoEvents();
                 var fold = main._Page3_GetStock._Page3_GetStock_LFold;
                 var split = fold._Page_Content_SplitAsk;
+                bool wasFavourite = fold._Page_Content_Favor.IS_FAVOR("005930");
                 var info = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
                 info._MODEL_CODE_INFO.CODE = "005930";
                 info._MODEL_CODE_INFO.CODENAME = "삼성전자";
@@ -81,6 +127,7 @@ namespace renrirel.Tests
                 Assert.True(split.분할매수해제("005930"));
                 Assert.Empty(split._MODEL_SPLITASK.대기분할리스트);
                 Assert.DoesNotContain("005930", File.ReadAllText(Page_Content_SplitAsk.FilePath));
+                if (!wasFavourite) fold._Page_Content_Favor.DeleteData("005930");
             }
         }
 
