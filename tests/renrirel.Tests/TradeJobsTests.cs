@@ -15,7 +15,6 @@ namespace renrirel.Tests
     {
         const string Hynix = "000660", Naver = "035420";
 
-        static void M(string s) => File.AppendAllText("/tmp/trade-drv/marks.txt", DateTime.Now.ToString("HH:mm:ss ") + s + "\n");
         static string Root => Path.GetDirectoryName(typeof(Main).Assembly.Location);
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         static Page3_GetStock_LFold Fold(Main main) => main._Page3_GetStock._Page3_GetStock_LFold;
@@ -41,19 +40,22 @@ namespace renrirel.Tests
         static void InWorkspace(Action<Main> job)
         {
             Fresh();
+            MainFlowTests.InstallBrokerFiles();
+            // YConnect's requests and real-time subscriptions are static tables: a fresh start, as the program has.
+            foreach (string table in new[] { "_TRDic", "_RealDic" })
+                ((System.Collections.IDictionary)typeof(Main).Assembly.GetType("renrirel.Connect.GarneriaAPI.RQSetter")
+                    .GetField(table, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             using (var main = new Main())
             {
                 main.Show();
                 main.ChangeStep(Main.PAGE_STEP.GTLogin_Succeed);
-                main.InitBroker();
-                main._YConnect.SetLogIn("TESTER", "test1234", "", Page1_YSLogin.PARTNER_CODE);
-                Until(() => main._YConnect.ACCOUNT_LIST?.Count > 0);
-                main._YConnect.CheckAccPassword("27100012345", "0000", main._Page1_YSLogin);
+                main._Page1_YSLogin.DoLogin("TESTER", "test1234", "");
+                Until(() => main._Page1_YSLogin.IsAccountForm);
+                main._Page1_YSLogin.CheckAccount("27100012345", "0000");
                 Until(() => main.IsWorkspaceBuilt);
-                try { job(main); M("job done"); }
-                finally { main.CancelTokenSource.Cancel(); M("exit"); } // the pages' worker loops end
+                try { job(main); }
+                finally { main.CancelTokenSource.Cancel(); } // the pages' worker loops end
             }
-            M("disposed");
         }
 
         /// <summary>Chooses a stock on the stock chart and waits for its quote.</summary>
@@ -61,7 +63,6 @@ namespace renrirel.Tests
         {
             main.ReqeustNewCodeKey(code);
             Until(() => main.GetMainCode() == code && main.현재가가져오기(code) > 0);
-            M("picked " + code);
         }
 
         /// <summary>Answers the program's message boxes as a user would and keeps their texts.</summary>
@@ -154,15 +155,16 @@ namespace renrirel.Tests
                 var basic = noti._MODEL_NOTIFY._SINGLE_NOTI_INFOs_기본;
                 var split = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info._MODEL_RESULT_INFO.RESULT.Select(x => x.price);
                 Until(() => basic.Count > 0 && basic.Select(x => x.watchPrice).SequenceEqual(split.Take(basic.Count)));
-                // The user raises the first split above the price, so the next tick reaches it.
+                // A favourite first (the save asks for one, and the chart page may make its split prices
+                // again while that question is open); then the user raises the first split above the
+                // price, so the next tick reaches it.
+                using (new Boxes(DialogResult.OK))
+                    F<Button>(main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info, "simpleButton관심").PerformClick();
                 basic[0].watchPrice = main.현재가가져오기(Hynix) + 10000;
-
-                using (var boxes = new Boxes(DialogResult.Yes)) // "관심 설정 후 감시가를 설정할 수 있습니다" : yes
-                    F<Button>(noti, "simpleButton저장하기").PerformClick();
+                F<Button>(noti, "simpleButton저장하기").PerformClick();
 
                 var watched = noti._MODEL_NOTIFY._TOTAL_NOTI_INFOs.Where(x => x.code == Hynix).ToArray();
                 Assert.Equal(Enumerable.Range(1, basic.Count), watched.Select(x => x.order));
-                Assert.True(Fold(main)._Page_Content_Favor.IS_FAVOR(Hynix));
                 Until(() => watched[0].bReach);
                 Until(() => AlertShown("추적중인 감시가에 도달했습니다."), 2);
                 Assert.True(main.onBlink_menuBar_Noti);
@@ -222,15 +224,14 @@ namespace renrirel.Tests
                 using (new Boxes(DialogResult.Yes))
                 {
                     Order(trade, 0, "simpleButton매수", (decimal)model.호가s[0].hoga, 3);
-                    WrapperTests.Pump(() => false, 4000); M("jan=" + string.Join(";", model.잔고리스트.Select(x => x.code + " has" + x.hasCount + " pos" + x.posCount)) + " che=" + model.체결리스트.Count + " msg=" + main._MODEL_MAIN.ORDER_MESSAGE + " tab=" + F<DevExpress.XtraTab.XtraTabControl>(trade, "xtraTabControl주문").SelectedTabPageIndex + " vis=" + F<Button>(trade, "simpleButton매수").CanSelect + " price=" + model.호가s[0].hoga);
                     Until(() => model.잔고리스트.Any(x => x.code == Hynix && x.hasCount == 3));
                     Assert.True(model.잔고요약[0].d2_dpo < cash);
 
                     Order(trade, 0, "simpleButton매수", (decimal)model.호가s[19].hoga - 10000, 2);
                     Until(() => model.미체결리스트.Count == 1);
-                    var resting = model.미체결리스트[0];
-                    Order(trade, 2, "simpleButton정정", (decimal)resting.orderPrice - 100, 2, resting.orderNo);
-                    Until(() => model.미체결리스트.Count == 1 && model.미체결리스트[0].orderPrice == resting.orderPrice - 100);
+                    double price = model.미체결리스트[0].orderPrice - 100;
+                    Order(trade, 2, "simpleButton정정", (decimal)price, 2, model.미체결리스트[0].orderNo);
+                    Until(() => model.미체결리스트.Count == 1 && model.미체결리스트[0].orderPrice == price);
                     Order(trade, 2, "simpleButton취소", 0, 2, model.미체결리스트[0].orderNo);
                     Until(() => model.미체결리스트.Count == 0);
 
