@@ -28,6 +28,10 @@ namespace renrirel
 
         partial void OnClosingParts()
         {
+            // The screens' places as the user left them, loaded at the next start.
+            if (screenManager?.onLoad == false)
+                try { screenManager.SaveScreen(); }
+                catch (Exception e) { Utils.WriteSystemLogToLocal(e.Message); }
             try { SleepModeHelper.Allow(); }
             catch (Exception) { }
         }

@@ -60,7 +60,8 @@ namespace renrirel
             _Page3_GetStock = new Page3_GetStock(this);
             // After the service sign-in page: it binds that page's auto sign-in toggle.
             _PageSub_Setting = new PageSub_Setting(this);
-            _Setting = new PageDockScreen(this, _PageSub_Setting, "설정", false);
+            // Its fixed border cannot be resized: sized to show the whole settings page.
+            _Setting = new PageDockScreen(this, _PageSub_Setting, "설정", false) { ClientSize = new System.Drawing.Size(260, 575) };
             // After the pages: it places them by name.
             screenManager = new ScreenManger(this) { CURR_MARK = _MODEL_MAIN.MDI_MARK };
         }
@@ -234,9 +235,8 @@ namespace renrirel
         /// <summary>Puts every screen back to its default place and size.</summary>
         public void InitScreenSizePosition()
         {
-            screenManager.onLoad = true;
+            // DefaultingScreen records each default place and saves them: not while onLoad.
             screenManager.DefaultingScreen();
-            screenManager.onLoad = false;
         }
         #endregion
     }

@@ -205,8 +205,11 @@ namespace renrirel.Page
             }
             else
             {
-                if (screen.WindowState == FormWindowState.Minimized) screen.WindowState = FormWindowState.Normal;
+                // Mono shows a window restored while hidden at its icon's bounds: its last normal ones are set again.
+                var normal = screen.WindowState == FormWindowState.Minimized ? info.savedScreenStyle ?? info.defaultScreenStyle : null;
+                if (normal != null) screen.WindowState = FormWindowState.Normal;
                 screen.Show();
+                if (normal != null) screen.Bounds = new Rectangle(normal.position, normal.size);
                 screen.BringToFront();
                 screen.Focus();
             }

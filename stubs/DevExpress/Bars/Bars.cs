@@ -222,6 +222,14 @@ namespace DevExpress.XtraBars.Ribbon
 
         /// <summary>Whether the form takes the skin; a look-only switch here.</summary>
         protected virtual bool GetAllowSkin() => true;
+
+        // Mono keeps the handlers of a form's MDI window manager after MdiParent is set back to null
+        // (the form floats): they reach for the MDI parent and throw on each move, resize, new text or
+        // showing. The form's own handling has run by then; those throws are dropped.
+        protected override void OnLocationChanged(EventArgs e) { try { base.OnLocationChanged(e); } catch (NullReferenceException) when (MdiParent == null) { } }
+        protected override void OnSizeChanged(EventArgs e) { try { base.OnSizeChanged(e); } catch (NullReferenceException) when (MdiParent == null) { } }
+        protected override void OnTextChanged(EventArgs e) { try { base.OnTextChanged(e); } catch (NullReferenceException) when (MdiParent == null) { } }
+        protected override void OnVisibleChanged(EventArgs e) { try { base.OnVisibleChanged(e); } catch (NullReferenceException) when (MdiParent == null) { } }
     }
 }
 
