@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using renrirel.Connect;
+using renrirel.Structs;
+using Xunit;
+
+namespace renrirel.Tests
+{
+    /// <summary>The jobs of the service stand-ins through the program's classes, with a Main as the program creates it.</summary>
+    public class ServiceTests
+    {
+        const string PW = "Abcd123!";
+
+        static string Post(string url, string json)
+        {
+            using (var client = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                return client.UploadString(url, json);
+        }
+
+        /// <summary>Waits for the program's call, answering the message boxes it shows (on pool threads, after its awaits); returns their texts.</summary>
+        static List<string> Answer(Task call)
+        {
+            var boxes = new List<Form>();
+            WrapperTests.Pump(() =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && !boxes.Contains(f)).ToArray())
+                {
+                    boxes.Add(box);
+                    box.BeginInvoke((MethodInvoker)box.Close);
+                }
+                return call.IsCompleted;
+            }, 20000);
+            Assert.True(call.IsCompleted);
+            return boxes.Select(f => (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).ToList();
+        }
+
+        /// <summary>A Main as the program creates it (its constructor joins Connector_BP), with the broker's control; its workers stop at the end.</summary>
+        static void WithMain(Action<Main> test)
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            using (var main = new Main())
+            {
+                try
+                {
+                    var handle = main.Handle;
+                    main.InitBroker();
+                    test(main);
+                }
+                finally
+                {
+                    main.CancelTokenSource.Cancel();
+                }
+            }
+        }
+
+        static string NewUser()
+        {
+            string id = "u" + DateTime.Now.Ticks % 1000000000;
+            var free = Connector_BP.DoCheckDuplicate(id, true);
+            Answer(free);
+            Assert.True(free.Result.ret);
+            var signUp = Connector_BP.DoSignUp(id, PW, "", Phone(id));
+            Assert.Empty(Answer(signUp));
+            Assert.True(signUp.Result);
+            return id;
+        }
+
+        static string Phone(string id) => "010" + id.Substring(1, 8);
+
+        [Fact]
+        public void SignUpChecksTheIdThenCreatesTheUser()
+        {
+            string id = NewUser();
+
+            var taken = Connector_BP.DoCheckDuplicate(id, true);
+            Answer(taken);
+            Assert.False(taken.Result.ret);
+            Assert.Contains("사용중", taken.Result.msg);
+        }
+
+        [Fact]
+        public void SignInIsRefusedUnpaidWithTheMessageAndLetInOnceTheTestPays() => WithMain(main =>
+        {
+            string id = NewUser();
+            var login = Connector_BP.DoLogin(id, PW);
+            Assert.Equal(new[] { "결제정보가 없습니다." }, Answer(login));
+            Assert.False(login.Result);
+
+            Post("https://api.service.example/_standin/pay", "{\"id\":\"" + id + "\"}");
+            login = Connector_BP.DoLogin(id, PW);
+            Assert.Empty(Answer(login));
+            Assert.True(login.Result);
+            Assert.True(Connector_BP.RemainDay >= 29);
+        });
+
+        [Fact]
+        public void PasswordResetLetsTheUserInWithTheNewPasswordUpToThePaymentCheck() => WithMain(main =>
+        {
+            string id = NewUser();
+            var found = Connector_BP.DoSearchID(Phone(id));
+            Answer(found);
+            Assert.Equal(new[] { id }, found.Result);
+            var reset = Connector_BP.DoResetPW(id, "Efgh456@", Phone(id));
+            Answer(reset);
+            Assert.Equal("success", reset.Result);
+
+            var old = Connector_BP.DoLogin(id, PW);
+            Assert.Contains("아이디 또는 비밀번호가 틀렸습니다", Answer(old).Single());
+            var renewed = Connector_BP.DoLogin(id, "Efgh456@");
+            Assert.Equal(new[] { "결제정보가 없습니다." }, Answer(renewed));
+        });
+
+        [Fact]
+        public void MiddleServerPushesARecommendationIntoTheDiscoveryScreenAndANotice() => WithMain(main =>
+        {
+            var mv = new Connector_MV(main);
+            mv.StartConnect();
+            Assert.True(mv.IS_CONNECTED);
+            string condition = "test " + DateTime.Now.Ticks;
+            Post("https://api.service.example/_standin/mv", "{\"type\":\"FNSTOCK_RECV\",\"body\":\"{\\\"conditions\\\":[{\\\"condition\\\":\\\"" + condition + "\\\",\\\"data\\\":[{\\\"code\\\":\\\"005930\\\",\\\"codename\\\":\\\"삼성전자\\\"}]}]}\"}");
+            Post("https://api.service.example/_standin/mv", "{\"type\":\"NOTICE_RECV\",\"body\":\"" + condition + "\"}");
+
+            var picks = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Receive._MODEL_RECEIVE.CONDITION_INFOS_STACK전체;
+            Func<Form> notice = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "공지사항" && f.Visible);
+            WrapperTests.Pump(() => picks.Any(x => x.condition == condition) && notice() != null, 10000);
+            mv.DisConnect();
+
+            Assert.Equal("삼성전자", picks.Single(x => x.condition == condition).codename);
+            Assert.NotNull(notice());
+        });
+
+        [Fact]
+        public void FinanceReplyFillsTheFinanceScreen() => WithMain(main =>
+        {
+            var info = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
+            var finance = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Finance;
+            var handles = new[] { info.Handle, finance.Handle }; // Invoke needs them
+            info._MODEL_CODE_INFO.CODE = "005930";
+
+            info.CallBack_ReceivePrices(new CODE_INFO { code = "005930" }, false); // the broker's price reply asks for the figures
+            WrapperTests.Pump(() => finance.FINANCE_DATAS.Count > 0, 10000);
+
+            Assert.Equal("9.50", finance.FINANCE_DATAS.Single(x => x.id == "ROE").content);
+            Assert.Equal("5.00", finance.FINANCE_DATAS.Single(x => x.id == "매출액성장률").content);
+            Assert.Equal(52500, finance.FINANCE_DATAS.Single(x => x.id == "최근분기매출액").count);
+        });
+
+        [Fact]
+        public async Task StarterUpdateReplacesTheListedFilesInAScratchFolder()
+        {
+            // Not RunUpdate: it works in the program's own folder and ends the starter's processes.
+            string scratch = Path.Combine(Path.GetTempPath(), "starter_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(scratch);
+            File.WriteAllText(Path.Combine(scratch, "starter_notes.txt"), "old");
+            File.WriteAllText(Path.Combine(scratch, "other.txt"), "kept");
+            var starter = new StarterVersion();
+            var model = (VERSION_MODEL)typeof(StarterVersion).GetProperty("_MODEL", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(starter);
+            model.SRC_ROOT = scratch;
+            Func<string, Task<bool>> step = name => (Task<bool>)typeof(StarterVersion).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(starter, null);
+            try
+            {
+                Assert.True(await step("GetVersionFile"));
+                Assert.True(await step("START_UPDATE"));
+
+                Assert.Equal(File.ReadAllText(Path.Combine(StandIns.Dir, "update/quatebex/starter/starter_notes.txt")), File.ReadAllText(Path.Combine(scratch, "starter_notes.txt")));
+                Assert.Equal("kept", File.ReadAllText(Path.Combine(scratch, "other.txt")));
+                Assert.False(File.Exists(Path.Combine(scratch, "starter.zip")));
+            }
+            finally
+            {
+                Directory.Delete(scratch, true);
+            }
+        }
+    }
+}
