@@ -28,6 +28,8 @@ namespace renrirel
         /// <summary>Set from worker threads when something new arrived; the menu item blinks until clicked.</summary>
         public bool onBlink_menuBar_Noti { get; set; }
         public bool IsWorkspaceBuilt { get; private set; }
+        /// <summary>The window is being closed (or the program ended): its screens close with it instead of hiding.</summary>
+        public bool IsClosing { get; private set; }
 
         MenuStrip menuStrip;
         ToolStripMenuItem menu설정, menu화면, menu알림, menu종료;
@@ -51,7 +53,9 @@ namespace renrirel
             Text = Defs.Brand_Name;
             IsMdiContainer = true;
             Size = new Size(1280, 900);
-            StartPosition = FormStartPosition.CenterScreen;
+            // The whole screen also where no window manager maximises it (Xvfb).
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
 
             menuStrip = new MenuStrip();
@@ -128,9 +132,17 @@ namespace renrirel
             if (page == null) return;
             page.Anchor = AnchorStyles.None;
             panel로그인.Controls.Add(page);
-            page.Location = new Point(Math.Max(0, (panel로그인.ClientSize.Width - page.Width) / 2), Math.Max(0, (panel로그인.ClientSize.Height - page.Height) / 2));
+            page.SizeChanged -= CenterLoginPage;
+            page.SizeChanged += CenterLoginPage;
+            CenterLoginPage(page, EventArgs.Empty);
             page.Visible = true;
             page.Focus();
+        }
+
+        void CenterLoginPage(object sender, EventArgs e)
+        {
+            var page = (Control)sender;
+            page.Location = new Point(Math.Max(0, (panel로그인.ClientSize.Width - page.Width) / 2), Math.Max(0, (panel로그인.ClientSize.Height - page.Height) / 2));
         }
 
         /// <summary>Leaves the sign-in pages for the workspace (the MDI area).</summary>
@@ -197,6 +209,7 @@ namespace renrirel
             if (!CancelTokenSource.IsCancellationRequested)
                 CancelTokenSource.Cancel();
             WRITE_LOG("[시스템]", "프로그램을 종료합니다.");
+            IsClosing = true;
             OnUI(() => Application.Exit());
         }
 
@@ -285,6 +298,7 @@ namespace renrirel
 
         protected override void WndProc(ref Message m)
         {
+            if (m.Msg == 0x0010) IsClosing = true; // WM_CLOSE
             base.WndProc(ref m);
             ForwardWndProc(ref m);
         }
@@ -292,7 +306,7 @@ namespace renrirel
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            if (e.Cancel) return;
+            if (e.Cancel) { IsClosing = false; return; }
             if (!CancelTokenSource.IsCancellationRequested)
                 CancelTokenSource.Cancel();
             OnClosingParts();
