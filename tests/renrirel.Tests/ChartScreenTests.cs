@@ -16,7 +16,7 @@ namespace renrirel.Tests
             WindowsFormsSynchronizationContext.AutoInstall = false;
             // the service sign-in sets the user (internal to the program)
             typeof(Main).Assembly.GetType("renrirel.Connect.Connector_BP").GetProperty("ID").SetValue(null, "chart_tester");
-            var main = new Main();
+            var main = new Main().WithoutStarterUpdate();
             main.Show();
             main.InitBroker();
             main.ChangeStep(Main.PAGE_STEP.GTLogin_Succeed);

@@ -87,7 +87,7 @@ namespace renrirel.Tests
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             InstallBrokerFiles();
-            using (var main = new Main())
+            using (var main = new Main().WithoutStarterUpdate())
             {
                 main.Show();
                 main.ChangeStep(Main.PAGE_STEP.GTLogin_Succeed);

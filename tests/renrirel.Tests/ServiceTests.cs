@@ -7,12 +7,12 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using renrirel.Connect;
-using renrirel.Structs;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace renrirel.Tests
 {
-    /// <summary>The jobs of the service stand-ins through the program's classes, with a Main as the program creates it.</summary>
+    /// <summary>The jobs of the service stand-ins through the program's classes (sign-in and payment: MainFlowTests).</summary>
     public class ServiceTests
     {
         const string PW = "Abcd123!";
@@ -38,25 +38,6 @@ namespace renrirel.Tests
             }, 20000);
             Assert.True(call.IsCompleted);
             return boxes.Select(f => (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).ToList();
-        }
-
-        /// <summary>A Main as the program creates it (its constructor joins Connector_BP), with the broker's control; its workers stop at the end.</summary>
-        static void WithMain(Action<Main> test)
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            using (var main = new Main())
-            {
-                try
-                {
-                    var handle = main.Handle;
-                    main.InitBroker();
-                    test(main);
-                }
-                finally
-                {
-                    main.CancelTokenSource.Cancel();
-                }
-            }
         }
 
         static string NewUser()
@@ -85,22 +66,7 @@ namespace renrirel.Tests
         }
 
         [Fact]
-        public void SignInIsRefusedUnpaidWithTheMessageAndLetInOnceTheTestPays() => WithMain(main =>
-        {
-            string id = NewUser();
-            var login = Connector_BP.DoLogin(id, PW);
-            Assert.Equal(new[] { "결제정보가 없습니다." }, Answer(login));
-            Assert.False(login.Result);
-
-            Post("https://api.service.example/_standin/pay", "{\"id\":\"" + id + "\"}");
-            login = Connector_BP.DoLogin(id, PW);
-            Assert.Empty(Answer(login));
-            Assert.True(login.Result);
-            Assert.True(Connector_BP.RemainDay >= 29);
-        });
-
-        [Fact]
-        public void PasswordResetLetsTheUserInWithTheNewPasswordUpToThePaymentCheck() => WithMain(main =>
+        public void PasswordResetLetsTheUserInWithTheNewPasswordUpToThePaymentCheck()
         {
             string id = NewUser();
             var found = Connector_BP.DoSearchID(Phone(id));
@@ -114,42 +80,47 @@ namespace renrirel.Tests
             Assert.Contains("아이디 또는 비밀번호가 틀렸습니다", Answer(old).Single());
             var renewed = Connector_BP.DoLogin(id, "Efgh456@");
             Assert.Equal(new[] { "결제정보가 없습니다." }, Answer(renewed));
-        });
+        }
 
         [Fact]
-        public void MiddleServerPushesARecommendationIntoTheDiscoveryScreenAndANotice() => WithMain(main =>
+        public void MiddleServerPushesARecommendationOntoTheDiscoveryScreenAndANotice()
         {
-            var mv = new Connector_MV(main);
-            mv.StartConnect();
-            Assert.True(mv.IS_CONNECTED);
-            string condition = "test " + DateTime.Now.Ticks;
-            Post("https://api.service.example/_standin/mv", "{\"type\":\"FNSTOCK_RECV\",\"body\":\"{\\\"conditions\\\":[{\\\"condition\\\":\\\"" + condition + "\\\",\\\"data\\\":[{\\\"code\\\":\\\"005930\\\",\\\"codename\\\":\\\"삼성전자\\\"}]}]}\"}");
-            Post("https://api.service.example/_standin/mv", "{\"type\":\"NOTICE_RECV\",\"body\":\"" + condition + "\"}");
+            using (var main = ChartScreenTests.Workspace())
+            {
+                // On a busy machine the first connect can miss its 500 ms; the heartbeat check connects again within 30 s.
+                WrapperTests.Pump(() => main._Connector_MV.IS_CONNECTED, 40000);
+                Assert.True(main._Connector_MV.IS_CONNECTED);
+                string condition = "test " + DateTime.Now.Ticks;
+                var pick = new JObject { ["conditions"] = new JArray(new JObject { ["condition"] = condition, ["data"] = new JArray(new JObject { ["code"] = "005930", ["codename"] = "삼성전자" }) }) };
+                Post("https://api.service.example/_standin/mv", new JObject { ["type"] = "FNSTOCK_RECV", ["body"] = pick.ToString() }.ToString());
+                Post("https://api.service.example/_standin/mv", new JObject { ["type"] = "NOTICE_RECV", ["body"] = condition }.ToString());
 
-            var picks = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Receive._MODEL_RECEIVE.CONDITION_INFOS_STACK전체;
-            Func<Form> notice = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "공지사항" && f.Visible);
-            WrapperTests.Pump(() => picks.Any(x => x.condition == condition) && notice() != null, 10000);
-            mv.DisConnect();
+                var picks = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Receive._MODEL_RECEIVE.CONDITION_INFOS_STACK전체;
+                Func<Form> notice = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "공지사항" && f.Visible);
+                WrapperTests.Pump(() => picks.Any(x => x.condition == condition) && notice() != null, 10000);
 
-            Assert.Equal("삼성전자", picks.Single(x => x.condition == condition).codename);
-            Assert.NotNull(notice());
-        });
+                Assert.Equal("삼성전자", picks.Single(x => x.condition == condition).codename);
+                Assert.NotNull(notice());
+                main.ForceExit();
+            }
+        }
 
         [Fact]
-        public void FinanceReplyFillsTheFinanceScreen() => WithMain(main =>
+        public void FinanceReplyOfTheChosenStockFillsTheFinanceScreen()
         {
-            var info = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
-            var finance = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Finance;
-            var handles = new[] { info.Handle, finance.Handle }; // Invoke needs them
-            info._MODEL_CODE_INFO.CODE = "005930";
+            using (var main = ChartScreenTests.Workspace())
+            {
+                var finance = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Finance;
+                // Chosen again even when it is the last code: the price reply asks for the figures.
+                main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info.RequestNewCodeKey("000660", true);
+                WrapperTests.Pump(() => finance.FINANCE_DATAS.Count > 0 && main.GetFinancedInfoSaved("000660") != null, 10000);
 
-            info.CallBack_ReceivePrices(new CODE_INFO { code = "005930" }, false); // the broker's price reply asks for the figures
-            WrapperTests.Pump(() => finance.FINANCE_DATAS.Count > 0, 10000);
-
-            Assert.Equal("9.50", finance.FINANCE_DATAS.Single(x => x.id == "ROE").content);
-            Assert.Equal("5.00", finance.FINANCE_DATAS.Single(x => x.id == "매출액성장률").content);
-            Assert.Equal(52500, finance.FINANCE_DATAS.Single(x => x.id == "최근분기매출액").count);
-        });
+                Assert.Equal("10.50", finance.FINANCE_DATAS.Single(x => x.id == "ROE").content);
+                Assert.Equal("5.00", finance.FINANCE_DATAS.Single(x => x.id == "매출액성장률").content);
+                Assert.Equal(59850, finance.FINANCE_DATAS.Single(x => x.id == "최근분기매출액").count);
+                main.ForceExit();
+            }
+        }
 
         [Fact]
         public async Task StarterUpdateReplacesTheListedFilesInAScratchFolder()
