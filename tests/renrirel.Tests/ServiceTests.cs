@@ -85,6 +85,8 @@ namespace renrirel.Tests
         [Fact]
         public void MiddleServerPushesARecommendationOntoTheDiscoveryScreenAndANotice()
         {
+            // The broker queues of earlier tests' windows spin on pool threads; the connect waits for one.
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
             using (var main = ChartScreenTests.Workspace())
             {
                 // On a busy machine the first connect can miss its 500 ms; the heartbeat check connects again within 30 s.
