@@ -109,7 +109,8 @@ namespace renrirel.Page
             var screen = GetScreen(name);
             var info = GetScreenInfo(name);
             if (screen == null || info == null) return;
-            if (info.savedScreenStyle == null) info.savedScreenStyle = new ScreenStyle();
+            // A first record starts from the default place (where the screen was put), not from nothing.
+            if (info.savedScreenStyle == null) { info.savedScreenStyle = new ScreenStyle(); info.Defaulting(); }
 
             info.savedScreenStyle.visible = screen.Visible;
             info.savedScreenStyle.dock = screen.MdiParent != null;
@@ -206,10 +207,11 @@ namespace renrirel.Page
             else
             {
                 // Mono shows a window restored while hidden at its icon's bounds: its last normal ones are set again.
-                var normal = screen.WindowState == FormWindowState.Minimized ? info.savedScreenStyle ?? info.defaultScreenStyle : null;
+                var style = info.savedScreenStyle ?? info.defaultScreenStyle;
+                Rectangle? normal = screen.WindowState == FormWindowState.Minimized ? new Rectangle(style.position, style.size) : (Rectangle?)null;
                 if (normal != null) screen.WindowState = FormWindowState.Normal;
                 screen.Show();
-                if (normal != null) screen.Bounds = new Rectangle(normal.position, normal.size);
+                if (normal != null) screen.Bounds = normal.Value;
                 screen.BringToFront();
                 screen.Focus();
             }
