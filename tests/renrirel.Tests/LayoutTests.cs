@@ -166,6 +166,8 @@ namespace renrirel.Tests
             {
                 var mv = new Connector_MV(main);
                 mv.StartConnect();
+                WrapperTests.Pump(() => mv._Server?.Connected == true);
+                WrapperTests.Pump(() => false, 500); // the server takes the new client in
                 Action<string> push = body =>
                 {
                     web.Headers[HttpRequestHeader.ContentType] = "application/json";
