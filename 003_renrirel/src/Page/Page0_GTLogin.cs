@@ -112,7 +112,7 @@ namespace renrirel.Page
         {
             _Page0_GTLogin_SignUp = new Page0_GTLogin_SignUp(this);
             panel로그인.Visible = false;
-            Size = new Size(Math.Max(Width, _Page0_GTLogin_SignUp.Width), Math.Max(Height, _Page0_GTLogin_SignUp.Height));
+            SetSizeCentred(new Size(Math.Max(Width, _Page0_GTLogin_SignUp.Width), Math.Max(Height, _Page0_GTLogin_SignUp.Height)));
             Controls.Add(_Page0_GTLogin_SignUp);
             _Page0_GTLogin_SignUp.BringToFront();
         }
@@ -126,10 +126,19 @@ namespace renrirel.Page
                 _Page0_GTLogin_SignUp.Dispose();
                 _Page0_GTLogin_SignUp = null;
             }
-            Size = panel로그인.Size;
+            SetSizeCentred(panel로그인.Size);
             panel로그인.Visible = true;
             textEdit비밀번호.Text = "";
             textEdit아이디.Focus();
+        }
+
+        /// <summary>
+        /// Moved and resized at once, in the middle of the window: under Mono a move made while the size is being
+        /// set (Main centres the page when its size changes) is undone by the window's late reconfigure.
+        /// </summary>
+        void SetSizeCentred(Size size)
+        {
+            Bounds = Parent == null ? new Rectangle(Location, size) : new Rectangle(Math.Max(0, (Parent.ClientSize.Width - size.Width) / 2), Math.Max(0, (Parent.ClientSize.Height - size.Height) / 2), size.Width, size.Height);
         }
 
         private void InitializeComponent()
