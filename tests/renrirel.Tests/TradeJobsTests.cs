@@ -196,6 +196,34 @@ namespace renrirel.Tests
             }
         }
 
+        [Fact]
+        public void AFillOfASplitBuysFirstSplitMovesItsPlanOn()
+        {
+            InWorkspace(main =>
+            {
+                var split = Fold(main)._Page_Content_SplitAsk;
+                var trade = Fold(main)._Page_Content_Trade;
+                main.screenManager.ShowScreen("분할정보");
+                Pick(main, Hynix);
+                Until(() => split._MODEL_SPLITASK.임시분할가정보.code == Hynix && split._MODEL_SPLITASK.임시분할가정보.psbDetails.Count > 1);
+                F<DevExpress.XtraEditors.SpinEdit>(split, "spinEdit매수금액").EditValue = 3000000m;
+                using (new Boxes(DialogResult.OK))
+                    F<Button>(split, "simpleButton저장").PerformClick();
+                var plan = split._MODEL_SPLITASK.대기분할리스트.Single();
+                Assert.True(trade.CheckBuyTrackCode(Hynix, out _));
+
+                main.screenManager.ShowScreen("주문");
+                Until(() => trade._MODEL_TRADE.CODE == Hynix && trade._MODEL_TRADE.호가s[0].hoga > 0);
+                using (new Boxes(DialogResult.Yes))
+                {
+                    Order(trade, 0, "simpleButton매수", (decimal)trade._MODEL_TRADE.호가s[0].hoga, plan.psbDetails[0].splitStocks);
+                    Until(() => plan.psbDetails[0].bReach_Che);
+                }
+                Assert.True(plan.haveMoney > 0);
+                Assert.False(plan.psbDetails[1].bReach_Che);
+            });
+        }
+
         static void Order(Page_Content_Trade trade, int tab, string button, decimal price, decimal qty, string orderNo = null)
         {
             F<DevExpress.XtraTab.XtraTabControl>(trade, "xtraTabControl주문").SelectedTabPageIndex = tab;
