@@ -28,7 +28,7 @@ namespace renrirel.Tests
             var ini = new IniFile(Main.INI_PATH);
             ini["SET"]["INICODE"] = ini["SET"]["INIINDEX"] = "";
             ini.Save(System.IO.FileMode.Create);
-            var main = new Main();
+            var main = new Main().WithoutStarterUpdate();
             main.Show();
             main.InitBroker();
             main.ChangeStep(Main.PAGE_STEP.GTLogin_Succeed);
