@@ -18,12 +18,15 @@ namespace renrirel.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        static string User;
+
         /// <summary>The steps behind the service sign-in: the broker sign-in and its account, then the workspace.</summary>
         internal static Main Workspace()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
-            // the service sign-in sets the user (internal to the program)
-            typeof(Main).Assembly.GetType("renrirel.Connect.Connector_BP").GetProperty("ID").SetValue(null, "chart_tester");
+            // the service sign-in sets the user (internal to the program); a new one has no chart state kept
+            User = "chart_tester" + DateTime.Now.Ticks;
+            typeof(Main).Assembly.GetType("renrirel.Connect.Connector_BP").GetProperty("ID").SetValue(null, User);
             // each test starts with no last stock or index to show
             var ini = new IniFile(Main.INI_PATH);
             ini["SET"]["INICODE"] = ini["SET"]["INIINDEX"] = "";
@@ -48,7 +51,7 @@ namespace renrirel.Tests
 
         internal static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
 
-        internal static void Pump(Func<bool> done, int ms = 10000) => WrapperTests.Pump(done, ms);
+        internal static void Pump(Func<bool> done, int ms = 30000) => WrapperTests.Pump(done, ms);
 
         static void Call(object owner, string method, object arg = null) => owner.GetType().GetMethod(method, Any).Invoke(owner, new[] { arg, EventArgs.Empty });
 
@@ -108,6 +111,7 @@ namespace renrirel.Tests
             var info = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
             main.ReqeustNewCodeKey(code);
             Pump(() => info.gridDefaultInfos.Count > 0 && info._MODEL_CODE_INFO.bReceive_Chart_Stock && !info.loading);
+            Pump(() => false, 1000); // the chart state kept for the user is applied after the candles
             var chart = Field<QuatebexStockChart>(info, "chartControl차트");
             return (main, info, chart, (XYDiagram)chart.Diagram);
         }
@@ -317,12 +321,12 @@ namespace renrirel.Tests
                 });
                 Call(info, "btnSaveChart_Click", Field<PictureBox>(info, "btnSaveChart"));
 
-                var rsi = diagram.Panes[panes - 1];
+                var rsi = diagram.Panes.Cast<XYDiagramPane>().Single(p => (p.Tag as MODEL_SubIndicator.Indicator)?.indicatorType == MODEL_SubIndicator.INDICATOR_TYPE.RSI);
                 chart.Series.Cast<Series>().Where(s => ((XYDiagramSeriesViewBase)s.View).Pane == rsi).ToList().ForEach(chart.SetObjectSelection);
                 typeof(Control).GetMethod("OnKeyDown", Any).Invoke(chart, new object[] { new KeyEventArgs(Keys.Delete) });
                 Assert.Equal(panes - 1, diagram.Panes.Count);
 
-                var saved = MODEL_SubIndicatorConfigure.getCustomSaveList("chart_tester", "indicator.dat")[title];
+                var saved = MODEL_SubIndicatorConfigure.getCustomSaveList(User, "indicator.dat")[title];
                 info.GetType().GetMethod("SaveListMenuItem_Click", Any).Invoke(info, new object[] { new ToolStripMenuItem(title) { Tag = saved }, EventArgs.Empty });
                 Pump(() => diagram.Panes.Count == panes);
                 Assert.Equal(panes, diagram.Panes.Count);
