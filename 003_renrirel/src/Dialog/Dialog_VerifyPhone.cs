@@ -9,7 +9,7 @@ namespace renrirel.Dialog
     /// <summary>
     /// Phone verification during sign-up: sends a six-digit code to the phone through
     /// Connector_GT.DoRequestPhoneVerifyCode and, when the code typed back matches, hands the
-    /// verified phone number to the sign-up page (CallBack_Verify) as its identity key.
+    /// verified phone number (its identity key) and the name typed to the sign-up page (CallBack_Verify).
     /// </summary>
     public class Dialog_VerifyPhone : DevExpress.XtraEditors.XtraForm
     {
@@ -48,8 +48,13 @@ namespace renrirel.Dialog
                 Utils.MessageBoxShow("인증번호가 일치하지 않습니다.");
                 return;
             }
+            if (txtName.Text.Trim() == "")
+            {
+                Utils.MessageBoxShow("이름을 입력하세요.");
+                return;
+            }
             Close();
-            signUp.CallBack_Verify(sentPhone);
+            signUp.CallBack_Verify(sentPhone, txtName.Text.Trim());
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -66,6 +71,7 @@ namespace renrirel.Dialog
         private Button btnVerify;
         private Button btnClose;
         private DevExpress.XtraEditors.LabelControl lblStatus;
+        private DevExpress.XtraEditors.TextEdit txtName;
 
         protected override void Dispose(bool disposing)
         {
@@ -86,6 +92,7 @@ namespace renrirel.Dialog
             this.btnVerify = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.lblStatus = new DevExpress.XtraEditors.LabelControl();
+            this.txtName = new DevExpress.XtraEditors.TextEdit { Location = new System.Drawing.Point(80, 112), Name = "txtName", Size = new System.Drawing.Size(150, 22), TabIndex = 5 };
             this.SuspendLayout();
             // 
             // labelControl1
@@ -149,7 +156,9 @@ namespace renrirel.Dialog
             // 
             // Dialog_VerifyPhone
             // 
-            this.ClientSize = new System.Drawing.Size(338, 116);
+            this.ClientSize = new System.Drawing.Size(338, 146);
+            this.Controls.Add(new DevExpress.XtraEditors.LabelControl { Location = new System.Drawing.Point(12, 115), Text = "이름" });
+            this.Controls.Add(this.txtName);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.txtPhone);
             this.Controls.Add(this.btnSend);

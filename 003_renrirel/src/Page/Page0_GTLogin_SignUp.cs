@@ -515,11 +515,11 @@ namespace renrirel.Page
         /// Called with the result of the phone verification dialog. An empty value clears the
         /// verified state and re-enables the verification button.
         /// </summary>
-        public void CallBack_Verify(string imp_uid)
+        public void CallBack_Verify(string imp_uid, string name = null)
         {
             if (!string.IsNullOrEmpty(imp_uid))
             {
-                this.CheckAlreadySignUp(imp_uid);
+                this.CheckAlreadySignUp(imp_uid, name);
             }
             else
             {
@@ -535,7 +535,7 @@ namespace renrirel.Page
         /// fields are cleared and verification can be retried. Otherwise the ID is stored in _UID
         /// and the button is disabled so the result stays fixed.
         /// </summary>
-        public async void CheckAlreadySignUp(string imp_uid)
+        public async void CheckAlreadySignUp(string imp_uid, string name = null)
         {
             var datas = await renrirel.Connect.Connector_BP.DoSearchID(imp_uid);
 
@@ -555,6 +555,8 @@ namespace renrirel.Page
                 this.bVerified = true;
                 this.simpleButton실명인증.Enabled = false;
                 this._UID = imp_uid;
+                // The name field is hidden: the verification fills it.
+                textEdit실명.Text = name ?? "";
             }
         }
         #endregion EVENT HANDLER
