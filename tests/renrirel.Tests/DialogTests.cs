@@ -59,6 +59,7 @@ namespace renrirel.Tests
 
                 var sent = JObject.Parse(new System.Net.WebClient().DownloadString("https://smsauth.example/_standin/sms?phone=" + phone));
                 Find<Control>(dialog, "txtCode").Text = (string)sent["auth_number"];
+                Find<Control>(dialog, "txtName").Text = "홍길동";
                 Find<Button>(dialog, "btnVerify").PerformClick();
                 Until(() => !verify.Enabled);
                 Assert.False(dialog.Visible);
