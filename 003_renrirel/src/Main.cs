@@ -312,6 +312,14 @@ namespace renrirel
             OnClosingParts();
         }
 
+        /// <summary>A window disposed without closing stops its worker loops too.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && !CancelTokenSource.IsCancellationRequested)
+                CancelTokenSource.Cancel();
+            base.Dispose(disposing);
+        }
+
         // Implemented in Main.Parts.cs as the objects they reach come into the build.
         partial void CreateParts();
         partial void OnClosingParts();

@@ -14,6 +14,10 @@ for h in $hosts; do
   grep -qE "^127\.0\.0\.1[[:space:]].*[[:space:]]$h([[:space:]]|$)" /etc/hosts || echo "127.0.0.1 $h" >> /etc/hosts
 done
 
+# The sound card: ALSA's null device. The alerts' sounds play to nowhere and end; with no device at all
+# Mono's SoundPlayer never leaves its play loop and keeps a core busy.
+[ -f /etc/asound.conf ] || echo 'pcm.!default { type null }' > /etc/asound.conf
+
 listening() { /usr/bin/python3 -c "import socket,sys; s=socket.socket(); sys.exit(0 if s.connect_ex(('127.0.0.1',$1))==0 else 1)"; }
 
 # FTP update server of the starter (002): Debian's pyftpdlib serving $STANDINS_DIR/ftp.

@@ -139,7 +139,7 @@ namespace renrirel.Tests
             }
         }
 
-        [Fact(Skip = "timing-dependent under Mono: fails in some runs (issue 13)")]
+        [Fact]
         public void PeriodButtonsShowDayWeekMonthMinuteAndTickCandles()
         {
             var (main, info, chart, _) = StockChart();
@@ -157,7 +157,7 @@ namespace renrirel.Tests
             }
         }
 
-        [Fact(Skip = "timing-dependent under Mono: fails in some runs (issue 13)")]
+        [Fact]
         public void SubIndicatorsAreAddedChangedAndRemovedAndBullBearShowsItsBands()
         {
             var (main, info, chart, diagram) = StockChart();
@@ -303,7 +303,7 @@ namespace renrirel.Tests
             }
         }
 
-        [Fact(Skip = "timing-dependent under Mono: fails in some runs (issue 13)")]
+        [Fact]
         public void ChartStateIsSavedAndLoadedBack()
         {
             var (main, info, chart, diagram) = StockChart();
@@ -333,7 +333,7 @@ namespace renrirel.Tests
             }
         }
 
-        [Fact(Skip = "timing-dependent under Mono: fails in some runs (issue 13)")]
+        [Fact]
         public void SectorChartShowsTheIndexPickedWithItsPeriodsLinesIndicatorsAndZoom()
         {
             using (var main = Workspace())

@@ -196,7 +196,7 @@ namespace renrirel.Tests
             }
         }
 
-        [Fact(Skip = "timing-dependent under Mono: fails in some runs (issue 13)")]
+        [Fact]
         public void AFillOfASplitBuysFirstSplitMovesItsPlanOn()
         {
             InWorkspace(main =>

@@ -83,8 +83,8 @@ namespace renrirel.GarneriaAPI
             ThreadPool.QueueUserWorkItem(new WaitCallback((object obj) =>
             {
                 CancellationToken cancel = (CancellationToken)obj;
-                // The loop never blocks while both queues are empty. It only pauses after it has
-                // sent an item.
+                // While both queues are empty the loop sleeps a millisecond a turn; after it has
+                // sent an item it pauses 11 ms.
                 while (!cancel.IsCancellationRequested)
                 {
                     //큐를 확인하고, 하나씩 꺼내서 보냄.
@@ -197,6 +197,7 @@ namespace renrirel.GarneriaAPI
                         // Spaces consecutive sends about 11 ms apart.
                         Utils.Delay(11);
                     }
+                    else Thread.Sleep(1);
                 }
                 Console.WriteLine("[경고] 큐스레드 종료");
             }), mainWindow.CancelTokenSource.Token);

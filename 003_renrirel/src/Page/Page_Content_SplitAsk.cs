@@ -224,15 +224,15 @@ namespace renrirel.Page
         }
 
         /// <summary>
-        /// A buy fill of a stock with a split buy: the highest split not yet filled at or above
-        /// the fill price is marked filled, and the plan is recounted against the holdings.
+        /// A buy fill of a stock with a split buy: the next split not yet filled is marked filled,
+        /// and the plan is recounted against the holdings.
         /// </summary>
         public void 실시간분할매수진행틱반영(string code, int bidask, double price, long count)
         {
             if (bidask != 2) return;
             var w = _MODEL_SPLITASK.대기분할리스트.FirstOrDefault(x => x.code == code);
             if (w == null) return;
-            var psb = w.psbDetails.Where(x => !x.bReach_Che && (price == 0 || x.splitPrice >= price)).OrderBy(x => x.splitOrder).FirstOrDefault();
+            var psb = w.psbDetails.Where(x => !x.bReach_Che).OrderBy(x => x.splitOrder).FirstOrDefault();
             if (psb != null) psb.bReach_Che = true;
             JanBlock[] jans = _Main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Trade._MODEL_TRADE.잔고리스트.Where(x => x.code == code).ToArray();
             if (w.psbDetails.Count > 0) w.잔고반영분할정보계산(jans);
