@@ -123,6 +123,8 @@ namespace renrirel.Tests
             using (main)
             {
                 Assert.Equal("삼성전자", info._MODEL_CODE_INFO.CODENAME);
+                var name = Field<Control>(info, "TextBox종목명");
+                Assert.Equal("삼성전자", name.Text);
                 Assert.True(info.gridDefaultInfos[0].close > 0);
                 var today = info._MODEL_CODE_INFO.SERIES_STOCK.Last();
                 Assert.Contains(today.close, chart.Series["주가"].Points.Cast<SeriesPoint>().Single(p => p.Argument == today.argument).Values);
@@ -131,6 +133,8 @@ namespace renrirel.Tests
                 Type(picker, "SK하이닉스");
                 Pump(() => info._MODEL_CODE_INFO.bReceive_Chart_Stock && info.gridDefaultInfos.FirstOrDefault()?.code == "000660");
                 Assert.Equal("000660", info._MODEL_CODE_INFO.CODE);
+                Pump(() => name.Text == "SK하이닉스");
+                Assert.Equal("SK하이닉스", name.Text);
                 Assert.Equal(info._MODEL_CODE_INFO.SERIES_STOCK.Last().close, info.gridDefaultInfos[0].close);
 
                 Type(picker, "999999");

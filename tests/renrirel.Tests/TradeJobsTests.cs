@@ -245,6 +245,7 @@ namespace renrirel.Tests
                 Pick(main, Hynix);
                 // The order book: ten offers above ten bids.
                 Until(() => model.CODE == Hynix && model.호가s[9].bid_jan > 0 && model.호가s[10].ask_jan > 0);
+                Until(() => F<Control>(trade, "textEdit종목명").Text == "SK하이닉스");
                 Assert.True(model.호가s[9].hoga > model.호가s[10].hoga);
                 Until(() => model.잔고요약[0].주문가능현금 > 0);
                 long cash = model.잔고요약[0].d2_dpo;

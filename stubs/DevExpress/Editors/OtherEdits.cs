@@ -94,6 +94,7 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                if (Equals(editValue, value)) return;
                 editValue = value;
                 DateTime? shown = value is DateTime dt ? dt : value is string s && (DateTime.TryParseExact(s, Formats, null, System.Globalization.DateTimeStyles.None, out var p)
                     || DateTime.TryParse(s, out p)) ? p : (DateTime?)null;
