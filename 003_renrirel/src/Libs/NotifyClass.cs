@@ -45,8 +45,9 @@ namespace renrirel.Libs
             }
         }
 
-        /// <summary>{Property}Changed: raised on PropertyChanged of the property, on the thread of the bound control
-        /// (the models change on pool threads; a control is touched only on its own thread).</summary>
+        /// <summary>{Property}Changed: raised on PropertyChanged of the property; a Binding's update is queued to its
+        /// control's thread (the models change on pool threads, and a page handler that sets the model back from the
+        /// control's change event would otherwise bounce between the two values without end).</summary>
         class Changed : EventDescriptor
         {
             readonly string property;
@@ -75,8 +76,9 @@ namespace renrirel.Libs
             {
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != Property) return;
                 var control = (Handler.Target as Binding)?.Control;
-                if (control == null || !control.InvokeRequired) Handler(sender, EventArgs.Empty);
-                else try { control.BeginInvoke(Handler, sender, EventArgs.Empty); } catch (InvalidOperationException) { } // the window is gone
+                if (control == null) Handler(sender, EventArgs.Empty);
+                else if (control.IsHandleCreated) try { control.BeginInvoke(Handler, sender, EventArgs.Empty); } catch (InvalidOperationException) { } // the window went meanwhile
+                // (a control with no window yet takes the value from its Binding when the window is made)
             }
         }
     }
