@@ -87,6 +87,19 @@ namespace renrirel.Tests
             public void Dispose() => timer.Dispose();
         }
 
+        /// <summary>The dark pixels of a grid's cell as the grid draws it: its text.</summary>
+        static int Ink(Control grid, string column, int row)
+        {
+            var view = grid.Controls.OfType<DataGridView>().Single();
+            var cell = view.GetCellDisplayRectangle(view.Columns[column].Index, row, false);
+            using (var bitmap = new System.Drawing.Bitmap(view.Width, view.Height))
+            {
+                view.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, view.Size));
+                return Enumerable.Range(cell.X, cell.Width).Sum(x => Enumerable.Range(cell.Y, cell.Height)
+                    .Count(y => { var p = bitmap.GetPixel(x, y); return p.R + p.G + p.B < 300; }));
+            }
+        }
+
         static bool AlertShown(string text) =>
             Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Controls.OfType<Label>().Any(l => l.Text.Contains(text)));
 
@@ -246,6 +259,7 @@ namespace renrirel.Tests
                 // The order book: ten offers above ten bids.
                 Until(() => model.CODE == Hynix && model.호가s[9].bid_jan > 0 && model.호가s[10].ask_jan > 0);
                 Assert.True(model.호가s[9].hoga > model.호가s[10].hoga);
+                Until(() => Ink(F<Control>(trade, "gridControl호가"), "gridColumn잔량BID", 9) > 0); // the remaining quantity is drawn
                 Until(() => model.잔고요약[0].주문가능현금 > 0);
                 long cash = model.잔고요약[0].d2_dpo;
 

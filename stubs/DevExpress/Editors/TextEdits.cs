@@ -101,19 +101,19 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            foreach (var old in Controls.OfType<Button>().ToList()) { Controls.Remove(old); old.Dispose(); }
+            foreach (var old in Controls.OfType<EditorButtonControl>().ToList()) { Controls.Remove(old); old.Dispose(); }
             int right = ClientSize.Width, left = 0;
             foreach (var eb in Properties.Buttons.Where(b => b.Visible).Reverse())
             {
                 var editorButton = eb;
                 var image = eb.Image ?? eb.ImageOptions.Image;
-                var b = new Button
+                var b = new EditorButtonControl
                 {
                     Width = eb.Width > 0 ? eb.Width : 20,
                     Height = ClientSize.Height,
                     Anchor = AnchorStyles.Top | AnchorStyles.Bottom | (eb.IsLeft ? AnchorStyles.Left : AnchorStyles.Right),
                     Image = image,
-                    Text = image == null ? eb.Glyph : "",
+                    Glyph = image == null ? eb.Glyph : "",
                     Enabled = eb.Enabled,
                     Cursor = Cursors.Default,
                     TabStop = false,
@@ -123,6 +123,22 @@ namespace DevExpress.XtraEditors
                 if (eb.IsLeft) { b.Left = left; left += b.Width; } else { right -= b.Width; b.Left = right; }
                 b.Click += (s, e) => Properties.RaiseButtonClick(this, editorButton);
                 Controls.Add(b);
+            }
+        }
+
+        /// <summary>
+        /// An editor button showing its image, or its caption or kind's glyph drawn over the plain button:
+        /// Mono's Button shows no text at all on a button lower than a line of it, as an editor's buttons are.
+        /// </summary>
+        sealed class EditorButtonControl : Button
+        {
+            internal string Glyph = "";
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                TextRenderer.DrawText(e.Graphics, Glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
             }
         }
     }

@@ -208,7 +208,7 @@ namespace DevExpress.XtraGrid
             gv?.RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, col, e.Value, a));
             var s = e.CellStyle;
             if (a.BackColor.A == 255) s.BackColor = a.BackColor;
-            if (!a.ForeColor.IsEmpty) s.ForeColor = a.ForeColor;
+            if (!a.ForeColor.IsEmpty) s.ForeColor = Color.FromArgb(255, a.ForeColor); // text is drawn opaque, as GDI draws it (colours written 0xRRGGBB have no alpha)
             s.Font = a.Font;
             s.Alignment = Align(a.TextOptions.HAlignment, IsNumber(e.Value));
             if (gv != null && !gv.OptionsSelection.EnableAppearanceFocusedRow) { s.SelectionBackColor = s.BackColor; s.SelectionForeColor = s.ForeColor; }
@@ -227,14 +227,18 @@ namespace DevExpress.XtraGrid
             : h == HorzAlignment.Far || (h == HorzAlignment.Default && number) ? DataGridViewContentAlignment.MiddleRight
             : DataGridViewContentAlignment.MiddleLeft;
 
-        /// <summary>The view's CustomDrawCell draws a cell itself (Handled) or changes its text.</summary>
+        /// <summary>
+        /// The view's CustomDrawCell draws a cell itself (Handled) or changes its text. Mono lays out only whole
+        /// lines of a cell's text, so a cell (or header) lower than its font's line would show none: its text is
+        /// drawn here, clipped to the cell, as the real grid draws it.
+        /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
             var gv = View as GridView;
             var col = ColumnAt(e.ColumnIndex);
-            if (e.Handled || gv == null || col == null || e.RowIndex < 0 || !gv.HasCustomDrawCell || !(Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
-            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            if (e.Handled || gv == null || col == null || !(Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
+            bool selected = e.RowIndex >= 0 && (e.State & DataGridViewElementStates.Selected) != 0;
             string text = Convert.ToString(e.FormattedValue);
             var a = new AppearanceObject
             {
@@ -245,16 +249,19 @@ namespace DevExpress.XtraGrid
             var align = e.CellStyle.Alignment;
             a.TextOptions.HAlignment = align == DataGridViewContentAlignment.MiddleCenter ? HorzAlignment.Center
                 : align == DataGridViewContentAlignment.MiddleRight ? HorzAlignment.Far : HorzAlignment.Near;
-            var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, a, col, e.RowIndex, e.Value, text,
-                new GridCellInfo(col, e.RowIndex, e.Value, text, e.CellBounds));
-            gv.RaiseCustomDrawCell(args);
-            if (args.Handled) e.Handled = true;
-            else if (args.DisplayText != text)
+            bool drawText = e.CellBounds.Height < a.Font.Height + 4;
+            if (e.RowIndex >= 0 && gv.HasCustomDrawCell)
             {
-                e.PaintBackground(e.ClipBounds, selected);
-                DrawText(e.Graphics, args.DisplayText, a, e.CellBounds);
-                e.Handled = true;
+                var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, a, col, e.RowIndex, e.Value, text,
+                    new GridCellInfo(col, e.RowIndex, e.Value, text, e.CellBounds));
+                gv.RaiseCustomDrawCell(args);
+                if (args.Handled) { e.Handled = true; return; }
+                if (args.DisplayText != text) { text = args.DisplayText; drawText = true; }
             }
+            if (!drawText) return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            DrawText(e.Graphics, text, a, e.CellBounds);
+            e.Handled = true;
         }
 
         internal static void DrawText(Graphics g, string text, AppearanceObject a, Rectangle bounds)
