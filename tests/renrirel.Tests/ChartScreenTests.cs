@@ -222,6 +222,7 @@ namespace renrirel.Tests
             using (main)
             {
                 var (top, bottom) = MainPane(chart);
+                Assert.True(bottom - top > chart.Height / 2); // the price pane takes what the sub panes' pixel rows leave
                 int x = chart.Width / 2, y = (top + bottom) / 2, quarter = (bottom - top) / 4;
 
                 Call(info, "btnMakeTrendLine_Click", Field<PictureBox>(info, "btnMakeTrendLine"));
@@ -262,7 +263,7 @@ namespace renrirel.Tests
                     Find<Control>(dialog, "meInputText").Text = "메모";
                     Find<Button>(dialog, "btnClose").PerformClick();
                 });
-                Click(chart, new Point(x - 300, bottom - 5));
+                Click(chart, Enumerable.Range(top, bottom - top).Select(row => new Point(x - 300, row)).Last(p => chart.CalcHitInfo(p) is var h && !h.InAnnotation && !h.InSeries && !h.InConstantLine));
                 Assert.Contains(chart.AnnotationRepository.OfType<TextAnnotation>(), a => a.Tag is MODEL_TextAnnotation && a.Text == "메모");
 
                 Call(info, "btnToolBoxLastTrendLineRemove_Click", Field<PictureBox>(info, "btnToolBoxLastTrendLineRemove"));
@@ -352,6 +353,7 @@ namespace renrirel.Tests
                 Type(Field<Control>(index, "indexComboCtrl1"), "코스닥");
                 Pump(() => quote.FirstOrDefault()?.code == "101" && index._MODEL_CODE_INFO.bReceive_Chart_Index);
                 Assert.Equal("101", index._MODEL_CODE_INFO.CODE);
+                Assert.Equal("코스닥", Field<Control>(index, "TextBox종목명").Text); // the name beside the code picker
                 Type(Field<Control>(index, "indexComboCtrl1"), "999");
                 Assert.Equal("101", index._MODEL_CODE_INFO.CODE);
 
@@ -362,9 +364,10 @@ namespace renrirel.Tests
                 Pump(() => chart.Series["주가"].Points.Count == days);
 
                 var (top, bottom) = MainPane(chart);
+                Assert.True(bottom - top > chart.Height / 2);
                 var middle = new Point(chart.Width / 2, (top + bottom) / 2);
                 Call(index, "btnMakeHorizontalLine_Click", Field<PictureBox>(index, "btnMakeHorizontalLine"));
-                Click(chart, middle);
+                Click(chart, new Point(middle.X, bottom)); // on the pane's last row
                 Assert.Single(diagram.AxisY.ConstantLines.Cast<ConstantLine>(), c => c.Tag is MODEL_ConstantLine);
 
                 int panes = diagram.Panes.Count;

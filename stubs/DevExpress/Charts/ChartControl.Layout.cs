@@ -2,6 +2,8 @@
 // pixels. The X axis is qualitative (the arguments of all series in order, or in the order of
 // AxisX.QualitativeScaleComparer); its visible part is the visual range, else the whole range
 // with the side margins. Each Y axis maps in each pane from its visual range, else from its data.
+// Pane rows in pixels keep their size (shrunk to fit if too many); rows by weight share the rest,
+// which the default pane takes when every row is in pixels.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -109,6 +111,9 @@ namespace DevExpress.XtraCharts
                     if (def != null && def.SizeMode == PaneSizeMode.UseSizeInPixels) { pixels[i] = def.SizeInPixels; pixelSum += def.SizeInPixels; }
                     else { weights[i] = def?.Weight ?? (i == 0 && n > 1 ? 3 : 1); weightSum += weights[i]; }
                 }
+                // Rows all in pixels: the default pane takes what the other rows leave.
+                int main = Panes.IndexOf(diagram.DefaultPane);
+                if (weightSum == 0) { pixelSum -= pixels[main]; pixels[main] = 0; weights[main] = weightSum = 1; }
                 double rest = Math.Max(0, area.Height - pixelSum);
                 double scale = pixelSum > area.Height ? area.Height / (double)pixelSum : 1;
                 int y = area.Top;
@@ -120,6 +125,15 @@ namespace DevExpress.XtraCharts
                 }
             }
 
+            /// <summary>The pane whose drawn box (its edges included) holds a point; null around and between the panes.</summary>
+            public XYDiagramPaneBase PaneUnder(Point p)
+            {
+                foreach (XYDiagramPaneBase pane in Panes)
+                    if (p.X >= pane.Bounds.Left && p.X <= pane.Bounds.Right && p.Y >= pane.Bounds.Top && p.Y <= pane.Bounds.Bottom) return pane;
+                return null;
+            }
+
+            /// <summary>The pane under a point, else the nearest one by height (for drags and zooms).</summary>
             public XYDiagramPaneBase PaneAt(Point p)
             {
                 XYDiagramPaneBase best = null;

@@ -186,12 +186,12 @@ namespace DevExpress.XtraCharts
         {
             var info = new ChartHitInfo { InChart = ClientRectangle.Contains(p) };
             Layout layout = GetLayout();
-            foreach (XYDiagramPaneBase pane in layout.Panes)
+            XYDiagramPaneBase under = layout.PaneUnder(p);
+            if (under != null)
             {
-                if (!pane.Bounds.Contains(p)) continue;
                 info.InDiagram = true;
-                info.Pane = pane;
-                info.InNonDefaultPane = !(pane is XYDiagramDefaultPane);
+                info.Pane = under;
+                info.InNonDefaultPane = !(under is XYDiagramDefaultPane);
             }
             for (int i = hits.Count - 1; i >= 0; i--)
             {
@@ -205,12 +205,12 @@ namespace DevExpress.XtraCharts
             return info;
         }
 
-        /// <summary>The argument and value under a point, in the pane it falls in (or the nearest pane).</summary>
+        /// <summary>The argument and value under a point, in the pane it falls in (empty outside the panes).</summary>
         internal DiagramCoordinates PointToDiagram(Point p)
         {
             var result = new DiagramCoordinates();
             Layout layout = GetLayout();
-            XYDiagramPaneBase pane = layout.PaneAt(p);
+            XYDiagramPaneBase pane = layout.PaneUnder(p);
             if (pane == null) return result;
             result.Pane = pane;
             result.AxisX = (diagram as XYDiagram2D)?.AxisX;
