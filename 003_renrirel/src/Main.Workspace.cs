@@ -198,12 +198,19 @@ namespace renrirel
 
         public string GetMainCode() => GetMainCodeModel()?.CODE;
 
-        /// <summary>The last price of a stock: from the stock chart's quote when it is the main code, else from the favourites.</summary>
+        /// <summary>
+        /// The last price of a stock: from the stock chart's quote when it is the main code (its last candle
+        /// until the quote of the stock has come), else from the favourites.
+        /// </summary>
         public double 현재가가져오기(string code)
         {
             var info = _Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
-            if (code == GetMainCode() && info.gridDefaultInfos.Count > 0 && info.gridDefaultInfos[0].close > 0)
-                return info.gridDefaultInfos[0].close;
+            var quote = info.gridDefaultInfos.FirstOrDefault();
+            if (quote != null && quote.code == code && quote.close > 0)
+                return quote.close;
+            var candle = code == GetMainCode() ? info._MODEL_CODE_INFO.SERIES_STOCK.LastOrDefault() : null;
+            if (candle != null && candle.close > 0)
+                return candle.close;
             var favor = _Page3_GetStock._Page3_GetStock_LFold._Page_Content_Favor._MODEL_FAVOR.FAVOR_CODES.FirstOrDefault(x => x.code == code);
             return favor?.close ?? 0;
         }
