@@ -1,6 +1,6 @@
 // Stand-in for DevExpress: the text editors on WinForms text boxes — TextEdit (TextBox), ButtonEdit
 // (its buttons are small buttons inside the box), MemoEdit (multi-line). EditValue follows the text
-// and EditValueChanged is raised for typed and set values alike.
+// and EditValueChanged is raised for typed and set values alike; a bound box follows its source's PropertyChanged.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -22,6 +22,22 @@ namespace DevExpress.XtraEditors
         {
             Properties = CreateProperties();
             Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            DataBindings.CollectionChanged += (s, e) => FollowSource(e.Element as Binding);
+        }
+
+        /// <summary>
+        /// Shows a bound property's new value when its source raises PropertyChanged, as bindings
+        /// do under .NET (Mono's simple bindings don't follow INotifyPropertyChanged).
+        /// </summary>
+        void FollowSource(Binding binding)
+        {
+            if (!(binding?.DataSource is INotifyPropertyChanged source)) return;
+            source.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName != binding.BindingMemberInfo.BindingField || IsDisposed || Focused) return;
+                if (!InvokeRequired) binding.ReadValue();
+                else if (IsHandleCreated) BeginInvoke(new Action(binding.ReadValue));
+            };
         }
 
         protected virtual RepositoryItemTextEdit CreateProperties() => new RepositoryItemTextEdit();
@@ -101,19 +117,19 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            foreach (var old in Controls.OfType<Button>().ToList()) { Controls.Remove(old); old.Dispose(); }
+            foreach (var old in Controls.OfType<EditorButtonControl>().ToList()) { Controls.Remove(old); old.Dispose(); }
             int right = ClientSize.Width, left = 0;
             foreach (var eb in Properties.Buttons.Where(b => b.Visible).Reverse())
             {
                 var editorButton = eb;
                 var image = eb.Image ?? eb.ImageOptions.Image;
-                var b = new Button
+                var b = new EditorButtonControl
                 {
                     Width = eb.Width > 0 ? eb.Width : 20,
                     Height = ClientSize.Height,
                     Anchor = AnchorStyles.Top | AnchorStyles.Bottom | (eb.IsLeft ? AnchorStyles.Left : AnchorStyles.Right),
                     Image = image,
-                    Text = image == null ? eb.Glyph : "",
+                    Glyph = image == null ? eb.Glyph : "",
                     Enabled = eb.Enabled,
                     Cursor = Cursors.Default,
                     TabStop = false,
@@ -123,6 +139,22 @@ namespace DevExpress.XtraEditors
                 if (eb.IsLeft) { b.Left = left; left += b.Width; } else { right -= b.Width; b.Left = right; }
                 b.Click += (s, e) => Properties.RaiseButtonClick(this, editorButton);
                 Controls.Add(b);
+            }
+        }
+
+        /// <summary>
+        /// An editor button showing its image, or its caption or kind's glyph drawn over the plain button:
+        /// Mono's Button shows no text at all on a button lower than a line of it, as an editor's buttons are.
+        /// </summary>
+        sealed class EditorButtonControl : Button
+        {
+            internal string Glyph = "";
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                TextRenderer.DrawText(e.Graphics, Glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
             }
         }
     }
