@@ -1,6 +1,6 @@
 // Stand-in for DevExpress: the text editors on WinForms text boxes — TextEdit (TextBox), ButtonEdit
 // (its buttons are small buttons inside the box), MemoEdit (multi-line). EditValue follows the text
-// and EditValueChanged is raised for typed and set values alike; a bound box follows its source's PropertyChanged.
+// and EditValueChanged is raised for typed and set values alike.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -22,22 +22,6 @@ namespace DevExpress.XtraEditors
         {
             Properties = CreateProperties();
             Properties.PropertiesChanged += (s, e) => ApplyProperties();
-            DataBindings.CollectionChanged += (s, e) => FollowSource(e.Element as Binding);
-        }
-
-        /// <summary>
-        /// Shows a bound property's new value when its source raises PropertyChanged, as bindings
-        /// do under .NET (Mono's simple bindings don't follow INotifyPropertyChanged).
-        /// </summary>
-        void FollowSource(Binding binding)
-        {
-            if (!(binding?.DataSource is INotifyPropertyChanged source)) return;
-            source.PropertyChanged += (s, e) =>
-            {
-                if (e.PropertyName != binding.BindingMemberInfo.BindingField || IsDisposed || Focused) return;
-                if (!InvokeRequired) binding.ReadValue();
-                else if (IsHandleCreated) BeginInvoke(new Action(binding.ReadValue));
-            };
         }
 
         protected virtual RepositoryItemTextEdit CreateProperties() => new RepositoryItemTextEdit();
