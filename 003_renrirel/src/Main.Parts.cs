@@ -15,7 +15,7 @@ namespace renrirel
         PageSub_Notice _PageSub_Notice;
         Form noticeWindow;
 
-        partial void CreateParts()
+        void CreateParts()
         {
             // Keeps the machine awake while the program runs. The call exists only on Windows;
             // elsewhere it throws, and the program goes on without it.
@@ -24,9 +24,7 @@ namespace renrirel
             CreateWorkspaceParts();
         }
 
-        partial void CreateWorkspaceParts();
-
-        partial void OnClosingParts()
+        void OnClosingParts()
         {
             // The screens' places as the user left them, loaded at the next start.
             if (screenManager?.onLoad == false)
@@ -37,7 +35,7 @@ namespace renrirel
         }
 
         /// <summary>Shows the notice in its own window; an empty text closes it.</summary>
-        partial void ShowNotice(string message)
+        void ShowNotice(string message)
         {
             if (string.IsNullOrWhiteSpace(message))
             {

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 namespace renrirel
 {
     /// <summary>
-    /// What Main holds once the broker, the pages and the screens are in the build: the objects in
+    /// What Main holds of the broker, the pages and the screens: the objects in
     /// the order their constructors need them, the sign-in steps and the workspace.
     /// </summary>
     public partial class Main
@@ -40,7 +40,7 @@ namespace renrirel
         readonly Dictionary<string, CONDITION_INFO> financedInfos = new Dictionary<string, CONDITION_INFO>();
         bool isBrokerInit;
 
-        partial void CreateWorkspaceParts()
+        void CreateWorkspaceParts()
         {
             // Before the pages: their constructors read the settings (PageSub_Filter) and the
             // cancel token (Page_Content_Info).
@@ -66,26 +66,23 @@ namespace renrirel
             screenManager = new ScreenManger(this) { CURR_MARK = _MODEL_MAIN.MDI_MARK };
         }
 
-        partial void WriteLogToPage(string category, string message) => _Page6_Log?.WRITE_LOG(category, message);
-        partial void SetMessage(string message) => _MODEL_MAIN.MESSAGE = message;
-        partial void SetOrderMessage(string message) => _MODEL_MAIN.ORDER_MESSAGE = message;
-        partial void ForwardWndProc(ref Message m) => _YConnect?.CheckWndProc(ref m);
-        partial void ShowScreen(string screenName) => screenManager?.ShowScreen(screenName);
+        void WriteLogToPage(string category, string message) => _Page6_Log?.WRITE_LOG(category, message);
+        void SetMessage(string message) => _MODEL_MAIN.MESSAGE = message;
+        void SetOrderMessage(string message) => _MODEL_MAIN.ORDER_MESSAGE = message;
+        void ForwardWndProc(ref Message m) => _YConnect?.CheckWndProc(ref m);
+        void ShowScreen(string screenName) => screenManager?.ShowScreen(screenName);
 
-        partial void ShowSetting()
+        void ShowSetting()
         {
             _Setting.Show();
             _Setting.BringToFront();
         }
 
-        partial void GetStepPage(PAGE_STEP step, ref Control page)
+        Control GetStepPage(PAGE_STEP step)
         {
-            if (step == PAGE_STEP.GTLogin) page = _Page0_GTLogin;
-            else
-            {
-                page = _Page1_YSLogin;
-                _Page1_YSLogin.InitLoginForm();
-            }
+            if (step == PAGE_STEP.GTLogin) return _Page0_GTLogin;
+            _Page1_YSLogin.InitLoginForm();
+            return _Page1_YSLogin;
         }
 
         /// <summary>
@@ -108,7 +105,7 @@ namespace renrirel
             }
         }
 
-        partial void LoadAccountInfos()
+        void LoadAccountInfos()
         {
             try { _YConnect.SetAccountInfos(); }
             catch (Exception e) { WRITE_LOG(LOG_CATEGORY.ERROR, "계좌정보를 가져오지 못했습니다 : " + e.Message); }
@@ -118,7 +115,7 @@ namespace renrirel
         /// The broker sign-in passed: first the account to trade with and its password, then the
         /// workspace.
         /// </summary>
-        partial void OnYSLoginSucceed()
+        void OnYSLoginSucceed()
         {
             if (IsWorkspaceBuilt) return;
             if (string.IsNullOrEmpty(_YConnect._UseAccount))

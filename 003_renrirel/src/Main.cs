@@ -319,26 +319,5 @@ namespace renrirel
                 CancelTokenSource.Cancel();
             base.Dispose(disposing);
         }
-
-        // Implemented in Main.Parts.cs as the objects they reach come into the build.
-        partial void CreateParts();
-        partial void OnClosingParts();
-        partial void WriteLogToPage(string category, string message);
-        partial void SetMessage(string message);
-        partial void SetOrderMessage(string message);
-        partial void ForwardWndProc(ref Message m);
-        partial void ShowScreen(string screenName);
-        partial void ShowSetting();
-        partial void OnYSLoginSucceed();
-        partial void LoadAccountInfos();
-        partial void ShowNotice(string message);
-
-        Control GetStepPage(PAGE_STEP step)
-        {
-            Control page = null;
-            GetStepPage(step, ref page);
-            return page;
-        }
-        partial void GetStepPage(PAGE_STEP step, ref Control page);
     }
 }
