@@ -81,7 +81,6 @@ namespace renrirel.Tests
                 finally
                 {
                     main._YConnect.SetLogOut();
-                    main.CancelTokenSource.Cancel();
                 }
             }
         }

@@ -53,8 +53,7 @@ namespace renrirel.Tests
                 Until(() => main._Page1_YSLogin.IsAccountForm);
                 main._Page1_YSLogin.CheckAccount("27100012345", "0000");
                 Until(() => main.IsWorkspaceBuilt);
-                try { job(main); }
-                finally { main.CancelTokenSource.Cancel(); } // the pages' worker loops end
+                job(main);
             }
         }
 
