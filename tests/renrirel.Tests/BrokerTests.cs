@@ -118,6 +118,38 @@ namespace renrirel.Tests
             });
         }
 
+        /// <summary>The request queue waits between its sends without taking the window events: a tree
+        /// scrolled on the UI thread meanwhile (as the chart pages' ExpandAll while the workspace is built)
+        /// gets the X event its scroll waits for. Before, some scroll waited for ever.</summary>
+        [Fact]
+        public void TheRequestQueueLeavesTheWindowEventsToTheUIThread()
+        {
+            SignedIn((main, broker) =>
+            {
+                using (var page = new Receiver())
+                using (var form = new Form { Height = 120 })
+                using (var scrolled = new System.Threading.ManualResetEventSlim())
+                {
+                    var tree = new TreeView { Dock = DockStyle.Fill };
+                    form.Controls.Add(tree);
+                    for (int i = 0; i < 40; i++) tree.Nodes.Add("n" + i).Nodes.Add("c");
+                    form.Show();
+                    for (int i = 0; i < 300; i++) broker.RequestY(YREQTYPE.PRICE, page, "005930");
+                    new System.Threading.Thread(() =>
+                    {
+                        if (!scrolled.Wait(60000)) Environment.FailFast("a scroll on the UI thread hung while the request queue sent");
+                    }) { IsBackground = true }.Start();
+                    for (int i = 0; i < 200; i++)
+                    {
+                        tree.ExpandAll();
+                        tree.CollapseAll();
+                        WrapperTests.Pump(() => true);
+                    }
+                    scrolled.Set();
+                }
+            });
+        }
+
         [Fact]
         public void AChartHasTheStoredDailyCandlesNewestFirst()
         {

@@ -194,8 +194,10 @@ namespace renrirel.GarneriaAPI
                                 }
                             }
                         }
-                        // Spaces consecutive sends about 11 ms apart.
-                        Utils.Delay(11);
+                        // Spaces consecutive sends about 11 ms apart. A plain sleep: this is a worker
+                        // thread, and pumping window events here (Utils.Delay) takes events the UI
+                        // thread waits for under Mono's X11 driver, which then hangs it.
+                        Thread.Sleep(11);
                     }
                     else Thread.Sleep(1);
                 }

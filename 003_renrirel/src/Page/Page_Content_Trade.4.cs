@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -220,7 +221,7 @@ namespace renrirel.Page
 
             Task.Run(() =>
             {
-                Utils.Delay(2000);
+                Thread.Sleep(2000);
 
                 this.simpleButton조회.Invoke(new MethodInvoker(() =>
                 {
