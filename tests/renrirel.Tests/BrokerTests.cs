@@ -137,6 +137,29 @@ namespace renrirel.Tests
         }
 
         [Fact]
+        public void APushedPickPassesTheDiscoveryFilterByItsMarketCapBand()
+        {
+            SignedIn((main, broker) =>
+            {
+                var receive = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Receive;
+                var filter = receive._PageSub_Filter._MODEL_FILTER;
+                // The band of 3 trillion won and up alone (every stock of the store is in it), all day.
+                filter.usePRICE = filter.useRATIO = filter.useKOSPI200 = filter.useKOSDAQ150 = filter.usePROFIT = filter.useROE = filter.useROA = filter.useDEBT = filter.useLOSSCO = false;
+                filter.useTOTAL2 = filter.useTOTAL3 = filter.useTOTAL4 = filter.useTOTAL5 = false;
+                filter.useTOTAL1 = true;
+                (filter.시간From, filter.시간To) = (DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1));
+
+                receive.Receive("{\"conditions\":[{\"condition\":\"돌파\",\"data\":[{\"code\":\"247540\",\"codename\":\"에코프로비엠\"}]}]}");
+                var passed = receive._MODEL_RECEIVE.CONDITION_INFOS_FILTER필터당일;
+                WrapperTests.Pump(() => passed.Any(x => x.code == "247540"));
+                Assert.Equal("KQ", passed.Single(x => x.code == "247540").k200kq150);
+
+                (filter.useTOTAL1, filter.useTOTAL2) = (false, true);
+                Assert.DoesNotContain(passed, x => x.code == "247540");
+            });
+        }
+
+        [Fact]
         public void ARealTimeTickReachesTheFavouritesPage()
         {
             SignedIn((main, broker) =>

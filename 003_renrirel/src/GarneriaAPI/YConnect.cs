@@ -2719,6 +2719,7 @@ namespace renrirel.GarneriaAPI
                 code = strCode,
                 codename = strCodeName,
                 market = market,
+                k200kq150 = market == 1 ? "K" : "KQ", // 코스피/코스닥소속구분
                 close = close,
                 diff = diff,
                 rate = rate,
