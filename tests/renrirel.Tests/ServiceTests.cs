@@ -108,6 +108,42 @@ namespace renrirel.Tests
         }
 
         [Fact]
+        public void BlockCloseFromTheMiddleServerShowsItsMessageAndThenEndsTheProgram()
+        {
+            // From a middle server of the test's own: the shared one pushes a frame to every program connected to it.
+            var server = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            using (var main = new Main())
+            using (var closer = new Timer { Interval = 100 })
+            {
+                main.Show();
+                string shown = null;
+                closer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box) + (main.IsDisposed ? " (after the end)" : "");
+                    box.Close();
+                };
+                closer.Start();
+                var mv = new Connector_MV(main) { _Server = new System.Net.Sockets.TcpClient("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port) };
+                // The receive loop on a task of its own, as Connecting starts it.
+                Task.Factory.StartNew(o => typeof(Connector_MV).GetMethod("ConnectingStockServer", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new[] { o }), mv);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("관리자 요청으로 프로그램을 종료합니다.");
+                byte[] frame = System.Text.Encoding.ASCII.GetBytes("\x02" + (32 + body.Length).ToString("D8") + ((int)CONNECT_TYPE.BLOCK_CLOSE).ToString("D2") + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "   ")
+                    .Concat(body).Concat(new byte[] { 3 }).ToArray();
+                using (var peer = server.AcceptTcpClient())
+                {
+                    peer.GetStream().Write(frame, 0, frame.Length);
+                    WrapperTests.Pump(() => main.IsDisposed, 10000);
+                }
+                Assert.Equal("관리자 요청으로 프로그램을 종료합니다.", shown);
+                Assert.True(main.IsDisposed);
+            }
+            server.Stop();
+        }
+
+        [Fact]
         public void FinanceReplyOfTheChosenStockFillsTheFinanceScreen()
         {
             using (var main = ChartScreenTests.Workspace())

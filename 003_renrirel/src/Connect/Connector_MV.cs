@@ -593,7 +593,7 @@ namespace renrirel.Connect
                         break;
 
                     case (int)CONNECT_TYPE.BLOCK_CLOSE: // 자동 종료
-                        p._Main.PUSHMESSAGE(lastMsg);
+                        p._Main.RUN_PUSH(lastMsg);
                         p._Main.ForceExit();
                         break;
 
