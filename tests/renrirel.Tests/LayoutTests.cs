@@ -79,6 +79,27 @@ namespace renrirel.Tests
         }
     
         [Fact]
+        public void ScreenResizedByItsBorderComesBackAtItsNewSize()
+        {
+            File.Delete(LayoutFile);
+            try
+            {
+                using (var main = Workspace())
+                {
+                    // Mono's MDI frame sets a docked screen's size on each step of a border drag, and raises no ResizeEnd.
+                    main.screenManager.GetScreen("재무").Size = new Size(520, 330);
+                    main.Close();
+                }
+                using (var main = Workspace())
+                    Assert.Equal(new Size(520, 330), main.screenManager.GetScreen("재무").Size);
+            }
+            finally
+            {
+                File.Delete(LayoutFile);
+            }
+        }
+
+        [Fact]
         public void LayoutFileFallsBackToTheDefaultsWhereItLacksOrBreaks()
         {
             File.Delete(LayoutFile);

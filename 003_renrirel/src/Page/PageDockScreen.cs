@@ -206,6 +206,13 @@ namespace renrirel.Page
             this.main.screenManager.OnScreenUpdating(name);
             base.OnMove(e);
         }
+        // Mono raises no ResizeEnd for an MDI child sized by its border: the size is recorded as it changes, in memory as a move is (the file is written at close).
+        protected override void OnResize(EventArgs e)
+        {
+            if (!loading && this.main?.screenManager != null)
+                this.main.screenManager.OnScreenUpdating(name);
+            base.OnResize(e);
+        }
 
         FormWindowState prevWindowState { get; set; }
         /// <summary>
