@@ -135,7 +135,10 @@ namespace renrirel.Tests
                 WrapperTests.Pump(() => model._알림LOG_INFOs.Any(x => x.message == "reach " + tag), 2000);
 
                 Assert.Equal(LOG_CATEGORY.NEWORD, model._주문LOG_INFOs.Single(x => x.message.EndsWith(tag)).category);
-                Assert.True(model._알림LOG_INFOs.Single(x => x.message.EndsWith(tag)).needHighlight);
+                var reach = model._알림LOG_INFOs.Single(x => x.message.EndsWith(tag));
+                Assert.True(reach.needHighlight);
+                WrapperTests.Pump(() => reach.blinkHighlight, 3000); // the highlight timer's first pass, 2 s on
+                Assert.True(reach.blinkHighlight);
                 string file = Path.GetDirectoryName(Path.GetDirectoryName(Main.INI_PATH)) + "/log/log_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
                 Assert.Equal(2, File.ReadAllLines(file).Count(x => x.EndsWith(tag)));
             }

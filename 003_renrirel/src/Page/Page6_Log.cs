@@ -37,6 +37,7 @@ namespace renrirel.Page
             {
                 LOG_REFRESH();
             };
+            TIMER_LOGSTYLE.Start();
 
             // 이벤트 등록 (각 그리드뷰에 대해)
             gridView알림로그.CustomDrawEmptyForeground += (sender, e) =>
