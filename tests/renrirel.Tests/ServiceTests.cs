@@ -42,7 +42,7 @@ namespace renrirel.Tests
 
         static string NewUser()
         {
-            string id = "u" + DateTime.Now.Ticks % 1000000000;
+            string id = "u" + (DateTime.Now.Ticks % 1000000000).ToString("D9");
             var free = Connector_BP.DoCheckDuplicate(id, true);
             Answer(free);
             Assert.True(free.Result.ret);
