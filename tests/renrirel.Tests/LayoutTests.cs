@@ -79,6 +79,27 @@ namespace renrirel.Tests
         }
     
         [Fact]
+        public void ScreenResizedByItsBorderComesBackAtItsNewSize()
+        {
+            File.Delete(LayoutFile);
+            try
+            {
+                using (var main = Workspace())
+                {
+                    // Mono's MDI frame sets a docked screen's size on each step of a border drag, and raises no ResizeEnd.
+                    main.screenManager.GetScreen("재무").Size = new Size(520, 330);
+                    main.Close();
+                }
+                using (var main = Workspace())
+                    Assert.Equal(new Size(520, 330), main.screenManager.GetScreen("재무").Size);
+            }
+            finally
+            {
+                File.Delete(LayoutFile);
+            }
+        }
+
+        [Fact]
         public void LayoutFileFallsBackToTheDefaultsWhereItLacksOrBreaks()
         {
             File.Delete(LayoutFile);
@@ -114,7 +135,10 @@ namespace renrirel.Tests
                 WrapperTests.Pump(() => model._알림LOG_INFOs.Any(x => x.message == "reach " + tag), 2000);
 
                 Assert.Equal(LOG_CATEGORY.NEWORD, model._주문LOG_INFOs.Single(x => x.message.EndsWith(tag)).category);
-                Assert.True(model._알림LOG_INFOs.Single(x => x.message.EndsWith(tag)).needHighlight);
+                var reach = model._알림LOG_INFOs.Single(x => x.message.EndsWith(tag));
+                Assert.True(reach.needHighlight);
+                WrapperTests.Pump(() => reach.blinkHighlight, 3000); // the highlight timer's first pass, 2 s on
+                Assert.True(reach.blinkHighlight);
                 string file = Path.GetDirectoryName(Path.GetDirectoryName(Main.INI_PATH)) + "/log/log_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
                 Assert.Equal(2, File.ReadAllLines(file).Count(x => x.EndsWith(tag)));
             }
