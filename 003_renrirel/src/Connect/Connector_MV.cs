@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 
 namespace renrirel.Connect
 {
@@ -608,10 +607,6 @@ namespace renrirel.Connect
                         p._Main.PUSHMESSAGE(lastMsg);
                         break;
                 }
-
-                // DoEvents pumps the message queue of whichever thread calls this method, here the
-                // receive task's thread.
-                Application.DoEvents();
             }
             catch (Exception)
             {
