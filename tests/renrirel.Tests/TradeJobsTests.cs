@@ -271,14 +271,18 @@ namespace renrirel.Tests
 
                     Order(trade, 0, "simpleButton매수", (decimal)model.호가s[19].hoga - 10000, 2);
                     Until(() => model.미체결리스트.Count == 1);
+                    // The broker's reply numbers show in the result boxes.
+                    Until(() => F<Control>(trade, "textEdit매수결과번호").Text == model.미체결리스트[0].orderNo);
                     double price = model.미체결리스트[0].orderPrice - 100;
                     Order(trade, 2, "simpleButton정정", (decimal)price, 2, model.미체결리스트[0].orderNo);
                     Until(() => model.미체결리스트.Count == 1 && model.미체결리스트[0].orderPrice == price);
+                    Until(() => F<Control>(trade, "textEdit정취결과번호").Text == model.미체결리스트[0].orderNo);
                     Order(trade, 2, "simpleButton취소", 0, 2, model.미체결리스트[0].orderNo);
                     Until(() => model.미체결리스트.Count == 0);
 
                     Order(trade, 1, "simpleButton매도", (decimal)model.호가s[19].hoga, 1);
                     Until(() => model.잔고리스트.Single(x => x.code == Hynix).hasCount == 2);
+                    Until(() => F<Control>(trade, "textEdit매도결과번호").Text != "");
                 }
                 Assert.Contains(model.체결리스트, x => x.code == Hynix && x.bidask == 2 && x.cheCount == 3);
             });

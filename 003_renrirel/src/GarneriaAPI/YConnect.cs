@@ -1932,7 +1932,7 @@ namespace renrirel.GarneriaAPI
 
             nRqid = axChampionCommAgent1.RequestTran(i_Reqid, g_sTrcode_BSOrder, "", 20);
             if (nRqid >= 0)
-                RQSetter.AddTR(i_Reqid, o, strACNO);
+                RQSetter.AddTR(i_Reqid, o, strACNO, sOrdKind == "20" ? "2" : "1"); // the YS_ORDER type of the reply: 1 buy, 2 sell
             return nRqid;
         }
         /// <summary>
@@ -2008,7 +2008,7 @@ namespace renrirel.GarneriaAPI
 
             nRqid = axChampionCommAgent1.RequestTran(i_Reqid, g_sTrcode_MCOrder, "", 20);
             if (nRqid >= 0)
-                RQSetter.AddTR(i_Reqid, o, strACNO);
+                RQSetter.AddTR(i_Reqid, o, strACNO, sOrdKind == "20" ? "4" : "3"); // the YS_ORDER type of the reply: 3 modify, 4 cancel
             return nRqid;
         }
         /// <summary>
@@ -2106,11 +2106,12 @@ namespace renrirel.GarneriaAPI
                 else if (strTrCode == g_sTrcode_BSOrder || strTrCode == g_sTrcode_MCOrder)
                 {
                     // Order numbers from this client's own order replies are recorded, so
-                    // WriteOrderLog can tell them from outside orders.
+                    // WriteOrderLog can tell them from outside orders, and shown to the requester.
                     string strOrderNo = axChampionCommAgent1.GetTranOutputData(strTrCode, "OutRec1", "ORD_NO", 0).Trim();
                     if (strOrderNo.Trim().Length > 0)
                     {
                         _AllOrderNo.Add(strOrderNo);
+                        (o as ICanReceive_YOAData)?.CallBack_ReceiveAccountData(new YS_ORDER() { type = subkeys[0], orderNumber = strOrderNo }, false);
                     }
                 }
                 mainWindow.YUANTA_ORDER_MESSSAGE(chk_errMsg, false);
