@@ -284,6 +284,8 @@ namespace renrirel.Tests
                     Until(() => model.잔고리스트.Single(x => x.code == Hynix).hasCount == 2);
                     Until(() => F<Control>(trade, "textEdit매도결과번호").Text != "");
                 }
+                var held = model.잔고리스트.Single(x => x.code == Hynix);
+                Assert.Equal((long)(held.avgPrice * 2), held.useMoney); // the cost of the two left
                 Assert.Contains(model.체결리스트, x => x.code == Hynix && x.bidask == 2 && x.cheCount == 3);
             });
         }

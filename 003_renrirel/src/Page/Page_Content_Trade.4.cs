@@ -36,16 +36,17 @@ namespace renrirel.Page
                     {
                         var j1 = j2.First();
 
-                        // The average price is not changed by a sell; only the held count and the
-                        // valuation shrink.
+                        // The average price is not changed by a sell; only the held count, the
+                        // valuation and the cost shrink.
                         double AVAVG = j1.avgPrice;
 
                         j1.hasCount -= ysRealche.count;
 
-                        // After a sell, profitMoney is revalued at the average price, not the
-                        // current close. For example, 100 held at avg 5,000 with 30 sold gives 70
-                        // × 5,000 = 350,000.
+                        // After a sell, profitMoney and useMoney are revalued at the average price,
+                        // not the current close. For example, 100 held at avg 5,000 with 30 sold
+                        // gives 70 × 5,000 = 350,000.
                         j1.profitMoney = j1.avgPrice * j1.hasCount;
+                        j1.useMoney = (long)(j1.avgPrice * j1.hasCount);
 
                         // The holding is removed only on an exact zero. A fill larger than the
                         // held count leaves a negative count in the list.
