@@ -223,6 +223,9 @@ namespace renrirel.Tests
                     F<Button>(split, "simpleButton저장").PerformClick();
                 var plan = split._MODEL_SPLITASK.대기분할리스트.Single();
                 Assert.True(trade.CheckBuyTrackCode(Hynix, out _));
+                // The plan's first split fills the order form.
+                Assert.Equal(new[] { (decimal)plan.psbDetails[0].splitPrice, plan.psbDetails[0].splitStocks },
+                    new[] { "spinEdit매수가격", "spinEdit매수수량" }.Select(x => F<DevExpress.XtraEditors.SpinEdit>(trade, x).Value));
 
                 main.screenManager.ShowScreen("주문");
                 Until(() => trade._MODEL_TRADE.CODE == Hynix && trade._MODEL_TRADE.호가s[0].hoga > 0);

@@ -111,8 +111,8 @@ namespace renrirel.Page
 
         /// <summary>
         /// Saves the plan on screen as a waiting split buy: the stock becomes a favourite, the
-        /// plan replaces an earlier one of the same stock, the list is written, and the split
-        /// prices are handed to the alert page to watch.
+        /// plan replaces an earlier one of the same stock, the list is written, the split
+        /// prices are handed to the alert page to watch and the splits to the order form.
         /// </summary>
         private bool 분할매수저장()
         {
@@ -144,6 +144,8 @@ namespace renrirel.Page
             저장된매수분할값세팅();
             분할정보총계계산();
             Refresh매수가능금액();
+            foreach (var psb in saved.psbDetails)
+                _Main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Trade.SetSplitAsk(psb.splitOrder, (decimal)psb.splitPrice, psb.splitStocks);
             return true;
         }
 
