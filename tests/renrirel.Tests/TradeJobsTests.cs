@@ -239,6 +239,30 @@ namespace renrirel.Tests
             });
         }
 
+        [Fact]
+        public void ADoubleClickOnAGTStrategyRowShowsItsSplits()
+        {
+            InWorkspace(main =>
+            {
+                var control = F<DevExpress.XtraGrid.GridControl>(Fold(main)._Page_Content_ReceiveGT, "gridControlGT");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)control.MainView;
+                var grid = control.Controls.OfType<DataGridView>().Single();
+                main.screenManager.ShowScreen("GT전략");
+                Until(() => grid.RowCount > 0 && grid.RowCount == view.RowCount);
+                var cell = grid.GetCellDisplayRectangle(1, Enumerable.Range(0, view.RowCount).First(i => ((CONDITION_INFO)view.GetRow(i)).code == "005930"), false);
+                string shown = null;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (var d in Application.OpenForms.OfType<renrirel.Dialog.Dialog_SplitInfo>().ToArray()) { shown = d.Text; d.Close(); } };
+                    timer.Start();
+                    // Mono raises a double click as an event of its own, not as a second click.
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 5, cell.Y + 5, 0) });
+                }
+                Assert.Equal("삼성전자(005930) 분할정보", shown);
+            });
+        }
+
         static void Order(Page_Content_Trade trade, int tab, string button, decimal price, decimal qty, string orderNo = null)
         {
             F<DevExpress.XtraTab.XtraTabControl>(trade, "xtraTabControl주문").SelectedTabPageIndex = tab;

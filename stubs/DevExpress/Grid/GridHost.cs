@@ -301,6 +301,18 @@ namespace DevExpress.XtraGrid
             gv.RaiseRowCellClick(new MouseEventArgs(e.Button, e.Clicks, r.X + e.X, r.Y + e.Y, e.Delta), e.RowIndex, ColumnAt(e.ColumnIndex));
         }
 
+        /// <summary>
+        /// A double click on a row (an event of its own here): RowClick with Clicks = 2, as DevExpress raises it. No RowCellClick:
+        /// the cells' handlers had the first click (a button cell, the favourites' delete, would act on the next row).
+        /// </summary>
+        protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseDoubleClick(e);
+            if (e.RowIndex < 0 || !(View is GridView gv)) return;
+            var r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            gv.RaiseRowCellClick(new MouseEventArgs(e.Button, 2, r.X + e.X, r.Y + e.Y, e.Delta), e.RowIndex, null);
+        }
+
         /// <summary>A click on a column header sorts by it (banded views leave band clicks to their handlers).</summary>
         protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
         {
