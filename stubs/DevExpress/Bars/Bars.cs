@@ -280,7 +280,8 @@ namespace DevExpress.XtraBars.Alerter
             label.Click += (s, e) => { AlertClick?.Invoke(this, new AlertClickEventArgs(caption, text)); form.Close(); };
             form.Controls.Add(label);
             var timer = new Timer { Interval = Math.Max(1, AutoFormDelay) };
-            timer.Tick += (s, e) => { timer.Dispose(); form.Close(); };
+            // Disposed, not closed: Mono ignores Close on a form disabled by a modal dialog (every other one while it is open).
+            timer.Tick += (s, e) => { timer.Dispose(); form.Dispose(); };
             form.FormClosed += (s, e) => { timer.Dispose(); form.Dispose(); };
             BeforeFormShow?.Invoke(this, new AlertFormEventArgs(form));
             form.Show(owner);
