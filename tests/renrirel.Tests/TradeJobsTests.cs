@@ -223,6 +223,9 @@ namespace renrirel.Tests
                     F<Button>(split, "simpleButton저장").PerformClick();
                 var plan = split._MODEL_SPLITASK.대기분할리스트.Single();
                 Assert.True(trade.CheckBuyTrackCode(Hynix, out _));
+                // The plan's first split fills the order form.
+                Assert.Equal(new[] { (decimal)plan.psbDetails[0].splitPrice, plan.psbDetails[0].splitStocks },
+                    new[] { "spinEdit매수가격", "spinEdit매수수량" }.Select(x => F<DevExpress.XtraEditors.SpinEdit>(trade, x).Value));
 
                 main.screenManager.ShowScreen("주문");
                 Until(() => trade._MODEL_TRADE.CODE == Hynix && trade._MODEL_TRADE.호가s[0].hoga > 0);
@@ -233,6 +236,30 @@ namespace renrirel.Tests
                 }
                 Assert.True(plan.haveMoney > 0);
                 Assert.False(plan.psbDetails[1].bReach_Che);
+            });
+        }
+
+        [Fact]
+        public void ADoubleClickOnAGTStrategyRowShowsItsSplits()
+        {
+            InWorkspace(main =>
+            {
+                var control = F<DevExpress.XtraGrid.GridControl>(Fold(main)._Page_Content_ReceiveGT, "gridControlGT");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)control.MainView;
+                var grid = control.Controls.OfType<DataGridView>().Single();
+                main.screenManager.ShowScreen("GT전략");
+                Until(() => grid.RowCount > 0 && grid.RowCount == view.RowCount);
+                var cell = grid.GetCellDisplayRectangle(1, Enumerable.Range(0, view.RowCount).First(i => ((CONDITION_INFO)view.GetRow(i)).code == "005930"), false);
+                string shown = null;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (var d in Application.OpenForms.OfType<renrirel.Dialog.Dialog_SplitInfo>().ToArray()) { shown = d.Text; d.Close(); } };
+                    timer.Start();
+                    // Mono raises a double click as an event of its own, not as a second click.
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 5, cell.Y + 5, 0) });
+                }
+                Assert.Equal("삼성전자(005930) 분할정보", shown);
             });
         }
 
@@ -271,15 +298,21 @@ namespace renrirel.Tests
 
                     Order(trade, 0, "simpleButton매수", (decimal)model.호가s[19].hoga - 10000, 2);
                     Until(() => model.미체결리스트.Count == 1);
+                    // The broker's reply numbers show in the result boxes.
+                    Until(() => F<Control>(trade, "textEdit매수결과번호").Text == model.미체결리스트[0].orderNo);
                     double price = model.미체결리스트[0].orderPrice - 100;
                     Order(trade, 2, "simpleButton정정", (decimal)price, 2, model.미체결리스트[0].orderNo);
                     Until(() => model.미체결리스트.Count == 1 && model.미체결리스트[0].orderPrice == price);
+                    Until(() => F<Control>(trade, "textEdit정취결과번호").Text == model.미체결리스트[0].orderNo);
                     Order(trade, 2, "simpleButton취소", 0, 2, model.미체결리스트[0].orderNo);
                     Until(() => model.미체결리스트.Count == 0);
 
                     Order(trade, 1, "simpleButton매도", (decimal)model.호가s[19].hoga, 1);
                     Until(() => model.잔고리스트.Single(x => x.code == Hynix).hasCount == 2);
+                    Until(() => F<Control>(trade, "textEdit매도결과번호").Text != "");
                 }
+                var held = model.잔고리스트.Single(x => x.code == Hynix);
+                Assert.Equal((long)(held.avgPrice * 2), held.useMoney); // the cost of the two left
                 Assert.Contains(model.체결리스트, x => x.code == Hynix && x.bidask == 2 && x.cheCount == 3);
             });
         }
