@@ -130,7 +130,8 @@ namespace renrirel
 
         /// <summary>
         /// Places the screens, then starts each page, the broker's account notices, the code
-        /// masters, the price services, the middle server, the last code and index, and the
+        /// masters, the price services, the middle server, the last code and index (the masters'
+        /// first where none is saved: their pickers get their lists on first use), and the
         /// starter's update. Each part is logged; one that fails is logged and the rest go on.
         /// </summary>
         void BuildWorkspace()
@@ -169,8 +170,8 @@ namespace renrirel
             });
             Step("최근종목", () =>
             {
-                if (!string.IsNullOrEmpty(_MODEL_MAIN.INICODE)) ReqeustNewCodeKey(_MODEL_MAIN.INICODE);
-                if (!string.IsNullOrEmpty(_MODEL_MAIN.INIINDEX)) rfold._Page_Content_Index.RequestNewIndexKey(_MODEL_MAIN.INIINDEX);
+                ReqeustNewCodeKey(string.IsNullOrEmpty(_MODEL_MAIN.INICODE) ? _CodeMaster.ALLs.FirstOrDefault()?.code : _MODEL_MAIN.INICODE);
+                rfold._Page_Content_Index.RequestNewIndexKey(string.IsNullOrEmpty(_MODEL_MAIN.INIINDEX) ? _IndexCodeMaster.ALLs.FirstOrDefault()?.code : _MODEL_MAIN.INIINDEX);
             });
             Step("스타터 업데이트", () => _StarterVersion.RunUpdate());
             WRITE_LOG(LOG_CATEGORY.SYSTEM, "작업화면 구성 완료");

@@ -105,11 +105,12 @@ namespace renrirel.Tests
             typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(tree, new object[] { EventArgs.Empty });
         }
 
-        static (Main, Page_Content_Info, QuatebexStockChart, XYDiagram) StockChart(string code = "005930")
+        /// <summary>The stock chart showing the given stock, or the one the start shows where none is saved (the master's first).</summary>
+        static (Main, Page_Content_Info, QuatebexStockChart, XYDiagram) StockChart(string code = null)
         {
             var main = Workspace();
             var info = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
-            main.ReqeustNewCodeKey(code);
+            if (code != null) main.ReqeustNewCodeKey(code);
             Pump(() => info.gridDefaultInfos.Count > 0 && info._MODEL_CODE_INFO.bReceive_Chart_Stock && !info.loading);
             Pump(() => false, 1000); // the chart state kept for the user is applied after the candles
             var chart = Field<QuatebexStockChart>(info, "chartControl차트");
@@ -122,7 +123,7 @@ namespace renrirel.Tests
             var (main, info, chart, _) = StockChart();
             using (main)
             {
-                Assert.Equal("삼성전자", info._MODEL_CODE_INFO.CODENAME);
+                Assert.Equal("삼성전자", info._MODEL_CODE_INFO.CODENAME); // the master's first, none being saved
                 var name = Field<Control>(info, "TextBox종목명");
                 Assert.Equal("삼성전자", name.Text);
                 Assert.True(info.gridDefaultInfos[0].close > 0);
@@ -347,8 +348,9 @@ namespace renrirel.Tests
                 var quote = Field<System.Collections.ObjectModel.ObservableCollection<renrirel.Structs.CODE_INFO>>(index, "gridDefaultInfos");
                 var chart = Field<QuatebexStockChart>(index, "chartControl차트");
                 var diagram = (XYDiagram)chart.Diagram;
-                index.RequestNewIndexKey("001");
-                Pump(() => quote.Count > 0 && index._MODEL_CODE_INFO.bReceive_Chart_Index);
+                Pump(() => quote.Count > 0 && index._MODEL_CODE_INFO.bReceive_Chart_Index); // the master's first, none being saved
+                Type(Field<Control>(index, "indexComboCtrl1"), "001");
+                Pump(() => quote.FirstOrDefault()?.code == "001" && index._MODEL_CODE_INFO.bReceive_Chart_Index);
                 Assert.Equal("종합", index._MODEL_CODE_INFO.CODENAME);
                 Assert.True(quote[0].close > 0);
                 int days = chart.Series["주가"].Points.Count;
