@@ -320,7 +320,7 @@ namespace ChampionCommAgentLib
             }
         }
 
-        /// <summary>Candles newest first up to the start date (or the continuation key): term 0 ticks, 1 minutes,
+        /// <summary>Candles oldest first up to the start date (or the continuation key): term 0 ticks, 1 minutes,
         /// 2 days, 3 weeks, 4 months, 5 years, 6 seconds; the unit groups ticks, minutes or seconds.</summary>
         void Chart(Instrument s, string term, string unit, string start, int count, string key, Reply r, string record)
         {
@@ -342,7 +342,7 @@ namespace ChampionCommAgentLib
             if (DateTime.TryParseExact(key, "yyyyMMddHHmmss", null, DateTimeStyles.None, out DateTime k))
                 last = k.AddSeconds(1);
             var older = bars.Where(b => b.Time < last).ToList();
-            var page = older.Skip(Math.Max(0, older.Count - count)).Reverse().ToList();
+            var page = older.Skip(Math.Max(0, older.Count - count)).ToList();
             if (older.Count > page.Count)
             {
                 r.Next = "7";

@@ -301,11 +301,17 @@ namespace renrirel.Tests
                 Mouse(chart, "OnMouseUp", new Point(free.X + 200, free.Y));
                 Assert.True(string.CompareOrdinal(diagram.AxisX.VisualRange.MaxValue.ToString(), max) < 0);
 
+                Mouse(chart, "OnMouseMove", middle, MouseButtons.None, 0); // the chart as drawn after the drag
                 var candle = Enumerable.Range(top, bottom - top).SelectMany(y => Enumerable.Range(-20, 40).Select(dx => new Point(middle.X + dx, y))).First(p => chart.CalcHitInfo(p).Series?.Name == "주가");
                 Mouse(chart, "OnMouseMove", candle, MouseButtons.None, 0);
                 var tip = (ChartToolTipForm)info.GetType().GetProperty("_ChartToolTipForm", Any).GetValue(info);
                 Assert.Equal(diagram.PointToDiagram(candle).QualitativeArgument, tip.dt);
                 Assert.True(tip.ContentCount >= 6);
+                // the percentages compare with the bar before
+                var bars = info._MODEL_CODE_INFO.SERIES_STOCK;
+                int i = bars.FindIndex(b => b.argument == tip.dt);
+                Assert.Equal(string.Format("{0:N0}({1:F2}%)", bars[i].close, (bars[i].close - bars[i - 1].close) / bars[i - 1].close * 100),
+                    Field<List<(bool head, string name, string value)>>(tip, "_lines").Single(l => l.name == "종가").value);
             }
         }
 
