@@ -165,7 +165,7 @@ namespace renrirel.Tests
         [Fact]
         public void SubIndicatorsAreAddedChangedAndRemovedAndBullBearShowsItsBands()
         {
-            var (main, info, chart, diagram) = StockChart();
+            var (main, info, chart, diagram) = StockChart("035720");
             using (main)
             {
                 var tree = Field<DevExpress.XtraTreeList.TreeList>(info, "treeSubIndicator");
@@ -188,7 +188,8 @@ namespace renrirel.Tests
 
                 DoubleClickNode(tree, "CCI과매수과매도");
                 Assert.IsType<MODEL_SubIndicatorBullBear.Indicator>(diagram.AxisX.Tag);
-                Assert.NotEmpty(diagram.AxisX.Strips);
+                // 035720's CCI is 100 or more from 12-08 to today: the latest run has its band too
+                Assert.Equal(info._MODEL_CODE_INFO.SERIES_STOCK.Last().argument, diagram.AxisX.Strips.Cast<Strip>().Last().MaxLimit.AxisValue);
 
                 OnModal(box => box.DialogResult = DialogResult.OK);
                 Call(info, "btnPanesAllRemove_Click", Field<PictureBox>(info, "btnPanesAllRemove"));
@@ -370,8 +371,12 @@ namespace renrirel.Tests
                 Assert.Equal("101", index._MODEL_CODE_INFO.CODE);
 
                 Field<Button>(index, "checkButton_W").PerformClick();
-                Pump(() => chart.Series["주가"].Points.Count < days);
+                Pump(() => index._MODEL_CODE_INFO.bReceive_Chart_Index && chart.Series["주가"].Points.Count < days);
                 Assert.Equal("W", index._MODEL_CODE_INFO.SELECT_CHART_TYPE);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(index, "treeSubIndicator");
+                DoubleClickNode(tree, "CCI과매수과매도");
+                // 101's weekly CCI is under -100 for the last four weeks: the latest run has its band too
+                Assert.Equal(index._MODEL_CODE_INFO.SERIES_STOCK.Last().argument, diagram.AxisX.Strips.Cast<Strip>().Last().MaxLimit.AxisValue);
                 Field<Button>(index, "checkButton_D").PerformClick();
                 Pump(() => chart.Series["주가"].Points.Count == days);
 
@@ -383,7 +388,7 @@ namespace renrirel.Tests
                 Assert.Single(diagram.AxisY.ConstantLines.Cast<ConstantLine>(), c => c.Tag is MODEL_ConstantLine);
 
                 int panes = diagram.Panes.Count;
-                DoubleClickNode(Field<DevExpress.XtraTreeList.TreeList>(index, "treeSubIndicator"), "RSI");
+                DoubleClickNode(tree, "RSI");
                 Assert.Equal(panes + 1, diagram.Panes.Count);
 
                 var count = Field<Control>(index, "textEdit_CandleCount");

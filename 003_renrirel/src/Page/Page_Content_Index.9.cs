@@ -64,9 +64,8 @@ namespace renrirel.Page
             var ranges = new List<(int startIndex, int endIndex, bool? value)>();
 
             // Run-length grouping of consecutive equal signals, e.g. values [T,T,F,F,F] give
-            // (0,1,true) and (2,3,false). The loop only closes a run when the value changes, so
-            // the last run (here index 4, or the whole series if it never changes) is never added
-            // to ranges.
+            // (0,1,true) and (2,4,false). The loop closes a run when the value changes; the last
+            // run (here 2 to 4, or the whole series if it never changes) is added after it.
             for (int i = 1; i < values.Count; i++)
             {
                 // Nullable equality: a null run only matches another null, so null periods form
@@ -78,6 +77,7 @@ namespace renrirel.Page
                 startIndex = i;
                 value = values[i];
             }
+            ranges.Add((startIndex, values.Count - 1, value));
 
             var strips = ranges.Where(x => x.value != null).ToList();
 
@@ -97,10 +97,9 @@ namespace renrirel.Page
 
                 _strip.MinLimit.AxisValue = labels[strip.startIndex];
                 // A single-bar run would give a strip of zero width, so it is stretched to the
-                // next label. Index endIndex + 1 always exists here because the final run is never
-                // added to ranges.
+                // next label; a final single-bar run has none and keeps its own.
                 if (strip.startIndex == strip.endIndex)
-                    _strip.MaxLimit.AxisValue = labels[strip.endIndex + 1];
+                    _strip.MaxLimit.AxisValue = labels[Math.Min(strip.endIndex + 1, labels.Count - 1)];
                 else
                     _strip.MaxLimit.AxisValue = labels[strip.endIndex];
 

@@ -63,9 +63,8 @@ namespace renrirel.Page
             // Reading index zero requires at least one value. An empty list throws here.
             var startIdx = 0;
             // Runs are grouped by comparing each value with the one before it. A run is recorded
-            // only when the value changes, so the last run is never added and never gets a strip.
-            // For example, values [T,T,F,F,null] give (0,1,T) and (2,3,F), and the final null run
-            // is skipped.
+            // when the value changes, and the last run after the loop. For example, values
+            // [T,T,F,F,null] give (0,1,T), (2,3,F) and (4,4,null).
             bool? anterior = _values[0];
             var tupleList = new List<(int start, int end, bool? value)>();
             for (int i = 1; i < _values.Count; i++)
@@ -78,6 +77,7 @@ namespace renrirel.Page
                 startIdx = i;
                 anterior = _values[i];
             }
+            tupleList.Add((startIdx, _values.Count - 1, anterior));
             // Null runs get no strip, so stretches with no signal stay unshaded.
             var strips = tupleList.Where(x => x.value != null).ToList();
 
@@ -96,10 +96,9 @@ namespace renrirel.Page
 
                 t_strip.MinLimit.AxisValue = _args[strip.start];
                 // A run of one point spans no width on a qualitative axis, so its strip stretches
-                // to the next argument. A later change always exists because the last run is never
-                // added, so strip.end + 1 is within range.
+                // to the next argument; a last run of one point has none and keeps its own.
                 if (strip.start == strip.end)
-                    t_strip.MaxLimit.AxisValue = _args[strip.end + 1];
+                    t_strip.MaxLimit.AxisValue = _args[Math.Min(strip.end + 1, _args.Count - 1)];
                 else
                     t_strip.MaxLimit.AxisValue = _args[strip.end];
 
