@@ -975,6 +975,8 @@ namespace renrirel.Page
             this.textEdit_CandleCount.Location = new System.Drawing.Point(1, 1);
             this.textEdit_CandleCount.Size = new System.Drawing.Size(36, 22);
             this.textEdit_CandleCount.Name = "textEdit_CandleCount";
+            this.textEdit_CandleCount.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
+            this.textEdit_CandleCount.Properties.MaskSettings.Set("mask", "N0");
             this.textEdit_CandleCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textEdit_CandleCount_KeyDown);
             this.textEdit_CandleCount.MouseDown += new System.Windows.Forms.MouseEventHandler(this.textEdit_CandleCount_MouseDown);
             // 
