@@ -105,11 +105,12 @@ namespace renrirel.Tests
             typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(tree, new object[] { EventArgs.Empty });
         }
 
-        static (Main, Page_Content_Info, QuatebexStockChart, XYDiagram) StockChart(string code = "005930")
+        /// <summary>The stock chart showing the given stock, or the one the start shows where none is saved (the master's first).</summary>
+        static (Main, Page_Content_Info, QuatebexStockChart, XYDiagram) StockChart(string code = null)
         {
             var main = Workspace();
             var info = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info;
-            main.ReqeustNewCodeKey(code);
+            if (code != null) main.ReqeustNewCodeKey(code);
             Pump(() => info.gridDefaultInfos.Count > 0 && info._MODEL_CODE_INFO.bReceive_Chart_Stock && !info.loading);
             Pump(() => false, 1000); // the chart state kept for the user is applied after the candles
             var chart = Field<QuatebexStockChart>(info, "chartControl차트");
@@ -122,7 +123,7 @@ namespace renrirel.Tests
             var (main, info, chart, _) = StockChart();
             using (main)
             {
-                Assert.Equal("삼성전자", info._MODEL_CODE_INFO.CODENAME);
+                Assert.Equal("삼성전자", info._MODEL_CODE_INFO.CODENAME); // the master's first, none being saved
                 var name = Field<Control>(info, "TextBox종목명");
                 Assert.Equal("삼성전자", name.Text);
                 Assert.True(info.gridDefaultInfos[0].close > 0);
@@ -164,7 +165,7 @@ namespace renrirel.Tests
         [Fact]
         public void SubIndicatorsAreAddedChangedAndRemovedAndBullBearShowsItsBands()
         {
-            var (main, info, chart, diagram) = StockChart();
+            var (main, info, chart, diagram) = StockChart("035720");
             using (main)
             {
                 var tree = Field<DevExpress.XtraTreeList.TreeList>(info, "treeSubIndicator");
@@ -187,7 +188,8 @@ namespace renrirel.Tests
 
                 DoubleClickNode(tree, "CCI과매수과매도");
                 Assert.IsType<MODEL_SubIndicatorBullBear.Indicator>(diagram.AxisX.Tag);
-                Assert.NotEmpty(diagram.AxisX.Strips);
+                // 035720's CCI is 100 or more from 12-08 to today: the latest run has its band too
+                Assert.Equal(info._MODEL_CODE_INFO.SERIES_STOCK.Last().argument, diagram.AxisX.Strips.Cast<Strip>().Last().MaxLimit.AxisValue);
 
                 OnModal(box => box.DialogResult = DialogResult.OK);
                 Call(info, "btnPanesAllRemove_Click", Field<PictureBox>(info, "btnPanesAllRemove"));
@@ -300,11 +302,17 @@ namespace renrirel.Tests
                 Mouse(chart, "OnMouseUp", new Point(free.X + 200, free.Y));
                 Assert.True(string.CompareOrdinal(diagram.AxisX.VisualRange.MaxValue.ToString(), max) < 0);
 
+                Mouse(chart, "OnMouseMove", middle, MouseButtons.None, 0); // the chart as drawn after the drag
                 var candle = Enumerable.Range(top, bottom - top).SelectMany(y => Enumerable.Range(-20, 40).Select(dx => new Point(middle.X + dx, y))).First(p => chart.CalcHitInfo(p).Series?.Name == "주가");
                 Mouse(chart, "OnMouseMove", candle, MouseButtons.None, 0);
                 var tip = (ChartToolTipForm)info.GetType().GetProperty("_ChartToolTipForm", Any).GetValue(info);
                 Assert.Equal(diagram.PointToDiagram(candle).QualitativeArgument, tip.dt);
                 Assert.True(tip.ContentCount >= 6);
+                // the percentages compare with the bar before
+                var bars = info._MODEL_CODE_INFO.SERIES_STOCK;
+                int i = bars.FindIndex(b => b.argument == tip.dt);
+                Assert.Equal(string.Format("{0:N0}({1:F2}%)", bars[i].close, (bars[i].close - bars[i - 1].close) / bars[i - 1].close * 100),
+                    Field<List<(bool head, string name, string value)>>(tip, "_lines").Single(l => l.name == "종가").value);
             }
         }
 
@@ -347,8 +355,9 @@ namespace renrirel.Tests
                 var quote = Field<System.Collections.ObjectModel.ObservableCollection<renrirel.Structs.CODE_INFO>>(index, "gridDefaultInfos");
                 var chart = Field<QuatebexStockChart>(index, "chartControl차트");
                 var diagram = (XYDiagram)chart.Diagram;
-                index.RequestNewIndexKey("001");
-                Pump(() => quote.Count > 0 && index._MODEL_CODE_INFO.bReceive_Chart_Index);
+                Pump(() => quote.Count > 0 && index._MODEL_CODE_INFO.bReceive_Chart_Index); // the master's first, none being saved
+                Type(Field<Control>(index, "indexComboCtrl1"), "001");
+                Pump(() => quote.FirstOrDefault()?.code == "001" && index._MODEL_CODE_INFO.bReceive_Chart_Index);
                 Assert.Equal("종합", index._MODEL_CODE_INFO.CODENAME);
                 Assert.True(quote[0].close > 0);
                 int days = chart.Series["주가"].Points.Count;
@@ -362,8 +371,12 @@ namespace renrirel.Tests
                 Assert.Equal("101", index._MODEL_CODE_INFO.CODE);
 
                 Field<Button>(index, "checkButton_W").PerformClick();
-                Pump(() => chart.Series["주가"].Points.Count < days);
+                Pump(() => index._MODEL_CODE_INFO.bReceive_Chart_Index && chart.Series["주가"].Points.Count < days);
                 Assert.Equal("W", index._MODEL_CODE_INFO.SELECT_CHART_TYPE);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(index, "treeSubIndicator");
+                DoubleClickNode(tree, "CCI과매수과매도");
+                // 101's weekly CCI is under -100 for the last four weeks: the latest run has its band too
+                Assert.Equal(index._MODEL_CODE_INFO.SERIES_STOCK.Last().argument, diagram.AxisX.Strips.Cast<Strip>().Last().MaxLimit.AxisValue);
                 Field<Button>(index, "checkButton_D").PerformClick();
                 Pump(() => chart.Series["주가"].Points.Count == days);
 
@@ -375,7 +388,7 @@ namespace renrirel.Tests
                 Assert.Single(diagram.AxisY.ConstantLines.Cast<ConstantLine>(), c => c.Tag is MODEL_ConstantLine);
 
                 int panes = diagram.Panes.Count;
-                DoubleClickNode(Field<DevExpress.XtraTreeList.TreeList>(index, "treeSubIndicator"), "RSI");
+                DoubleClickNode(tree, "RSI");
                 Assert.Equal(panes + 1, diagram.Panes.Count);
 
                 var count = Field<Control>(index, "textEdit_CandleCount");
