@@ -40,7 +40,7 @@ namespace renrirel
                     Application.SetCompatibleTextRenderingDefault(false);
                     Application.ThreadException += Application_ThreadException;
 
-                    var processes = Process.GetProcesses().Where(ps => ps.ProcessName == Defs.Main_Name).ToArray();
+                    var processes = Process.GetProcessesByName(Defs.Main_Name);
                     if (processes.Length > 1)
                     {
                         if (Utils.MessageBoxShow(string.Format("{0} 실행중입니다. 실행중인 {1} 종료합니다.", Defs.Main_Name, Defs.Main_Name), DialogResult.OK, DialogResult.Cancel) == DialogResult.OK)
