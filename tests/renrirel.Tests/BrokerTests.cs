@@ -169,22 +169,28 @@ namespace renrirel.Tests
         }
 
         [Fact]
-        public void APushedPickPassesTheDiscoveryFilterByItsMarketCapBand()
+        public void APushedPickPassesTheDiscoveryFilterByItsMarketCapBandAndTheTimeWindowWhenTicked()
         {
             SignedIn((main, broker) =>
             {
                 var receive = main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Receive;
                 var filter = receive._PageSub_Filter._MODEL_FILTER;
-                // The band of 3 trillion won and up alone (every stock of the store is in it), all day.
+                // The band of 3 trillion won and up alone (every stock of the store is in it), and a
+                // time window that leaves now out, with 발굴시간 unticked.
                 filter.usePRICE = filter.useRATIO = filter.useKOSPI200 = filter.useKOSDAQ150 = filter.usePROFIT = filter.useROE = filter.useROA = filter.useDEBT = filter.useLOSSCO = false;
                 filter.useTOTAL2 = filter.useTOTAL3 = filter.useTOTAL4 = filter.useTOTAL5 = false;
                 filter.useTOTAL1 = true;
-                (filter.시간From, filter.시간To) = (DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1));
+                (filter.시간From, filter.시간To) = (DateTime.Now.AddHours(1), DateTime.Now.AddHours(2));
+                filter.useFILTERTIME = false;
 
                 receive.Receive("{\"conditions\":[{\"condition\":\"돌파\",\"data\":[{\"code\":\"247540\",\"codename\":\"에코프로비엠\"}]}]}");
                 var passed = receive._MODEL_RECEIVE.CONDITION_INFOS_FILTER필터당일;
                 WrapperTests.Pump(() => passed.Any(x => x.code == "247540"));
                 Assert.Equal("KQ", passed.Single(x => x.code == "247540").k200kq150);
+
+                filter.useFILTERTIME = true;
+                Assert.DoesNotContain(passed, x => x.code == "247540");
+                filter.useFILTERTIME = false;
 
                 (filter.useTOTAL1, filter.useTOTAL2) = (false, true);
                 Assert.DoesNotContain(passed, x => x.code == "247540");

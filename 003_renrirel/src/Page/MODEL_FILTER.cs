@@ -311,8 +311,8 @@ namespace renrirel.Page
             }
 
 
-            // The time window is always applied, whatever useFILTERTIME holds.
-            if (IsInTime(CI.recommendtime) == false)
+            // The time window is applied only when 발굴시간 (useFILTERTIME) is ticked.
+            if (useFILTERTIME && IsInTime(CI.recommendtime) == false)
                 return false;
 
 

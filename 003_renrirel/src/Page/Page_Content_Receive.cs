@@ -164,8 +164,8 @@ namespace renrirel.Page
         }
 
         /// <summary>
-        /// Today's picks that pass the filter (and, when it is on, the time window) are listed in
-        /// the filtered tab; picks that no longer pass leave it.
+        /// Today's picks that pass the filter are listed in the filtered tab; picks that no longer
+        /// pass leave it.
         /// </summary>
         private void ApplyFilter()
         {
@@ -173,7 +173,7 @@ namespace renrirel.Page
             var filtered = _MODEL_RECEIVE.CONDITION_INFOS_FILTER필터당일;
             foreach (var ci in _MODEL_RECEIVE.CONDITION_INFOS_노필터당일.ToArray())
             {
-                bool pass = filter.CheckStock(ci) && (!filter.useFILTERTIME || filter.IsInTime(ci.recommendtime));
+                bool pass = filter.CheckStock(ci);
                 if (pass && !filtered.Contains(ci)) filtered.Insert(0, ci);
                 else if (!pass && filtered.Contains(ci)) filtered.Remove(ci);
             }
