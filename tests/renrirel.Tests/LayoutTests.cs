@@ -129,6 +129,7 @@ namespace renrirel.Tests
             using (var main = Workspace())
             {
                 var model = (MODEL_LOG)typeof(Page6_Log).GetProperty("_MODEL_LOG", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main._Page6_Log);
+                model._알림LOG_INFOs.Clear(); // the start's entries, so the new ones are in sight
                 string tag = "t" + DateTime.Now.Ticks;
                 main.WRITE_LOG(LOG_CATEGORY.NEWORD, "order " + tag);
                 main.WRITE_LOG(LOG_CATEGORY.REACH, "reach " + tag);
@@ -139,6 +140,13 @@ namespace renrirel.Tests
                 Assert.True(reach.needHighlight);
                 WrapperTests.Pump(() => reach.blinkHighlight, 3000); // the highlight timer's first pass, 2 s on
                 Assert.True(reach.blinkHighlight);
+                // the format rule's back colour on the entry's row as the grid draws it, while it is lit
+                var view = ChartScreenTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main._Page6_Log, "gridView알림로그");
+                int row = Enumerable.Range(0, view.RowCount).Single(i => view.GetRow(i) == reach);
+                Func<int> salmon = () => TradeJobsTests.Pixels(view.GridControl, "gridColumn시간", row, p => p.ToArgb() == Color.Salmon.ToArgb());
+                Assert.True(salmon() > 0);
+                reach.blinkHighlight = false;
+                Assert.Equal(0, salmon());
                 string file = Path.GetDirectoryName(Path.GetDirectoryName(Main.INI_PATH)) + "/log/log_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
                 Assert.Equal(2, File.ReadAllLines(file).Count(x => x.EndsWith(tag)));
             }

@@ -87,7 +87,10 @@ namespace renrirel.Tests
         }
 
         /// <summary>The dark pixels of a grid's cell as the grid draws it: its text.</summary>
-        static int Ink(Control grid, string column, int row)
+        static int Ink(Control grid, string column, int row) => Pixels(grid, column, row, p => p.R + p.G + p.B < 300);
+
+        /// <summary>The pixels of a grid's cell, as the grid draws it, that match.</summary>
+        internal static int Pixels(Control grid, string column, int row, Func<System.Drawing.Color, bool> match)
         {
             var view = grid.Controls.OfType<DataGridView>().Single();
             var cell = view.GetCellDisplayRectangle(view.Columns[column].Index, row, false);
@@ -95,7 +98,7 @@ namespace renrirel.Tests
             {
                 view.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, view.Size));
                 return Enumerable.Range(cell.X, cell.Width).Sum(x => Enumerable.Range(cell.Y, cell.Height)
-                    .Count(y => { var p = bitmap.GetPixel(x, y); return p.R + p.G + p.B < 300; }));
+                    .Count(y => match(bitmap.GetPixel(x, y))));
             }
         }
 

@@ -155,7 +155,7 @@ namespace DevExpress.XtraGrid
         public bool AddNewColumns { get; set; } = true;
     }
 
-    /// <summary>A conditional format of a view; kept, not applied (styles are shown flat).</summary>
+    /// <summary>A conditional format of a view; the grid applies an expression rule's back colour (see GridHost.OnCellFormatting).</summary>
     public class GridFormatRule
     {
         public string Name { get; set; }

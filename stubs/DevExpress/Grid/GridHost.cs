@@ -5,11 +5,13 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -190,7 +192,10 @@ namespace DevExpress.XtraGrid
             e.Value = View?.GetRowCellValue(e.RowIndex, ColumnAt(e.ColumnIndex));
         }
 
-        /// <summary>Each shown cell: its editor, style and display text are asked of the view.</summary>
+        /// <summary>
+        /// Each shown cell: its editor, style and display text are asked of the view. A format rule of the
+        /// form "[field] = True" gives its back colour to the row (ApplyToRow) or its column where the field is true.
+        /// </summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
@@ -205,6 +210,10 @@ namespace DevExpress.XtraGrid
             a.ForeColor = Pick(col.AppearanceCell.ForeColor, row?.ForeColor, e.CellStyle.ForeColor);
             a.Font = col.AppearanceCell.Font ?? row?.Font ?? e.CellStyle.Font ?? Font;
             a.TextOptions.HAlignment = col.AppearanceCell.TextOptions.HAlignment;
+            foreach (var rule in view.FormatRules)
+                if (rule.Enabled && rule.Rule is FormatConditionRuleExpression x && (rule.ApplyToRow || col == (rule.ColumnApplyTo ?? rule.Column))
+                    && Regex.Match(x.Expression, @"^\[(\w+)\] = True$") is Match m && m.Success && Equals(view.GetRowCellValue(e.RowIndex, m.Groups[1].Value), true))
+                    a.BackColor = x.Appearance.BackColor;
             gv?.RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, col, e.Value, a));
             var s = e.CellStyle;
             if (a.BackColor.A == 255) s.BackColor = a.BackColor;
