@@ -170,6 +170,15 @@ namespace renrirel.Tests
                 var basic = noti._MODEL_NOTIFY._SINGLE_NOTI_INFOs_기본;
                 var split = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info._MODEL_RESULT_INFO.RESULT.Select(x => x.price);
                 Until(() => basic.Count > 0 && basic.Select(x => x.watchPrice).SequenceEqual(split.Take(basic.Count)));
+                // A price the stock has already: one box says so, and the row takes its own price back.
+                using (var boxes = new Boxes(DialogResult.OK))
+                {
+                    double own = basic[1].watchPrice;
+                    basic[1].watchPrice = basic[2].watchPrice;
+                    Until(() => basic[1].watchPrice == own && boxes.Texts.Count > 0);
+                    WrapperTests.Pump(() => false, 500);
+                    Assert.Equal(new[] { "이미 설정된 가격입니다." }, boxes.Texts);
+                }
                 // A favourite first (the save asks for one, and the chart page may make its split prices
                 // again while that question is open); then the user raises the first split above the
                 // price, so the next tick reaches it.

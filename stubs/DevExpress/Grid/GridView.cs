@@ -86,9 +86,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e) => CustomDrawCell?.Invoke(this, e);
         internal void RaiseCustomDrawEmptyForeground(CustomDrawEventArgs e) => CustomDrawEmptyForeground?.Invoke(this, e);
 
+        bool inCustomRowCellEdit;
+
+        /// <summary>
+        /// Raised as each cell is shown, but not again while a handler runs: a handler that shows a message
+        /// box has the grid repainted behind it, which would raise it again and show box after box.
+        /// </summary>
         internal void RaiseCustomRowCellEdit(int rowHandle, GridColumn column, object value)
         {
-            CustomRowCellEdit?.Invoke(this, new CustomRowCellEditEventArgs(rowHandle, column, value, column.ColumnEdit));
+            if (inCustomRowCellEdit) return;
+            inCustomRowCellEdit = true;
+            try { CustomRowCellEdit?.Invoke(this, new CustomRowCellEditEventArgs(rowHandle, column, value, column.ColumnEdit)); }
+            finally { inCustomRowCellEdit = false; }
         }
 
         internal void RaiseRowCellClick(MouseEventArgs m, int rowHandle, GridColumn column)
