@@ -9,8 +9,12 @@ export PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all LANG=C.UTF-8
 passed=0; failed=0; broken=""
 for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/renrirel.Tests/*.cs | awk '{print $3}' | sort -u); do
   log=$(mktemp)
-  timeout 900 xvfb-run -a dotnet test tests/renrirel.Tests --no-build --filter "FullyQualifiedName~renrirel.Tests.$class." > "$log" 2>&1
-  rc=$?
+  for try in 1 2; do
+    timeout 900 xvfb-run -a dotnet test tests/renrirel.Tests --no-build --filter "FullyQualifiedName~renrirel.Tests.$class." > "$log" 2>&1
+    rc=$?
+    # Once more when the class's X display could not be opened, as happens now and then on a busy machine.
+    grep -q "type initializer for 'System.Windows.Forms.XplatUI' threw" "$log" || break
+  done
   grep -E '^\s+Failed |Error Message|Passed!|Failed!|Aborted' -A2 "$log" | head -40
   p=$(grep -oE 'Passed: +[0-9]+' "$log" | grep -oE '[0-9]+' | tail -1)
   f=$(grep -oE 'Failed: +[0-9]+' "$log" | grep -oE '[0-9]+' | tail -1)
