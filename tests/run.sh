@@ -14,6 +14,7 @@ for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/renrirel.Tests/*.c
     rc=$?
     # Once more when the class's X display could not be opened, as happens now and then on a busy machine.
     grep -q "type initializer for 'System.Windows.Forms.XplatUI' threw" "$log" || break
+    sleep 10
   done
   grep -E '^\s+Failed |Error Message|Passed!|Failed!|Aborted' -A2 "$log" | head -40
   p=$(grep -oE 'Passed: +[0-9]+' "$log" | grep -oE '[0-9]+' | tail -1)
