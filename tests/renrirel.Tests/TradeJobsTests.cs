@@ -170,31 +170,38 @@ namespace renrirel.Tests
                 var basic = noti._MODEL_NOTIFY._SINGLE_NOTI_INFOs_기본;
                 var split = main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info._MODEL_RESULT_INFO.RESULT.Select(x => x.price);
                 Until(() => basic.Count > 0 && basic.Select(x => x.watchPrice).SequenceEqual(split.Take(basic.Count)));
-                // A price the stock has already: one box says so, and the row takes its own price back.
-                using (var boxes = new Boxes(DialogResult.OK))
-                {
-                    double own = basic[1].watchPrice;
-                    basic[1].watchPrice = basic[2].watchPrice;
-                    Until(() => basic[1].watchPrice == own && boxes.Texts.Count > 0);
-                    WrapperTests.Pump(() => false, 500);
-                    Assert.Equal(new[] { "이미 설정된 가격입니다." }, boxes.Texts);
-                }
                 // A favourite first (the save asks for one, and the chart page may make its split prices
-                // again while that question is open); then the user raises the first split above the
-                // price, so the next tick reaches it.
+                // again while that question is open).
                 using (new Boxes(DialogResult.OK))
                     F<Button>(main._Page3_GetStock._Page3_GetStock_RFold._Page_Content_Info, "simpleButton관심").PerformClick();
-                basic[0].watchPrice = main.현재가가져오기(Hynix) + 10000;
                 F<Button>(noti, "simpleButton저장하기").PerformClick();
 
                 var watched = noti._MODEL_NOTIFY._TOTAL_NOTI_INFOs.Where(x => x.code == Hynix).ToArray();
                 Assert.Equal(Enumerable.Range(1, basic.Count), watched.Select(x => x.order));
+                // Back on the 기본 tab, a price the stock has already: one box says so, the row takes its
+                // own price back, and the split holding that price keeps it after the grid has drawn the row again.
+                F<DevExpress.XtraTab.XtraTabControl>(noti, "xtraTabControl분할가탭").SelectedTabPageIndex = 0;
+                double third = watched[2].watchPrice;
+                using (var boxes = new Boxes(DialogResult.OK))
+                {
+                    double own = basic[1].watchPrice;
+                    basic[1].watchPrice = third;
+                    Until(() => basic[1].watchPrice == own && boxes.Texts.Count > 0);
+                    WrapperTests.Pump(() => false, 1000);
+                    Assert.Equal(new[] { "이미 설정된 가격입니다." }, boxes.Texts);
+                }
+                Assert.Equal(third, watched[2].watchPrice);
+                // The user raises the first split above the price, so the next tick reaches it.
+                basic[0].watchPrice = main.현재가가져오기(Hynix) + 10000;
                 Until(() => watched[0].bReach);
                 Until(() => AlertShown("추적중인 감시가에 도달했습니다."), 2);
                 Assert.True(main.onBlink_menuBar_Noti);
 
                 using (var reloaded = new Page_Content_Noti(main))
+                {
                     Assert.True(reloaded._MODEL_NOTIFY._TOTAL_NOTI_INFOs.Single(x => x.watchPrice == watched[0].watchPrice).bReach);
+                    Assert.Single(reloaded._MODEL_NOTIFY._TOTAL_NOTI_INFOs, x => x.watchPrice == third);
+                }
             });
         }
 

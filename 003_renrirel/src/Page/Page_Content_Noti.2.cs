@@ -143,6 +143,7 @@ namespace renrirel.Page
                                 //중복으로 등록된 경우이므로 이전상태로 되돌림
                                 Utils.MessageBoxShow("이미 설정된 가격입니다.");
                                 ni.watchPrice = ni.prevWatchPrice;
+                                ni.prevWatchPrice = ni.watchPrice;
                             }
 
                             else
@@ -171,6 +172,7 @@ namespace renrirel.Page
                                         {
                                             Utils.MessageBoxShow("이미 완료된 분할매수단계 가격이므로 수정할 수 없습니다.");
                                             ni.watchPrice = ni.prevWatchPrice;
+                                            ni.prevWatchPrice = ni.watchPrice;
                                             return;
                                         }
 
