@@ -63,8 +63,9 @@ namespace CommonControlLibrary
                 };
                 process.Start();
                 process.WaitForExit();
+                int exitCode = process.ExitCode;
                 process.Close();
-                return true;
+                return exitCode == 0;
             }
             catch (Exception)
             {
@@ -75,6 +76,7 @@ namespace CommonControlLibrary
         public static List<string> GetFilePath(string directory)
         {
             List<string> dirList = GetDirList(directory);
+            dirList.Insert(0, directory);
             List<string> resultList = new List<string>();
 
             foreach(string dir in dirList)
@@ -455,7 +457,7 @@ namespace CommonControlLibrary
                     {
                         int n = (int)(num / cut);
                         int d = (int)(num % cut);
-                        string str = String.Format("{0}.{1}", n, d);
+                        string str = String.Format("{0}.{1}", n, d.ToString().PadLeft(point, '0'));
                         double p = Utils.ATOF(str);
                         return p;
                     }
