@@ -104,9 +104,12 @@ namespace finder_starter
                     continue;
                 }
 
-                CreateDirectoryTree(bakPath);
-                CreateDirectoryTree(tmpPath);
-                CreateDirectoryTree(dstPath);
+                RemoveDirectoryTree(bakPath);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(bakPath));
+                RemoveDirectoryTree(tmpPath);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpPath));
+                RemoveDirectoryTree(dstPath);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(dstPath));
 
                 bool needUpdate = true; 
                 if (System.IO.File.Exists(dstPath)) // 파일이 존재하는데
