@@ -33,6 +33,7 @@ namespace renrirel.Connect
                 string.Format("&isMobile={0}", false);
 
             string ret = await Utils.HttpPost(req);
+            if (string.IsNullOrEmpty(ret)) { Utils.MessageBoxShow("로그인에 실패했습니다."); return false; }
             var jret = JObject.Parse(ret);
             if (jret.ContainsKey("msg"))
             {
