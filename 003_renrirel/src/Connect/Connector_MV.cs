@@ -358,11 +358,17 @@ namespace renrirel.Connect
                 try
                 {
                     #region Read Header
-                    // Reads exactly 31 bytes, the STX plus the 30-byte header; a single ReadAsync
-                    // can return fewer, and any shortfall is treated as a bad header, which ends
-                    // the receive loop.
+                    // Reads exactly 31 bytes, the STX plus the 30-byte header, over as many reads
+                    // as needed; if the stream closes first, the shortfall is treated as a bad
+                    // header, which ends the receive loop.
                     byte[] buff = new byte[SIZE_HEADER + 1];
-                    int nBytesRet = await p._Server.GetStream().ReadAsync(buff, 0, buff.Length);
+                    int nBytesRet = 0;
+                    while (nBytesRet < buff.Length)
+                    {
+                        int nRead = await p._Server.GetStream().ReadAsync(buff, nBytesRet, buff.Length - nBytesRet);
+                        if (nRead <= 0) break;
+                        nBytesRet += nRead;
+                    }
 
                     /// Recv First Packet OK
                     if (nBytesRet != buff.Length) throw new Exception("Unvalid Header Packet (Not Protocol Size): " + nBytesRet.ToString());
