@@ -115,13 +115,15 @@ namespace renrirel.Connect
                     RQ_REAL[] readyReqs = _DelayORDs.Where(ack => ack.realCHE.unittime <= DateTime.Now.AddMilliseconds(-300)).ToArray();
                     foreach (var rq in readyReqs)
                     {
-                        // The dictionary lookup throws if nobody is subscribed to this account's
-                        // "70" feed any more. The empty catch then swallows it, so this event
-                        // stays in _DelayORDs and is retried on every tick.
-                        List<ICanReceive_YOAData> list = this.CallBackList_Real[rq];
-                        foreach (var item in list)
+                        // If nobody is subscribed to this account's "70" feed any more, the
+                        // event is dropped without being delivered.
+                        List<ICanReceive_YOAData> list;
+                        if (this.CallBackList_Real.TryGetValue(rq, out list))
                         {
-                            Utils.BeginInvokeAction(item.GetControl(), () => item.CallBack_ReceiveAccountData(rq.realCHE, true));
+                            foreach (var item in list)
+                            {
+                                Utils.BeginInvokeAction(item.GetControl(), () => item.CallBack_ReceiveAccountData(rq.realCHE, true));
+                            }
                         }
                         // Removal relies on the equality of RQ_REAL. The instance taken from the
                         // list is the one removed.
@@ -2367,7 +2369,7 @@ namespace renrirel.Connect
                 string upcode = (this.iYuantaAPI.YOA_GetFieldString("upcode", 0)).Trim();
                 // Only 4-character upcodes are processed. Others are dropped.
                 if (upcode.Length != 4) return;
-                string code = "";
+                string code = (upcode[0] == '1') ? "i" + upcode.Substring(1) : "i" + upcode.Substring(2);
                 codeinfo.code = code;
                 codeinfo.datetime = DateTime.Now;
                 try
