@@ -214,6 +214,7 @@ namespace renrirel.Dialog
                 var open = _lastPoint.Values[2];
                 var magnetValue = 0.0;
 
+                if (_Model.magnet || !double.TryParse(Convert.ToString(_Model.currentValue), out magnetValue))
                 switch (_Model.magnetType)
                 {
                     case MODEL_ConstantLine.MAGNET_TYPE.CLOSE:
