@@ -98,9 +98,9 @@ namespace renrirel.Dialog
                             // same flag back and sets the same visibility. The explicit visibility
                             // lines below repeat that on purpose.
                             checkEdit분할가이격률.Checked = false;
-                            // The saved value is read as an int and falls back to 1, the spin
+                            // The saved value is read as a double and falls back to 1, the spin
                             // editor's minimum.
-                            _SimulationStartCondition.custom_SplitOffset = (JsonObj["custom_SplitOffset"] == null) ? 1d : JsonObj["custom_SplitOffset"].ToObject<int>();
+                            _SimulationStartCondition.custom_SplitOffset = (JsonObj["custom_SplitOffset"] == null) ? 1d : JsonObj["custom_SplitOffset"].ToObject<double>();
                             numericUpDown분할가이격율.EditValue = _SimulationStartCondition.custom_SplitOffset;
                             numericUpDown분할가이격율.Visible = true;
                             labelControl분할가이격률.Visible = true;
@@ -119,7 +119,7 @@ namespace renrirel.Dialog
                         if (!_SimulationStartCondition.bUse_Recommend_PairSplitOffset)
                         {
                             checkEdit균등분할가이격률.Checked = false;
-                            _SimulationStartCondition.custom_PairSplitOffset = (JsonObj["custom_PairSplitOffset"] == null) ? 1d : JsonObj["custom_PairSplitOffset"].ToObject<int>();
+                            _SimulationStartCondition.custom_PairSplitOffset = (JsonObj["custom_PairSplitOffset"] == null) ? 1d : JsonObj["custom_PairSplitOffset"].ToObject<double>();
                             numericUpDown균등분할율.EditValue = _SimulationStartCondition.custom_PairSplitOffset;
                             numericUpDown균등분할율.Visible = true;
                             labelControl균등분할가이격률.Visible = true;
