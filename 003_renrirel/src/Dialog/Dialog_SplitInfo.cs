@@ -167,7 +167,10 @@ namespace renrirel.Dialog
             if (timer == null)
             {
                 if (subject.updatetime.AddMinutes(10) < DateTime.Now)
+                {
+                    base.OnLoad(e);
                     return;
+                }
                 int alpha = 0;
 
 
