@@ -54,6 +54,8 @@ namespace renrirel.Dialog
         {
             FontDialog fontDlg = new FontDialog();
             fontDlg.ShowColor = true;
+            fontDlg.Font = _Model.font;
+            fontDlg.Color = _Model.foreColor;
             if (fontDlg.ShowDialog() == DialogResult.OK)
             {
                 _Model.font = fontDlg.Font;
