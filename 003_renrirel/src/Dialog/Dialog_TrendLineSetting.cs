@@ -144,8 +144,9 @@ namespace renrirel.Dialog
         #region 일자/가격
         private void dteFirstArgument_EditValueChanged(object sender, EventArgs e)
         {
-            // Requires a non-null date. The text form of the date becomes the point argument, and
+            // A cleared (null) date is ignored. The text form of the date becomes the point argument, and
             // setMagnetPoint later matches candles by that same string.
+            if ((sender as DateEdit).EditValue == null) return;
             string argument = ((sender as DateEdit).EditValue).ToString();
 
             this._Model.first.argument = argument;
@@ -213,6 +214,7 @@ namespace renrirel.Dialog
 
         private void dteSecondArgument_EditValueChanged(object sender, EventArgs e)
         {
+            if ((sender as DateEdit).EditValue == null) return;
             string argument = ((sender as DateEdit).EditValue).ToString();
 
             this._Model.second.argument = argument;
