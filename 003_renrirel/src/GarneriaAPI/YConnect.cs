@@ -2218,7 +2218,7 @@ namespace renrirel.GarneriaAPI
                     temp_time = "0" + temp_time;
                 string tempDateTime = DateTime.Now.ToString("yyyyMMdd") + temp_time;
                 DateTime orderTime;
-                if (!DateTime.TryParse(tempDateTime, out orderTime))
+                if (!DateTime.TryParseExact(tempDateTime, "yyyyMMddHHmmss", null, DateTimeStyles.None, out orderTime))
                     orderTime = DateTime.Now;
 
                 CheBlock cheData = new CheBlock();
@@ -2576,19 +2576,19 @@ namespace renrirel.GarneriaAPI
         }
 
         /// <summary>
-        /// Reads the record count from the balance TR and the quantity from the OTD3308Q TR. The
+        /// Reads the record count and the quantity from the OTD3211Q TR. The
         /// result is dropped when the count is 0 or the returned code differs from the requested
         /// code.
         /// </summary>
         private void OnGetData_PossibleBid(object o, string key, string[] subkeys)
         {
-            string temp_rec = axChampionCommAgent1.GetTranOutputData(g_sTrcode_JanList, "OutRec1", "RECNM", 0).Trim();
+            string temp_rec = axChampionCommAgent1.GetTranOutputData(g_sTrcode_PossibleBid, "OutRec1", "RECNM", 0).Trim();
             int rec = Utils.ToInt(temp_rec);
             if (rec == 0)
                 return;
 
-            string temp_scode = axChampionCommAgent1.GetTranOutputData(g_sTrcode_PossibleAsk, "OutRec2", "ITEM_COD", 0).Trim();
-            string temp_qty = axChampionCommAgent1.GetTranOutputData(g_sTrcode_PossibleAsk, "OutRec2", "SEL_ABLE_Q", 0).Trim();
+            string temp_scode = axChampionCommAgent1.GetTranOutputData(g_sTrcode_PossibleBid, "OutRec2", "ITEM_COD", 0).Trim();
+            string temp_qty = axChampionCommAgent1.GetTranOutputData(g_sTrcode_PossibleBid, "OutRec2", "SEL_ABLE_Q", 0).Trim();
             if (temp_scode.Length > 6)
                 temp_scode = temp_scode.Substring(1, 6);
 
@@ -2657,8 +2657,9 @@ namespace renrirel.GarneriaAPI
                 close = close / (double)100;
             strTemp = axChampionCommAgent1.GetTranOutputData(g_sTrcode_Info, "OutRec1", "LDIFF", 0).Trim();
             double diff = Utils.ToDouble(strTemp);
-            // The rate uses close after any index scaling, but diff unscaled, so for sectors the
-            // rate is not on the same basis as the price.
+            if (isIndi)
+                diff = diff / (double)100;
+            // The rate uses close and diff after any index scaling.
             double rate = diff / (close - diff) * 100;
             strTemp = axChampionCommAgent1.GetTranOutputData(g_sTrcode_Info, "OutRec1", "LOPRICE", 0).Trim();
             double open = Utils.ToDouble(strTemp);
@@ -2959,8 +2960,8 @@ namespace renrirel.GarneriaAPI
         #endregion
 
         /// <summary>
-        /// Investor flows by day. The row count comes from the supply TR, but the fields are read
-        /// under the chart TR code. Rows with a bad date are skipped.
+        /// Investor flows by day. The row count and the fields come from the supply TR. Rows with
+        /// a bad date are skipped.
         /// </summary>
         private void OnGetData_Supply(object o, string key)
         {
@@ -2971,16 +2972,16 @@ namespace renrirel.GarneriaAPI
             for (int il = 0; il < realArraySize; il++)
             {
                 DateTime time = new DateTime();
-                string str = axChampionCommAgent1.GetTranOutputData(g_sTrcode_Chart, "OutRec1", "LDATE", il).Trim();
+                string str = axChampionCommAgent1.GetTranOutputData(g_sTrcode_Supply, "OutRec1", "LDATE", il).Trim();
                 //날짜
                 if (!DateTime.TryParseExact(str, "yyyyMMdd", null, DateTimeStyles.None, out time))
                 {
                     continue;
                 }
-                long indi = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Chart, "OutRec1", "LVALUE8", il).Trim());//기관
-                long fore = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Chart, "OutRec1", "LVALUE9", il).Trim());//외인
-                long amo = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Chart, "OutRec1", "LVALUE91", il).Trim());//기타법인
-                long ki = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Chart, "OutRec1", "LVALUE66", il).Trim());//금융투자
+                long indi = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Supply, "OutRec1", "LVALUE8", il).Trim());//기관
+                long fore = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Supply, "OutRec1", "LVALUE9", il).Trim());//외인
+                long amo = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Supply, "OutRec1", "LVALUE91", il).Trim());//기타법인
+                long ki = Utils.ToLong(axChampionCommAgent1.GetTranOutputData(g_sTrcode_Supply, "OutRec1", "LVALUE66", il).Trim());//금융투자
 
                 FORIGN_CO cs = new FORIGN_CO();
                 cs.code = code;
