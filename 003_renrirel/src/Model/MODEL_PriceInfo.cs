@@ -45,7 +45,7 @@ namespace renrirel.Model
             {
                 _before = value;
                 dateTimeOrderBy();
-                makeConstantLine(ref beforeContantLine, value);
+                makeConstantLine(ref beforeContantLine, _before);
                 if(complete) calculate();
             }
         }
