@@ -619,10 +619,10 @@ namespace renrirel.Model
             {
                 // Builds a new Indicator and copies each nested object so that edits to the
                 // clone's styles, parameters or constant lines do not reach this instance.
-                // customIndicatorName has no assignment in this method, so the clone keeps that
-                // field's default.
+                // customIndicatorName is copied along with indicatorType.
                 MODEL_SubIndicator.Indicator clone = new MODEL_SubIndicator.Indicator();
                 clone.indicatorType = this.indicatorType;
+                clone.customIndicatorName = this.customIndicatorName;
 
                 clone.Indicators = new List<MODEL_SubIndicator.Indicator.IndicatorData>();
 
