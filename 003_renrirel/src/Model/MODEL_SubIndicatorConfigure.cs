@@ -462,7 +462,7 @@ namespace renrirel.Model
 
             if (configure.custCharts == null) return;
 
-            if (configure.custCharts.ContainsKey(title))
+            if (title != newTitle && configure.custCharts.ContainsKey(title))
             {
                 var item = configure.custCharts[title];
                 configure.custCharts[newTitle] = item;
