@@ -304,9 +304,10 @@ namespace renrirel.Model
                 if (sp_argument.Ticks > second_argument.Ticks) count2++;
                 if (sp_argument.Ticks >= first_argument.Ticks && sp_argument.Ticks <= second_argument.Ticks) count3++;
             }
-            // Price step per bar. Example: 100 to 110 with 6 bars in the span gives about 1.67. If
-            // no bar falls in the span, count3 is 0 and the step is infinite.
-            double unit = System.Math.Abs(second.value - first.value) / count3;
+            // Price step per bar, over the count3 - 1 intervals of the span. Example: 100 to 110
+            // with 6 bars in the span gives 2. If fewer than two bars fall in the span, the whole
+            // difference is one step.
+            double unit = System.Math.Abs(second.value - first.value) / System.Math.Max(count3 - 1, 1);
 
             // Points 0 and 1 are the end points. Anything after them is an earlier extension and
             // is dropped before redrawing.
