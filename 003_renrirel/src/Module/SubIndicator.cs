@@ -564,8 +564,8 @@ namespace renrirel.Module
             var signal = new List<double>();
             for (int i = 0; i < MACD.Count; i++)
             {
-                if (i >= long_ + signalSpan - 1)
-                    signal.Add(ExponentialMovingAverage(MACD.GetRange(long_ - 1, signalSpan + (i - (long_ + signalSpan - 1))), signalSpan));
+                if (i >= long_ + signalSpan - 2)
+                    signal.Add(ExponentialMovingAverage(MACD.GetRange(long_ - 1, signalSpan + (i - (long_ + signalSpan - 2))), signalSpan));
                 else
                     signal.Add(double.NaN);
             }
@@ -850,14 +850,24 @@ namespace renrirel.Module
                     {
                         if (day >= period1 - 1)
                             MA1.Add(ExponentialMovingAverage(range.GetRange(0, period3 + (day - period3 + 1)), period1));
+                        else
+                            MA1.Add(double.NaN);
                         if (day >= period2 - 1)
                             MA2.Add(ExponentialMovingAverage(range.GetRange(0, period3 + (day - period3 + 1)), period2));
+                        else
+                            MA2.Add(double.NaN);
                         if (day >= period3 - 1)
                             MA3.Add(ExponentialMovingAverage(range.GetRange(0, period3 + (day - period3 + 1)), period3));
+                        else
+                            MA3.Add(double.NaN);
                         if (day >= period4 - 1)
                             MA4.Add(ExponentialMovingAverage(range.GetRange(0, period3 + (day - period3 + 1)), period4));
+                        else
+                            MA4.Add(double.NaN);
                         if (day >= period5 - 1)
                             MA5.Add(ExponentialMovingAverage(range.GetRange(0, period3 + (day - period3 + 1)), period5));
+                        else
+                            MA5.Add(double.NaN);
                     }
                     data.Add(MA1);
                     data.Add(MA2);
@@ -870,14 +880,24 @@ namespace renrirel.Module
                     {
                         if (day >= period1 - 1)
                             MA1.Add(WeightedMovingAverage(range.GetRange(0, period1 + (day - period1 + 1)), period1));
+                        else
+                            MA1.Add(double.NaN);
                         if (day >= period2 - 1)
                             MA2.Add(WeightedMovingAverage(range.GetRange(0, period2 + (day - period2 + 1)), period2));
+                        else
+                            MA2.Add(double.NaN);
                         if (day >= period3 - 1)
                             MA3.Add(WeightedMovingAverage(range.GetRange(0, period3 + (day - period3 + 1)), period3));
+                        else
+                            MA3.Add(double.NaN);
                         if (day >= period4 - 1)
                             MA4.Add(WeightedMovingAverage(range.GetRange(0, period4 + (day - period4 + 1)), period4));
+                        else
+                            MA4.Add(double.NaN);
                         if (day >= period5 - 1)
                             MA5.Add(WeightedMovingAverage(range.GetRange(0, period5 + (day - period5 + 1)), period5));
+                        else
+                            MA5.Add(double.NaN);
                     }
                     data.Add(MA1);
                     data.Add(MA2);
@@ -994,9 +1014,13 @@ namespace renrirel.Module
             }
 
 
+            List<double> tema = new List<double>();
+            for (int i = 0; i < emaLine3.Count; i++)
+                tema.Add(3 * emaLine[i] - 3 * emaLine2[i] + emaLine3[i]);
+
             return new List<SeriesData>
             {
-                new SeriesData{ name = $"TEMA {period}", values = emaLine3, lineColor = Color.FromArgb(255, 102, 0) },
+                new SeriesData{ name = $"TEMA {period}", values = tema, lineColor = Color.FromArgb(255, 102, 0) },
             };
         }
 
