@@ -839,7 +839,7 @@ table {
                 var cfis = _MODEL_FAVOR.FAVOR_CODES.Where(cf => cf.code == nowcode).ToArray();
                 foreach(var cf in cfis)
                 {
-                    if (cf.codename != nowCodeName)
+                    if (nowCodeName != null && cf.codename != nowCodeName)
                     {
                         cf.codename = nowCodeName;
                     }
