@@ -384,7 +384,7 @@ namespace renrirel.Page
                 _MODEL_CODE_INFO.SELECT_CHART_TYPE = tag;
 
             _MODEL_CODE_INFO.SELECT_CHART_TICK = nSelectedTickValue.ToString();
-            chartControl차트.SELECT_CHART_TYPE = tag;
+            chartControl차트.SELECT_CHART_TYPE = _MODEL_CODE_INFO.SELECT_CHART_TYPE;
             chartControl차트.SELECT_CHART_TICK = nSelectedTickValue.ToString();
 
             // The model and the chart control have to hold the same type and tick before the
