@@ -362,7 +362,7 @@ namespace renrirel.Page
 						{
 							paneIndex = paneIndex,
 							axisValueX = paneAnchorPoint.AxisXCoordinate.AxisValue.ToString(),
-							axisValueY = (double)paneAnchorPoint.AxisYCoordinate.AxisValue,
+							axisValueY = paneAnchorPoint.AxisYCoordinate.AxisValue == null ? 0 : (double)paneAnchorPoint.AxisYCoordinate.AxisValue,
 							angle = shapePosition.Angle,
 							connectorLength = shapePosition.ConnectorLength,
 							annotation = ((ChartElement)item).Tag as MODEL_TextAnnotation
