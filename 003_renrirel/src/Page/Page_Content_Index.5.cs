@@ -63,9 +63,9 @@ namespace renrirel.Page
                             if (sec > 0)
                             {
                                 // The candle is on a tick boundary but has leftover seconds, so it
-                                // is rounded up to the next whole minute. For example, 10:05:20
-                                // with tick 5 becomes 10:06:00.
-                                end = SERIES[i].datetime.AddSeconds(60 - sec);
+                                // is pushed to the end of its tick bucket. For example, 10:05:20
+                                // with tick 5 becomes 10:10:00.
+                                end = SERIES[i].datetime.AddMinutes(tick).AddSeconds(-sec);
                                 SERIES[i].datetime = end;
                                 SERIES[i].argument = end.ToString(_AxisLabelXFormatter._formatX);
                             }
@@ -161,23 +161,22 @@ namespace renrirel.Page
             var inflectionPoint = new InflectionPoint(DATETIME, CLOSE, HIGH, LOW, OPEN);
             inflectionPoint.StartCalculate();
             // Trend lines are built only for these chart types, so tick charts get inflection
-            // points without trend lines. Any exception is swallowed, and the model then keeps its
-            // previous InflectionPoint.
+            // points without trend lines. Any exception is swallowed, and the model still keeps
+            // the InflectionPoint calculated above.
+            _MODEL_CODE_INFO.InflectionPoint = inflectionPoint;
             if (_MODEL_CODE_INFO.SELECT_CHART_TYPE == "D" || _MODEL_CODE_INFO.SELECT_CHART_TYPE == "W" || _MODEL_CODE_INFO.SELECT_CHART_TYPE == "M" || _MODEL_CODE_INFO.SELECT_CHART_TYPE == "Y" || _MODEL_CODE_INFO.SELECT_CHART_TYPE == "m")
             {
                 try
                 {
                     inflectionPoint.StartCalculateIfTrendLines();
-                    _MODEL_CODE_INFO.InflectionPoint = inflectionPoint;
                 }
                 catch
                 {
                 }
             }
 
-            // For chart types outside the D/W/M/Y/m list, and when the trend-line step throws,
-            // these reads come from the InflectionPoint already stored on the model, not from the
-            // one calculated just above.
+            // These reads come from the InflectionPoint calculated just above, which is now
+            // stored on the model for every chart type.
             var resultIfPoints = _MODEL_CODE_INFO.InflectionPoint.ifPoints;
             var resultIfLine = _MODEL_CODE_INFO.InflectionPoint.ifLine;
             var resultUPPoint = _MODEL_CODE_INFO.InflectionPoint.upPoints;
