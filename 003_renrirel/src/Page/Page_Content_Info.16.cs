@@ -95,11 +95,13 @@ namespace renrirel.Page
                         if (!info.InSeries)
                         {
                             int i = range * -1;
+                            ChartHitInfo probe = null;
                             while (!(i > range))
                             {
-                                info = chartControl차트.CalcHitInfo(e.Location.X + i, e.Location.Y);
-                                if (info.InSeries)
+                                probe = chartControl차트.CalcHitInfo(e.Location.X + i, e.Location.Y);
+                                if (probe.InSeries)
                                 {
+                                    info = probe;
                                     break;
                                 }
                                 i++;
@@ -110,9 +112,10 @@ namespace renrirel.Page
                                 i = range * -1;
                                 while (!(i > range))
                                 {
-                                    info = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + i);
-                                    if (info.InSeries)
+                                    probe = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + i);
+                                    if (probe.InSeries)
                                     {
+                                        info = probe;
                                         break;
                                     }
                                     i++;
