@@ -562,10 +562,11 @@ namespace renrirel.Page
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Convert.ToInt16 throws for values outside −32768..32767 or for non-numeric text,
+                // int.TryParse rejects non-numeric text or values outside the int range,
                 // so AdjustCandleCount only runs on valid input.
-                int val = Convert.ToInt16(textEdit_CandleCount.EditValue);
-                int valTotal = Convert.ToInt16(textEdit_CandleTotCount.EditValue);
+                int val, valTotal;
+                if (!int.TryParse(Convert.ToString(textEdit_CandleCount.EditValue), out val)) return;
+                if (!int.TryParse(Convert.ToString(textEdit_CandleTotCount.EditValue), out valTotal)) return;
                 AdjustCandleCount(val, valTotal);
                 textEdit_CandleCount.SelectAll();
             }
