@@ -433,8 +433,9 @@ namespace renrirel.Page
                 // Users who are not master leave quietly here after confirming, and no dialog
                 // opens for them.
                 if (!Connector_BP.IsMaster) return;
-                // The current price is the close of the first default info row, and First() throws
-                // when that list is empty.
+                // The current price is the close of the first default info row, and nothing opens
+                // while that list is empty.
+                if (!gridDefaultInfos.Any()) return;
                 double currentPrice = gridDefaultInfos.First().close;
                 Dialog_Pick dialog = new Dialog_Pick(_MODEL_CODE_INFO.CODE, _MODEL_CODE_INFO.CODENAME, currentPrice);
                 dialog.ShowDialog();
