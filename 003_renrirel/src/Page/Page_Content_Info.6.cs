@@ -109,7 +109,7 @@ namespace renrirel.Page
                             if (_MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP == null) 변곡통합Visible_UP1 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN.pointDateTime;
                             else
                             {
-                                if (변곡통합Visible_UP1 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP.pointDateTime) 변곡통합Visible_UP1 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP.pointDateTime;
+                                if (변곡통합Visible_UP1 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN.pointDateTime) 변곡통합Visible_UP1 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN.pointDateTime;
                             }
                         }
                     }
@@ -130,7 +130,7 @@ namespace renrirel.Page
                             if (_MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP2 == null) 변곡통합Visible_UP2 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN2.pointDateTime;
                             else
                             {
-                                if (변곡통합Visible_UP2 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP2.pointDateTime) 변곡통합Visible_UP2 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP2.pointDateTime;
+                                if (변곡통합Visible_UP2 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN2.pointDateTime) 변곡통합Visible_UP2 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN2.pointDateTime;
                             }
                         }
                     }
@@ -151,7 +151,7 @@ namespace renrirel.Page
                             if (_MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP3 == null) 변곡통합Visible_UP3 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN3.pointDateTime;
                             else
                             {
-                                if (변곡통합Visible_UP3 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP3.pointDateTime) 변곡통합Visible_UP3 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP3.pointDateTime;
+                                if (변곡통합Visible_UP3 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN3.pointDateTime) 변곡통합Visible_UP3 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN3.pointDateTime;
                             }
                         }
                     }
@@ -172,7 +172,7 @@ namespace renrirel.Page
                             if (_MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP4 == null) 변곡통합Visible_UP4 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN4.pointDateTime;
                             else
                             {
-                                if (변곡통합Visible_UP4 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP4.pointDateTime) 변곡통합Visible_UP4 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_UP4.pointDateTime;
+                                if (변곡통합Visible_UP4 > _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN4.pointDateTime) 변곡통합Visible_UP4 = _MODEL_CODE_INFO._StockBetaByInflectionPoint.최근변곡점_DN4.pointDateTime;
                             }
                         }
                     }
@@ -695,7 +695,7 @@ namespace renrirel.Page
                     // the stock date formatted for the X axis, so index and stock candles share
                     // axis categories.
                     DateTime[] stockDates = _MODEL_CODE_INFO.SERIES_STOCK.Select(x => x.datetime).ToArray();
-                    for (int i = 0; i < stockDates.Length; i++)
+                    for (int i = 0; i < stockDates.Length && i < SERIES.Count; i++)
                     {
                         DateTime dt = stockDates[i];
                         string nowTime = dt.ToString(_AxisLabelXFormatter._formatX);
