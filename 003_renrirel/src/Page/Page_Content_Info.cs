@@ -543,11 +543,12 @@ namespace renrirel.Page
                 return (true, temp);
             }
             DateTime item = pData.datetime; item = item.AddMilliseconds(-item.Millisecond);
-            // The last candle's datetime moves forward with every merged tick, so the boundary is
-            // one second after the latest tick seen, not after the candle's start. With a last
-            // tick at 12:00:05.400, the boundary is 12:00:06.400, and a new tick at 12:00:06.100
-            // (06.000 after truncation) still merges into the same candle.
-            DateTime last = list[list.Count - 1].datetime.AddSeconds(1);
+            // The last candle's datetime is truncated to its whole second, so the boundary is the
+            // start of the next second. With a last tick at 12:00:05.400, the boundary is
+            // 12:00:06.000, and a new tick at 12:00:06.100 (06.000 after truncation) starts a new
+            // candle.
+            DateTime last = list[list.Count - 1].datetime;
+            last = last.AddMilliseconds(-last.Millisecond).AddSeconds(1);
             // Both comparisons test the same condition. A tick at or past the boundary starts a
             // new candle, and the truncated time is returned for it.
             if (item.Ticks >= last.Ticks && item >= last)
