@@ -169,7 +169,7 @@ namespace renrirel.Page
                     // DevExpress gives group rows negative handles starting at -1, so group i maps
                     // to -(i+1); for example, the third group (i = 2) is handle -3.
                     int grouprowhandle = (i * -1) - 1;
-                    string codename = view.GetGroupRowDisplayText(grouprowhandle).ToString();
+                    string codename = Convert.ToString(view.GetGroupRowPrintValue(grouprowhandle));
                     if (string.IsNullOrEmpty(codename)) continue;
                     keys.Add((viewnum, codename));
                 }
@@ -225,7 +225,7 @@ namespace renrirel.Page
                 string blockkey = item.key;
                 int viewnum = item.viewnum;
                 // A saved key survives only if the same view currently shows a group with that
-                // display text, so states for stocks that are no longer watched are dropped here.
+                // print value, so states for stocks that are no longer watched are dropped here.
                 var blockingroup = keys.Where(x => x.Item1 == viewnum && x.Item2 == blockkey).ToArray();
                 // 감시종목 목록안에 없으면 삭제
                 if (blockingroup.Length == 0) _admin_expandGroupPanel.Remove(item);
@@ -246,7 +246,7 @@ namespace renrirel.Page
                 for (int i = 0; i < groupcount; i++)
                 {
                     int value = (i * -1) - 1;
-                    string codename = view.GetGroupRowDisplayText(value).ToString();
+                    string codename = Convert.ToString(view.GetGroupRowPrintValue(value));
                     if (string.IsNullOrEmpty(codename)) continue;
                     if (blockkey == codename)
                     {
@@ -255,7 +255,7 @@ namespace renrirel.Page
                     }
                 }
 
-                // The handle stays 0 when no group's display text matches the saved key, and 0 is
+                // The handle stays 0 when no group's print value matches the saved key, and 0 is
                 // a data row, so only negative handles are expanded or collapsed.
                 if (grouprowhandle < 0)
                 {
@@ -510,9 +510,8 @@ namespace renrirel.Page
                     {
                         ni.price = tr_it.close;
                     }
-                    // nowname is never assigned in this method, so this sets the codename of every
-                    // matched entry to null.
-                    if (ni.codename != nowname)
+                    // nowname is never assigned in this method, so the codename is never replaced.
+                    if (!string.IsNullOrEmpty(nowname) && ni.codename != nowname)
                     {
                         ni.codename = nowname;
                     }
