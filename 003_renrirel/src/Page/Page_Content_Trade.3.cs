@@ -82,18 +82,17 @@ namespace renrirel.Page
             {
                 YS_REALCHE YSR = (YS_REALCHE)accountData;
 
-                YS_REALCHE 역전해소체결 = null;
-                // The parked fill is looked up before the grids are updated but replayed only
-                // after this 'A' event has been applied, so the fill always lands on the row the
+                YS_REALCHE[] 역전해소체결목록 = new YS_REALCHE[0];
+                // The parked fills are looked up before the grids are updated but replayed only
+                // after this 'A' event has been applied, so the fills always land on the row the
                 // acceptance creates.
                 if (YSR.OAT == 'A')
                 {
                     _MODEL_TRADE.모든응답주문번호목록.Add(YSR.order_no);
-                    // Only the first parked fill with this order number is replayed; any further
-                    // parked fills for the same order stay parked until another 'A' event for that
-                    // number arrives.
+                    // Every parked fill with this order number is replayed, in the order it was
+                    // parked.
                     var 역전해소체결s = from YS_REALCHE YSR_x in _MODEL_TRADE.역전체결s where YSR_x.order_no == YSR.order_no select YSR_x;
-                    if (역전해소체결s.ToArray().Length > 0) 역전해소체결 = 역전해소체결s.First();
+                    역전해소체결목록 = 역전해소체결s.ToArray();
                 }
                 else if (YSR.OAT == 'T')
                 {
@@ -120,7 +119,7 @@ namespace renrirel.Page
 
                 if (YSR.OAT == 'A')
                 {
-                    if (역전해소체결 != null)
+                    foreach (YS_REALCHE 역전해소체결 in 역전해소체결목록)
                     {
                         string log = string.Format("역전해소 : {0}({1}) - {2}", 역전해소체결.codename, 역전해소체결.code, 역전해소체결.order_no);
                         Utils.WriteLogToLocal(log);
