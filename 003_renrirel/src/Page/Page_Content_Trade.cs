@@ -268,8 +268,8 @@ namespace renrirel.Page
                     {
                         // Assigns the default colour only when it differs, avoiding a needless
                         // appearance change on every cell paint.
-                        if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B))
-                            e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                        if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B)))
+                            e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                     }
                 }
             };
