@@ -247,6 +247,7 @@ namespace renrirel.Page
                     var dock = item["dock"] != null ? item["dock"].ToObject<bool>() : info.defaultScreenStyle.dock;
                     var visible = item["visible"] != null ? item["visible"].ToObject<bool>() : info.defaultScreenStyle.visible;
                     var statestr = item["state"] != null ? item["state"].ToObject<string>() : info.defaultScreenStyle.state.ToString();
+                    info.savedScreenStyle.zindex = zindex;
                     info.savedScreenStyle.dock = dock;
                     info.savedScreenStyle.visible = visible;
                     // Any state text other than "Maximized" or "Minimized", including a
