@@ -267,7 +267,7 @@ namespace renrirel.Page
 							var 최근PER = CommonControlLibrary.Utils.ATOF(pers.Last().Last.ToObject<string>(), 2);
 							var 최근ROE = CommonControlLibrary.Utils.ATOF(roes.Last().Last.ToObject<string>(), 2);
 							var 최근ROA = CommonControlLibrary.Utils.ATOF(roas.Last().Last.ToObject<string>(), 2);
-							var 최근분기부채 = CommonControlLibrary.Utils.ATOF(부채비율s.Last().Last.ToObject<string>(), 2);
+							var 최근분기부채 = CommonControlLibrary.Utils.ATOF(부채s.Last().Last.ToObject<string>(), 2);
 							var 최근분기매출액 = CommonControlLibrary.Utils.ATOF(매출액s.Last().Last.ToObject<string>(), 2);
 							var 최근분기영업이익 = CommonControlLibrary.Utils.ATOF(영업이익s.Last().Last.ToObject<string>(), 2);
 							var 최근분기부채비율 = CommonControlLibrary.Utils.ATOF(부채비율s.Last().Last.ToObject<string>(), 2);
