@@ -127,12 +127,14 @@ namespace renrirel.PageScreen
         }
         
         /// <summary>
-        /// Hides instead of closing unless the MDI parent is closing, so the same form can be shown
-        /// again.
+        /// Hides instead of closing unless the MDI parent or owner is closing, the application is
+        /// exiting or Windows is shutting down, so the same form can be shown again.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            if ((e as FormClosingEventArgs).CloseReason == CloseReason.MdiFormClosing)
+            CloseReason reason = (e as FormClosingEventArgs).CloseReason;
+            if (reason == CloseReason.MdiFormClosing || reason == CloseReason.WindowsShutDown
+                || reason == CloseReason.ApplicationExitCall || reason == CloseReason.FormOwnerClosing)
             {
 
             }
