@@ -217,10 +217,10 @@ namespace renrirel.Structs
                             if (start1 == -1) start1 = i;
 
                             // The window skips the start bar itself and takes bars start+1 through
-                            // i, clipped at the end; at i equal to start it is just one bar, e.g.
+                            // i, clipped at the end; at i equal to start it is empty, e.g.
                             // start 10 and i 12 gives bars 11 and 12.
-                            double[] ClosesTemp1 = LIST_Closes.Skip(start1 + 1).Take(i - start1 + 1).ToArray();
-                            double[] ClosesTemp2 = ObjList_UP.Skip(start1 + 1).Take(i - start1 + 1).ToArray();
+                            double[] ClosesTemp1 = LIST_Closes.Skip(start1 + 1).Take(i - start1).ToArray();
+                            double[] ClosesTemp2 = ObjList_UP.Skip(start1 + 1).Take(i - start1).ToArray();
 
                             double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                             double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -245,8 +245,8 @@ namespace renrirel.Structs
                             {
                                 if (start2 == -1) start2 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start2 + 1).Take(i - start2 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_DN.Skip(start2 + 1).Take(i - start2 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start2 + 1).Take(i - start2).ToArray();
+                                double[] ClosesTemp2 = ObjList_DN.Skip(start2 + 1).Take(i - start2).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -269,8 +269,8 @@ namespace renrirel.Structs
                             {
                                 if (start3 == -1) start3 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start3 + 1).Take(i - start3 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_UP.Skip(start3 + 1).Take(i - start3 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start3 + 1).Take(i - start3).ToArray();
+                                double[] ClosesTemp2 = ObjList_UP.Skip(start3 + 1).Take(i - start3).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -292,8 +292,8 @@ namespace renrirel.Structs
                             {
                                 if (start4 == -1) start4 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start4 + 1).Take(i - start4 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_DN.Skip(start4 + 1).Take(i - start4 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start4 + 1).Take(i - start4).ToArray();
+                                double[] ClosesTemp2 = ObjList_DN.Skip(start4 + 1).Take(i - start4).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -316,8 +316,8 @@ namespace renrirel.Structs
                             {
                                 if (start5 == -1) start5 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start5 + 1).Take(i - start5 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_UP.Skip(start5 + 1).Take(i - start5 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start5 + 1).Take(i - start5).ToArray();
+                                double[] ClosesTemp2 = ObjList_UP.Skip(start5 + 1).Take(i - start5).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -339,8 +339,8 @@ namespace renrirel.Structs
                             {
                                 if (start6 == -1) start6 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start6 + 1).Take(i - start6 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_DN.Skip(start6 + 1).Take(i - start6 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start6 + 1).Take(i - start6).ToArray();
+                                double[] ClosesTemp2 = ObjList_DN.Skip(start6 + 1).Take(i - start6).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -363,8 +363,8 @@ namespace renrirel.Structs
                             {
                                 if (start7 == -1) start7 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start7 + 1).Take(i - start7 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_UP.Skip(start7 + 1).Take(i - start7 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start7 + 1).Take(i - start7).ToArray();
+                                double[] ClosesTemp2 = ObjList_UP.Skip(start7 + 1).Take(i - start7).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -386,8 +386,8 @@ namespace renrirel.Structs
                             {
                                 if (start8 == -1) start8 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start8 + 1).Take(i - start8 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_DN.Skip(start8 + 1).Take(i - start8 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start8 + 1).Take(i - start8).ToArray();
+                                double[] ClosesTemp2 = ObjList_DN.Skip(start8 + 1).Take(i - start8).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -413,8 +413,8 @@ namespace renrirel.Structs
                             {
                                 if (start9 == -1) start9 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start9 + 1).Take(i - start9 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_UP.Skip(start9 + 1).Take(i - start9 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start9 + 1).Take(i - start9).ToArray();
+                                double[] ClosesTemp2 = ObjList_UP.Skip(start9 + 1).Take(i - start9).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -434,8 +434,8 @@ namespace renrirel.Structs
                                 // the up series, since both are set on the same bar.
                                 if (start10 == -1) start10 = i;
                                 
-                                double[] ClosesTemp3 = LIST_Closes.Skip(start10 + 1).Take(i - start10 + 1).ToArray();
-                                double[] ClosesTemp4 = ObjList_DN.Skip(start10 + 1).Take(i - start10 + 1).ToArray();
+                                double[] ClosesTemp3 = LIST_Closes.Skip(start10 + 1).Take(i - start10).ToArray();
+                                double[] ClosesTemp4 = ObjList_DN.Skip(start10 + 1).Take(i - start10).ToArray();
 
                                 double[] ClosesTemperrY4 = Utils.CalculateProfits(ClosesTemp3);
                                 double[] ClosesTemperrY3 = Utils.CalculateProfits(ClosesTemp4);
@@ -460,8 +460,8 @@ namespace renrirel.Structs
                             {
                                 if (start11 == -1) start11 = i;
                                 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start11 + 1).Take(i - start11 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_UP.Skip(start11 + 1).Take(i - start11 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start11 + 1).Take(i - start11).ToArray();
+                                double[] ClosesTemp2 = ObjList_UP.Skip(start11 + 1).Take(i - start11).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -478,8 +478,8 @@ namespace renrirel.Structs
 
                                 if (start12 == -1) start12 = i;
                                 
-                                double[] ClosesTemp3 = LIST_Closes.Skip(start12 + 1).Take(i - start12 + 1).ToArray();
-                                double[] ClosesTemp4 = ObjList_DN.Skip(start12 + 1).Take(i - start12 + 1).ToArray();
+                                double[] ClosesTemp3 = LIST_Closes.Skip(start12 + 1).Take(i - start12).ToArray();
+                                double[] ClosesTemp4 = ObjList_DN.Skip(start12 + 1).Take(i - start12).ToArray();
 
                                 double[] ClosesTemperrY4 = Utils.CalculateProfits(ClosesTemp3);
                                 double[] ClosesTemperrY3 = Utils.CalculateProfits(ClosesTemp4);
@@ -504,8 +504,8 @@ namespace renrirel.Structs
                             {
                                 if (start13 == -1) start13 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start13 + 1).Take(i - start13 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_UP.Skip(start13 + 1).Take(i - start13 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start13 + 1).Take(i - start13).ToArray();
+                                double[] ClosesTemp2 = ObjList_UP.Skip(start13 + 1).Take(i - start13).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -522,8 +522,8 @@ namespace renrirel.Structs
 
                                 if (start14 == -1) start14 = i;
                                 
-                                double[] ClosesTemp3 = LIST_Closes.Skip(start14 + 1).Take(i - start14 + 1).ToArray();
-                                double[] ClosesTemp4 = ObjList_DN.Skip(start14 + 1).Take(i - start14 + 1).ToArray();
+                                double[] ClosesTemp3 = LIST_Closes.Skip(start14 + 1).Take(i - start14).ToArray();
+                                double[] ClosesTemp4 = ObjList_DN.Skip(start14 + 1).Take(i - start14).ToArray();
 
                                 double[] ClosesTemperrY4 = Utils.CalculateProfits(ClosesTemp3);
                                 double[] ClosesTemperrY3 = Utils.CalculateProfits(ClosesTemp4);
@@ -545,8 +545,8 @@ namespace renrirel.Structs
                             {
                                 if (start15 == -1) start15 = i;
 
-                                double[] ClosesTemp1 = LIST_Closes.Skip(start15 + 1).Take(i - start15 + 1).ToArray();
-                                double[] ClosesTemp2 = ObjList_UP.Skip(start15 + 1).Take(i - start15 + 1).ToArray();
+                                double[] ClosesTemp1 = LIST_Closes.Skip(start15 + 1).Take(i - start15).ToArray();
+                                double[] ClosesTemp2 = ObjList_UP.Skip(start15 + 1).Take(i - start15).ToArray();
 
                                 double[] ClosesTemperrY = Utils.CalculateProfits(ClosesTemp1);
                                 double[] ClosesTemperrY2 = Utils.CalculateProfits(ClosesTemp2);
@@ -563,8 +563,8 @@ namespace renrirel.Structs
 
                                 if (start16 == -1) start16 = i;
                                 
-                                double[] ClosesTemp3 = LIST_Closes.Skip(start16 + 1).Take(i - start16 + 1).ToArray();
-                                double[] ClosesTemp4 = ObjList_DN.Skip(start16 + 1).Take(i - start16 + 1).ToArray();
+                                double[] ClosesTemp3 = LIST_Closes.Skip(start16 + 1).Take(i - start16).ToArray();
+                                double[] ClosesTemp4 = ObjList_DN.Skip(start16 + 1).Take(i - start16).ToArray();
 
                                 double[] ClosesTemperrY4 = Utils.CalculateProfits(ClosesTemp3);
                                 double[] ClosesTemperrY3 = Utils.CalculateProfits(ClosesTemp4);
