@@ -624,11 +624,11 @@ namespace renrirel.Structs
                     {
                         double nextVal = targetSrc[ii + 1];
                         double diffVal = nextVal - val;
-                        for(int jj = ii, jk = 0; jk < diffCount; jk++)
+                        for(int jj = ii, jk = 0; jk < diffCount && jj >= 0; jk++)
                         {
                             double newVal = val - (jk * diffVal);
-                            // The write index moves left from the first drawn bar, so a line that
-                            // starts closer to index 0 than diffCount would step below 0.
+                            // The write index moves left from the first drawn bar, and stops at
+                            // index 0 when the line starts closer to it than diffCount.
                             targetSrc[jj--] = newVal;
                         }
                     }
@@ -3314,7 +3314,7 @@ namespace renrirel.Structs
             }
 
             //멀리 있으면서 가장 높은 값
-            if(angelLineUpper.Count > 0)
+            if(angelLineUpper.Any(x => x.colors > 3))
             {
                 List<(int colors, double val)> upperNum = angelLineUpper.Where(x => x.colors > 3).OrderByDescending(x => x.val).Take(3).ToList();
                 int colors = (int)upperNum.Select(x=>x.colors).Average();
