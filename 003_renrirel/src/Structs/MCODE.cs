@@ -29,6 +29,7 @@ namespace renrirel.Structs
 
 		public MCODE(int market, string code, string codename, double stand)
 		{
+			this.market = market;
 			// A market other than 1 or 2 leaves marketname null.
 			if (market == 1)
 				this.marketname = "코스피";
@@ -42,6 +43,7 @@ namespace renrirel.Structs
 		}
 		public MCODE(int market, string code, string codename)
 		{
+			this.market = market;
 			if (market == 1)
 				this.marketname = "코스피";
 			else if (market == 2)
