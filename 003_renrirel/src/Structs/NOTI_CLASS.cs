@@ -178,9 +178,6 @@ namespace renrirel.Structs
                 jObj["bLock"] = bLock;
                 if (bReach)
                     jObj["reachTime"] = reachTime;
-                // Replaces the bUse value written above with isHide, so the saved "bUse" holds
-                // isHide.
-                jObj["bUse"] = isHide;
             }
             catch (Exception) { }
 
