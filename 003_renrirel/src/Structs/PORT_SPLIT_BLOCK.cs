@@ -55,9 +55,9 @@ namespace renrirel.Structs
             splitOrder = jObj["splitOrder"].ToObject<int>();
             splitPrice = jObj["splitPrice"].ToObject<Double>();
             splitStocks = jObj["splitStocks"].ToObject<int>();
-            // splitMoney is a long but is read as int, so a stored amount beyond the int range
-            // fails to convert.
-            splitMoney = jObj["splitMoney"].ToObject<int>();
+            // splitMoney is a long and is read as long, so amounts beyond the int range
+            // convert as well.
+            splitMoney = jObj["splitMoney"].ToObject<long>();
 
         }
     }
