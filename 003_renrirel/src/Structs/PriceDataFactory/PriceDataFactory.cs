@@ -67,7 +67,7 @@ namespace Structs.PriceDataFactory
                 if (lastData != null && isAppend == false)
                 {
                     lastData.close = pData.close;
-                    lastData.datetime = pData.datetime;
+                    lastData.datetime = appendTime;
                     lastData.stand = pData.stand;
 
                     lastData.open = pData.open;
@@ -84,8 +84,8 @@ namespace Structs.PriceDataFactory
                 else
                 {
                     var newCandle = pData.DeepCopy();
-                    newCandle.datetime = appendTime;
                     newCandle.datetime = pData.datetime;
+                    newCandle.datetime = appendTime;
                     newCandle.stand = pData.stand;
 
                     newCandle.open = pData.open;
