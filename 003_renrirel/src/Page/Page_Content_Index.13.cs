@@ -434,8 +434,8 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B))
-                        e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B)))
+                        e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
 
                     e.Column.AppearanceCell.BorderColor = Color.Transparent;
                 }
@@ -453,7 +453,7 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                 }
             }
         }

@@ -205,7 +205,7 @@ namespace renrirel.Page
                 {
                     // The colour is only assigned when it differs, avoiding needless appearance
                     // changes during frequent redraws.
-                    if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B)) e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B))) e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                 }
                 e.Column.AppearanceCell.BorderColor = Color.Transparent;
             }
@@ -221,7 +221,7 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B)) e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B))) e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                 }
             }
             else if (e.Column.FieldName == "bidask")
@@ -238,7 +238,7 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B)) e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B))) e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                 }
             }
         }
@@ -434,7 +434,7 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B)) e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B))) e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                 }
             }
             else if (e.Column.FieldName.Contains("diff"))
@@ -449,7 +449,7 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B)) e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B))) e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                 }
             }
 
