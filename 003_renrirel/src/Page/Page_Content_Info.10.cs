@@ -481,7 +481,7 @@ namespace renrirel.Page {
 			}
 			_MODEL_CODE_INFO.SELECT_CHART_TICK = defaultTick.ToString();
 
-			chartControl차트.SELECT_CHART_TYPE = tickOrtype;
+			chartControl차트.SELECT_CHART_TYPE = _MODEL_CODE_INFO.SELECT_CHART_TYPE;
 			chartControl차트.SELECT_CHART_TICK = defaultTick.ToString();
 
 

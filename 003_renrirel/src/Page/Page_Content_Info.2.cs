@@ -389,7 +389,7 @@ namespace renrirel.Page
                         {
                             paneIndex = paneIndex,
                             axisValueX = anchorPosition.AxisXCoordinate.AxisValue.ToString(),
-                            axisValueY = (double)anchorPosition.AxisYCoordinate.AxisValue,
+                            axisValueY = anchorPosition.AxisYCoordinate.AxisValue == null ? 0 : (double)anchorPosition.AxisYCoordinate.AxisValue,
                             angle = shapePosition.Angle,
                             connectorLength = shapePosition.ConnectorLength,
                             annotation = annotation.Tag as MODEL_TextAnnotation

@@ -75,11 +75,11 @@ namespace renrirel.Page
                         int modi_MIN = SERIES[i].datetime.Minute % modi_TICK;
                         int modi_SEC = SERIES[i].datetime.Second;
 
-                        // If there are seconds but no minute remainder, the bar moves to the next
-                        // whole minute. For example, with tick 5, 10:05:20 becomes 10:06:00.
+                        // If there are seconds but no minute remainder, the bar is pushed to the end
+                        // of its tick bucket. For example, with tick 5, 10:05:20 becomes 10:10:00.
                         if (modi_SEC > 0)
                         {
-                            argument = SERIES[i].datetime.AddSeconds(60 - modi_SEC);
+                            argument = SERIES[i].datetime.AddMinutes(modi_TICK).AddSeconds(-modi_SEC);
                         }
                         if (modi_MIN > 0)
                         {
