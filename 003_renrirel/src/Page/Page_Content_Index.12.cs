@@ -220,11 +220,13 @@ namespace renrirel.Page
                         try
                         {
                             int i = s * -1;
+                            ChartHitInfo probe = null;
                             while (i <= s)
                             {
-                                hitInfo = chartControl차트.CalcHitInfo(e.Location.X + i, e.Location.Y);
-                                if (hitInfo.InSeries)
+                                probe = chartControl차트.CalcHitInfo(e.Location.X + i, e.Location.Y);
+                                if (probe.InSeries)
                                 {
+                                    hitInfo = probe;
                                     break;
                                 }
                                 i++;
@@ -236,9 +238,10 @@ namespace renrirel.Page
                                 i = s * -1;
                                 while (i <= s)
                                 {
-                                    hitInfo = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + i);
-                                    if (hitInfo.InSeries)
+                                    probe = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + i);
+                                    if (probe.InSeries)
                                     {
+                                        hitInfo = probe;
                                         break;
                                     }
                                     i++;
@@ -565,9 +568,10 @@ namespace renrirel.Page
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Convert.ToInt16 throws on non-numeric input or values outside -32768..32767.
-                var startIdx = Convert.ToInt16(textEdit_CandleCount.EditValue);
-                var TotalSeriesCnt = Convert.ToInt16(textEdit_CandleTotCount.EditValue);
+                // int.TryParse rejects non-numeric text or values outside the int range.
+                int startIdx, TotalSeriesCnt;
+                if (!int.TryParse(Convert.ToString(textEdit_CandleCount.EditValue), out startIdx)) return;
+                if (!int.TryParse(Convert.ToString(textEdit_CandleTotCount.EditValue), out TotalSeriesCnt)) return;
                 AdjustCandleCount(startIdx, TotalSeriesCnt);
                 // Selecting the text after Enter lets the next count be typed over it.
                 textEdit_CandleCount.SelectAll();

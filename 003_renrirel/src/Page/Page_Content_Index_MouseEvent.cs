@@ -88,14 +88,17 @@ namespace renrirel.Page
                         if (!info.InSeries)
                         {
                             int i = range * -1;
+                            ChartHitInfo probe = null;
                             while (i <= range)
                             {
-                                // info is overwritten on every step; if nothing is found it holds
-                                // the result of the last offset tried, not of the actual click
-                                // point.
-                                info = chartControl차트.CalcHitInfo(e.Location.X + i, e.Location.Y);
-                                if (info.InSeries)
+                                // info takes a probe only when it hits a series; otherwise it
+                                // keeps the result of the actual click point.
+                                probe = chartControl차트.CalcHitInfo(e.Location.X + i, e.Location.Y);
+                                if (probe.InSeries)
+                                {
+                                    info = probe;
                                     break;
+                                }
                                 i++;
                             }
                             if (!info.InSeries)
@@ -103,9 +106,12 @@ namespace renrirel.Page
                                 i = range * -1;
                                 while (i <= range)
                                 {
-                                    info = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + i);
-                                    if (info.InSeries)
+                                    probe = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + i);
+                                    if (probe.InSeries)
+                                    {
+                                        info = probe;
                                         break;
+                                    }
                                     i++;
                                 }
                             }

@@ -229,11 +229,13 @@ namespace renrirel.Page
                         try
                         {
                             int intervalValue = _checkInterval * -1;
+                            ChartHitInfo probe = null;
                             while (intervalValue <= _checkInterval)
                             {
-                                hitCustomLegendItem = chartControl차트.CalcHitInfo(e.Location.X + intervalValue, e.Location.Y);
-                                if (hitCustomLegendItem.InSeries)
+                                probe = chartControl차트.CalcHitInfo(e.Location.X + intervalValue, e.Location.Y);
+                                if (probe.InSeries)
                                 {
+                                    hitCustomLegendItem = probe;
                                     break;
                                 }
                                 intervalValue++;
@@ -247,10 +249,11 @@ namespace renrirel.Page
                                 intervalValue = _checkInterval * -1;
                                 while (intervalValue <= _checkInterval)
                                 {
-                                    hitCustomLegendItem = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + intervalValue);
+                                    probe = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + intervalValue);
 
-                                    if (hitCustomLegendItem.InSeries)
+                                    if (probe.InSeries)
                                     {
+                                        hitCustomLegendItem = probe;
                                         break;
                                     }
                                     intervalValue++;
