@@ -225,13 +225,10 @@ namespace renrirel.Page
                             if (변곡통합Visible_UP1 != default(DateTime) && 변곡통합Visible_UP1 <= time)
                             {
                                 if (bottomIdx_market1 == -1) bottomIdx_market1 = i;
-                                // The window is Skip(b + 1).Take(i - b + 1). Example: b = 10 and i
-                                // = 13 takes closes 11 through 14. At i == b it holds a single
-                                // close, so the profit series is at most one value long. Take
-                                // stops at the end of the list, so near the end the window is cut
-                                // short instead of throwing.
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market1 + 1).Take(i - bottomIdx_market1 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market1 + 1).Take(i - bottomIdx_market1 + 1).ToArray();
+                                // The window is Skip(b + 1).Take(i - b). Example: b = 10 and i
+                                // = 13 takes closes 11 through 13. At i == b it is empty.
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market1 + 1).Take(i - bottomIdx_market1).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market1 + 1).Take(i - bottomIdx_market1).ToArray();
 
                                 // Beta is computed on the period-to-period profit series built
                                 // from the closes, not on the raw closes.
@@ -255,8 +252,8 @@ namespace renrirel.Page
                             if (변곡통합Visible_UP2 != default(DateTime) && 변곡통합Visible_UP2 <= time)
                             {
                                 if (bottomIdx_market2 == -1) bottomIdx_market2 = i;
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market2 + 1).Take(i - bottomIdx_market2 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market2 + 1).Take(i - bottomIdx_market2 + 1).ToArray();
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market2 + 1).Take(i - bottomIdx_market2).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market2 + 1).Take(i - bottomIdx_market2).ToArray();
 
                                 double[] idx_arrary2 = Utils.CalculateProfits(idx_arrary);
                                 double[] q_array2 = Utils.CalculateProfits(q_array);
@@ -275,8 +272,8 @@ namespace renrirel.Page
                             if (변곡통합Visible_UP3 != default(DateTime) && 변곡통합Visible_UP3 <= time)
                             {
                                 if (bottomIdx_market3 == -1) bottomIdx_market3 = i;
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market3 + 1).Take(i - bottomIdx_market3 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market3 + 1).Take(i - bottomIdx_market3 + 1).ToArray();
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market3 + 1).Take(i - bottomIdx_market3).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market3 + 1).Take(i - bottomIdx_market3).ToArray();
 
                                 double[] idx_arrary2 = Utils.CalculateProfits(idx_arrary);
                                 double[] q_array2 = Utils.CalculateProfits(q_array);
@@ -295,8 +292,8 @@ namespace renrirel.Page
                             if (변곡통합Visible_UP4 != default(DateTime) && 변곡통합Visible_UP4 <= time)
                             {
                                 if (bottomIdx_market4 == -1) bottomIdx_market4 = i;
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market4 + 1).Take(i - bottomIdx_market4 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market4 + 1).Take(i - bottomIdx_market4 + 1).ToArray();
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market4 + 1).Take(i - bottomIdx_market4).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market4 + 1).Take(i - bottomIdx_market4).ToArray();
 
                                 double[] idx_arrary2 = Utils.CalculateProfits(idx_arrary);
                                 double[] q_array2 = Utils.CalculateProfits(q_array);
@@ -317,8 +314,8 @@ namespace renrirel.Page
                             if (변곡통합Visible_DN1 != default(DateTime) && 변곡통합Visible_DN1 <= time)
                             {
                                 if (bottomIdx_market5 == -1) bottomIdx_market5 = i;
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market5 + 1).Take(i - bottomIdx_market5 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market5 + 1).Take(i - bottomIdx_market5 + 1).ToArray();
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market5 + 1).Take(i - bottomIdx_market5).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market5 + 1).Take(i - bottomIdx_market5).ToArray();
 
                                 double[] idx_arrary2 = Utils.CalculateProfits(idx_arrary);
                                 double[] q_array2 = Utils.CalculateProfits(q_array);
@@ -335,8 +332,8 @@ namespace renrirel.Page
                             if (변곡통합Visible_DN2 != default(DateTime) && 변곡통합Visible_DN2 <= time)
                             {
                                 if (bottomIdx_market6 == -1) bottomIdx_market6 = i;
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market6 + 1).Take(i - bottomIdx_market6 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market6 + 1).Take(i - bottomIdx_market6 + 1).ToArray();
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market6 + 1).Take(i - bottomIdx_market6).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market6 + 1).Take(i - bottomIdx_market6).ToArray();
 
                                 double[] idx_arrary2 = Utils.CalculateProfits(idx_arrary);
                                 double[] q_array2 = Utils.CalculateProfits(q_array);
@@ -353,8 +350,8 @@ namespace renrirel.Page
                             if (변곡통합Visible_DN3 != default(DateTime) && 변곡통합Visible_DN3 <= time)
                             {
                                 if (bottomIdx_market7 == -1) bottomIdx_market7 = i;
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market7 + 1).Take(i - bottomIdx_market7 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market7 + 1).Take(i - bottomIdx_market7 + 1).ToArray();
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market7 + 1).Take(i - bottomIdx_market7).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market7 + 1).Take(i - bottomIdx_market7).ToArray();
 
                                 double[] idx_arrary2 = Utils.CalculateProfits(idx_arrary);
                                 double[] q_array2 = Utils.CalculateProfits(q_array);
@@ -371,8 +368,8 @@ namespace renrirel.Page
                             if (변곡통합Visible_DN4 != default(DateTime) && 변곡통합Visible_DN4 <= time)
                             {
                                 if (bottomIdx_market8 == -1) bottomIdx_market8 = i;
-                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market8 + 1).Take(i - bottomIdx_market8 + 1).ToArray();
-                                double[] q_array = closes.Skip(bottomIdx_market8 + 1).Take(i - bottomIdx_market8 + 1).ToArray();
+                                double[] idx_arrary = StockCloses.Skip(bottomIdx_market8 + 1).Take(i - bottomIdx_market8).ToArray();
+                                double[] q_array = closes.Skip(bottomIdx_market8 + 1).Take(i - bottomIdx_market8).ToArray();
 
                                 double[] idx_arrary2 = Utils.CalculateProfits(idx_arrary);
                                 double[] q_array2 = Utils.CalculateProfits(q_array);
