@@ -2689,6 +2689,8 @@ namespace renrirel.GarneriaAPI
             double parvalue = 0;
             strTemp = axChampionCommAgent1.GetTranOutputData(g_sTrcode_Info, "OutRec1", "lBPrice", 0).Trim(); //기준가
             parvalue = Utils.ToDouble(strTemp);
+            if (isIndi)
+                parvalue = parvalue / (double)100;
             strTemp = axChampionCommAgent1.GetTranOutputData(g_sTrcode_Info, "OutRec1", "lEps", 0).Trim();
             double eps = Utils.ToDouble(strTemp);
             strTemp = axChampionCommAgent1.GetTranOutputData(g_sTrcode_Info, "OutRec1", "lBps", 0).Trim();
