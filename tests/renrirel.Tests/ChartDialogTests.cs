@@ -41,6 +41,10 @@ namespace renrirel.Tests
                 Find<DevExpress.XtraEditors.CheckEdit>(dialog, "chkStockCode").Checked = true;
                 Find<Button>(dialog, "btnSave").PerformClick();
                 Assert.Contains("내 차트", Find<ListBox>(dialog, "lstSaved").Items.Cast<string>());
+                // Renamed to the name it has: the chart stays.
+                Find<ListBox>(dialog, "lstSaved").SelectedItem = "내 차트";
+                Find<Button>(dialog, "btnRename").PerformClick();
+                Assert.Contains("내 차트", Find<ListBox>(dialog, "lstSaved").Items.Cast<string>());
             }
 
             MODEL_SubIndicatorConfigure.getCustomSaveList(id, file).Clear();

@@ -360,6 +360,8 @@ namespace renrirel.Tests
                 Pump(() => quote.FirstOrDefault()?.code == "001" && index._MODEL_CODE_INFO.bReceive_Chart_Index);
                 Assert.Equal("종합", index._MODEL_CODE_INFO.CODENAME);
                 Assert.True(quote[0].close > 0);
+                var series = index._MODEL_CODE_INFO.SERIES_STOCK;
+                Assert.Equal(series[series.Count - 2].close, quote[0].close - quote[0].diff, 2); // the change is on the index's own scale
                 int days = chart.Series["주가"].Points.Count;
                 Assert.True(days > 0);
 

@@ -134,7 +134,10 @@ namespace renrirel.Tests
                     .Concat(body).Concat(new byte[] { 3 }).ToArray();
                 using (var peer = server.AcceptTcpClient())
                 {
-                    peer.GetStream().Write(frame, 0, frame.Length);
+                    // The header in two pieces, as the network may split it.
+                    peer.GetStream().Write(frame, 0, 10);
+                    System.Threading.Thread.Sleep(300);
+                    peer.GetStream().Write(frame, 10, frame.Length - 10);
                     WrapperTests.Pump(() => main.IsDisposed, 10000);
                 }
                 Assert.Equal("관리자 요청으로 프로그램을 종료합니다.", shown);

@@ -191,6 +191,7 @@ namespace renrirel.Tests
                     Assert.Equal(new[] { "이미 설정된 가격입니다." }, boxes.Texts);
                 }
                 Assert.Equal(third, watched[2].watchPrice);
+                watched[1].bUse = true; // the use tick, kept in the file apart from the hidden flag
                 // The user raises the first split above the price, so the next tick reaches it.
                 basic[0].watchPrice = main.현재가가져오기(Hynix) + 10000;
                 Until(() => watched[0].bReach);
@@ -201,6 +202,7 @@ namespace renrirel.Tests
                 {
                     Assert.True(reloaded._MODEL_NOTIFY._TOTAL_NOTI_INFOs.Single(x => x.watchPrice == watched[0].watchPrice).bReach);
                     Assert.Single(reloaded._MODEL_NOTIFY._TOTAL_NOTI_INFOs, x => x.watchPrice == third);
+                    Assert.True(reloaded._MODEL_NOTIFY._TOTAL_NOTI_INFOs.Single(x => x.watchPrice == watched[1].watchPrice).bUse);
                 }
             });
         }
