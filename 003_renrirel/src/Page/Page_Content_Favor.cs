@@ -151,8 +151,8 @@ namespace renrirel.Page
                     }
                     else
                     {
-                        if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B))
-                            e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                        if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B)))
+                            e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                     }
 
                     e.Column.AppearanceCell.BorderColor = Color.Transparent;
@@ -171,8 +171,8 @@ namespace renrirel.Page
                     }
                     else
                     {
-                        if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B))
-                            e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                        if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B)))
+                            e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                     }
                 }
             };
@@ -839,7 +839,7 @@ table {
                 var cfis = _MODEL_FAVOR.FAVOR_CODES.Where(cf => cf.code == nowcode).ToArray();
                 foreach(var cf in cfis)
                 {
-                    if (cf.codename != nowCodeName)
+                    if (nowCodeName != null && cf.codename != nowCodeName)
                     {
                         cf.codename = nowCodeName;
                     }

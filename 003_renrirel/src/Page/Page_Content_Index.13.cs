@@ -384,7 +384,7 @@ namespace renrirel.Page
                 _MODEL_CODE_INFO.SELECT_CHART_TYPE = tag;
 
             _MODEL_CODE_INFO.SELECT_CHART_TICK = nSelectedTickValue.ToString();
-            chartControl차트.SELECT_CHART_TYPE = tag;
+            chartControl차트.SELECT_CHART_TYPE = _MODEL_CODE_INFO.SELECT_CHART_TYPE;
             chartControl차트.SELECT_CHART_TICK = nSelectedTickValue.ToString();
 
             // The model and the chart control have to hold the same type and tick before the
@@ -434,8 +434,8 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    if (e.Appearance.ForeColor != Color.FromArgb(0x364F6B))
-                        e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    if (e.Appearance.ForeColor != Color.FromArgb(0xFF, Color.FromArgb(0x364F6B)))
+                        e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
 
                     e.Column.AppearanceCell.BorderColor = Color.Transparent;
                 }
@@ -453,7 +453,7 @@ namespace renrirel.Page
                 }
                 else
                 {
-                    e.Appearance.ForeColor = Color.FromArgb(0x364F6B);
+                    e.Appearance.ForeColor = Color.FromArgb(0xFF, Color.FromArgb(0x364F6B));
                 }
             }
         }

@@ -229,11 +229,13 @@ namespace renrirel.Page
                         try
                         {
                             int intervalValue = _checkInterval * -1;
+                            ChartHitInfo probe = null;
                             while (intervalValue <= _checkInterval)
                             {
-                                hitCustomLegendItem = chartControl차트.CalcHitInfo(e.Location.X + intervalValue, e.Location.Y);
-                                if (hitCustomLegendItem.InSeries)
+                                probe = chartControl차트.CalcHitInfo(e.Location.X + intervalValue, e.Location.Y);
+                                if (probe.InSeries)
                                 {
+                                    hitCustomLegendItem = probe;
                                     break;
                                 }
                                 intervalValue++;
@@ -247,10 +249,11 @@ namespace renrirel.Page
                                 intervalValue = _checkInterval * -1;
                                 while (intervalValue <= _checkInterval)
                                 {
-                                    hitCustomLegendItem = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + intervalValue);
+                                    probe = chartControl차트.CalcHitInfo(e.Location.X, e.Location.Y + intervalValue);
 
-                                    if (hitCustomLegendItem.InSeries)
+                                    if (probe.InSeries)
                                     {
+                                        hitCustomLegendItem = probe;
                                         break;
                                     }
                                     intervalValue++;
@@ -562,10 +565,11 @@ namespace renrirel.Page
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Convert.ToInt16 throws for values outside −32768..32767 or for non-numeric text,
+                // int.TryParse rejects non-numeric text or values outside the int range,
                 // so AdjustCandleCount only runs on valid input.
-                int val = Convert.ToInt16(textEdit_CandleCount.EditValue);
-                int valTotal = Convert.ToInt16(textEdit_CandleTotCount.EditValue);
+                int val, valTotal;
+                if (!int.TryParse(Convert.ToString(textEdit_CandleCount.EditValue), out val)) return;
+                if (!int.TryParse(Convert.ToString(textEdit_CandleTotCount.EditValue), out valTotal)) return;
                 AdjustCandleCount(val, valTotal);
                 textEdit_CandleCount.SelectAll();
             }
