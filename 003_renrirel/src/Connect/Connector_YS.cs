@@ -1365,7 +1365,7 @@ namespace renrirel.Connect
                         // Index 1 of YOA_GetAccountInfo is read as the account name, 3 as the
                         // account type string and 4 as the owner id. Index 3 is also what the
                         // order requests send as gds_acnt_tp.
-                        string przwdssName = this.iYuantaAPI.YOA_GetAccountInfo(1, accountNumber);
+                        string accountName = this.iYuantaAPI.YOA_GetAccountInfo(1, accountNumber);
                         string accountType = this.iYuantaAPI.YOA_GetAccountInfo(3, accountNumber);
                         string accountBonaID = this.iYuantaAPI.YOA_GetAccountInfo(4, accountNumber);
                         // This takes the first two of the last four digits. For example, for an
@@ -1383,7 +1383,7 @@ namespace renrirel.Connect
                             {
                                 계좌본아이디 = accountBonaID,
                                 계좌번호 = accountNumber,
-                                계좌명 = przwdssName,
+                                계좌명 = accountName,
                                 계좌식별아이디 = accountType,
                             };
                             ACCOUNT_LIST.Add(ai);

@@ -1691,14 +1691,14 @@ namespace renrirel.Module
                 if (i >= time - 1)
                 {
                     double volume = 0;
-                    double mfolume = 0;
+                    double mfVolumeSum = 0;
                     for (int j = i; j >= (i - (time - 1)); j--)
                     {
-                        mfolume += mfVolume[j];
+                        mfVolumeSum += mfVolume[j];
                         volume += CPS[j].indicator_vol;
                     }
                     // Values are truncated toward zero to two decimals, so 0.237 becomes 0.23.
-                    cmfValues.Add(Math.Truncate(mfolume / volume * 100) / 100.0);
+                    cmfValues.Add(Math.Truncate(mfVolumeSum / volume * 100) / 100.0);
                 }
                 else
                 {

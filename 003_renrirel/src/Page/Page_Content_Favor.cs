@@ -91,14 +91,14 @@ namespace renrirel.Page
 
             // Both lists are snapshotted with ToArray so edits made elsewhere during the loop
             // cannot break the enumeration.
-            var tfvot = _Main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Noti._MODEL_NOTIFY._TOTAL_NOTI_INFOs.ToArray();
+            var totalNotis = _Main._Page3_GetStock._Page3_GetStock_LFold._Page_Content_Noti._MODEL_NOTIFY._TOTAL_NOTI_INFOs.ToArray();
             var famodel = _MODEL_FAVOR.FAVOR_CODES.ToArray();
 
             foreach (var fc in famodel)
             {
                 try
                 {
-                    var nis = tfvot.Where(ni => ni.code.Equals(fc.code)).ToArray();
+                    var nis = totalNotis.Where(ni => ni.code.Equals(fc.code)).ToArray();
                     int watchCnt = nis.Length;
                     int reachCnt = nis.Where(x => x.bReach).ToArray().Length;
                     
