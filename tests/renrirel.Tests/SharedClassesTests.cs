@@ -102,7 +102,7 @@ namespace renrirel.Tests
             var ini = new IniFile(path);
             Assert.True(ini["SET"]["ISMDI"].ToBool(true));
             ini["SET"]["ISMDI"] = false;
-            ini["SET"]["INICODE"] = (IniValue)"005930";
+            ini["SET"]["INICODE"] = "005930";
             ini["FILTER"]["VALUE_DEBIT"] = 200;
             ini["FILTER"]["VALUE_RATIO_FROM"] = -5.5;
             ini["FILTER"]["시간From"] = "2024-01-02 09:00:00";

@@ -334,7 +334,7 @@ namespace renrirel.Tests
                 }
                 var held = model.잔고리스트.Single(x => x.code == Hynix);
                 Assert.Equal((long)(held.avgPrice * 2), held.useMoney); // the cost of the two left
-                Assert.Contains(model.체결리스트, x => x.code == Hynix && x.bidask == 2 && x.cheCount == 3);
+                Assert.Contains(model.체결리스트, x => x.code == Hynix && x.bidask == (int)renrirel.GarneriaAPI.ORDER_BIDASK.매수 && x.cheCount == 3);
             });
         }
 

@@ -231,7 +231,7 @@ namespace renrirel.Page
         /// </summary>
         public void 실시간분할매수진행틱반영(string code, int bidask, double price, long count)
         {
-            if (bidask != 2) return;
+            if (bidask != (int)GarneriaAPI.ORDER_BIDASK.매수) return;
             var w = _MODEL_SPLITASK.대기분할리스트.FirstOrDefault(x => x.code == code);
             if (w == null) return;
             var psb = w.psbDetails.Where(x => !x.bReach_Che).OrderBy(x => x.splitOrder).FirstOrDefault();
