@@ -84,7 +84,6 @@ namespace Structs.PriceDataFactory
                 else
                 {
                     var newCandle = pData.DeepCopy();
-                    newCandle.datetime = pData.datetime;
                     newCandle.datetime = appendTime;
                     newCandle.stand = pData.stand;
 
