@@ -194,6 +194,15 @@ namespace renrirel.Tests
 
                 (filter.useTOTAL1, filter.useTOTAL2) = (false, true);
                 Assert.DoesNotContain(passed, x => x.code == "247540");
+
+                // Stored with 2회 이상 picked, the window and its tick come back in the next panel.
+                (filter.useNOTEXCEPT, filter.useEXCEPT2, filter.useFILTERTIME) = (false, true, true);
+                receive._PageSub_Filter.SAVE_FILETER_INFO();
+                using (var again = new renrirel.Page.PageSub_Filter(main))
+                {
+                    Assert.True(again._MODEL_FILTER.useEXCEPT2 && again._MODEL_FILTER.useFILTERTIME);
+                    Assert.Equal(filter.시간From.ToString("HH:mm:ss"), again._MODEL_FILTER.시간From.ToString("HH:mm:ss"));
+                }
             });
         }
 

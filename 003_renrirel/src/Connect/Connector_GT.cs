@@ -26,13 +26,14 @@ namespace renrirel.Connect
         {
             string encPW = Uri.EscapeDataString(inputPW);
             string encID = Uri.EscapeDataString(inputID);
-            string req = serverURI + 
-                string.Format("?reqName={0}", "quatebexLogin") +
+            // The pairs go in the form body, not the URL, so the password is kept out of logs.
+            string req =
+                string.Format("reqName={0}", "quatebexLogin") +
                 string.Format("&nick={0}", encID) +
                 string.Format("&pw={0}", encPW) +
                 string.Format("&isMobile={0}", false);
 
-            string ret = await Utils.HttpPost(req);
+            string ret = await Utils.HttpPost(serverURI, null, req, 30, "application/x-www-form-urlencoded");
             if (string.IsNullOrEmpty(ret)) { Utils.MessageBoxShow("로그인에 실패했습니다."); return false; }
             var jret = JObject.Parse(ret);
             if (jret.ContainsKey("msg"))

@@ -206,11 +206,11 @@ namespace CommonControlLibrary
             return Send(new HttpRequestMessage(HttpMethod.Get, url), headers, timeoutSec);
         }
 
-        /// <summary>POST of a JSON body (none if null); headers are added as given. Null on any failure.</summary>
-        public static Task<string> HttpPost(string url, List<(string, string)> headers = null, string body = null, int timeoutSec = 30)
+        /// <summary>POST of a body (none if null), JSON unless mediaType says otherwise; headers are added as given. Null on any failure.</summary>
+        public static Task<string> HttpPost(string url, List<(string, string)> headers = null, string body = null, int timeoutSec = 30, string mediaType = "application/json")
         {
             var req = new HttpRequestMessage(HttpMethod.Post, url);
-            if (body != null) req.Content = new StringContent(body, Encoding.UTF8, "application/json");
+            if (body != null) req.Content = new StringContent(body, Encoding.UTF8, mediaType);
             return Send(req, headers, timeoutSec);
         }
 

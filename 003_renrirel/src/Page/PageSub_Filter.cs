@@ -15,6 +15,8 @@ namespace renrirel.Page
         private Label label18;
         private CheckEdit checkEdit발굴시간;
         private Main _Main { get; set; }
+        // True while LOAD_FILETER_INFO runs, so the toggles it sets save no half-loaded model.
+        private bool isLoading = false;
 
         public MODEL_FILTER _MODEL_FILTER { get; set; }
 
@@ -110,6 +112,7 @@ namespace renrirel.Page
 
         public void LOAD_FILETER_INFO()
         {
+            isLoading = true;
             this._MODEL_FILTER.usePRICE = this._Main.INI_SETTING["FILTER"]["FILTER_PRICE"].ToBool(true);
             this._MODEL_FILTER.useRATIO = this._Main.INI_SETTING["FILTER"]["FILTER_RATIO"].ToBool(true);
             this._MODEL_FILTER.useKOSPI200 = this._Main.INI_SETTING["FILTER"]["FILTER_KOSPI200"].ToBool(true);
@@ -133,8 +136,8 @@ namespace renrirel.Page
             this._MODEL_FILTER.valROA = this._Main.INI_SETTING["FILTER"]["VALUE_ROA"].ToInt(1);
             this._MODEL_FILTER.valDEBT = this._Main.INI_SETTING["FILTER"]["VALUE_DEBIT"].ToInt(200);
             // Setting Checked on the four repeat-removal toggles raises their CheckedChanged
-            // handlers. Each handler ends by saving the whole model, so the file is written while
-            // fields further down this method still hold their pre-load values.
+            // handlers. Each handler ends by saving the whole model, which isLoading holds back
+            // until the fields further down this method are loaded too.
             this._MODEL_FILTER.useNOTEXCEPT = this._Main.INI_SETTING["FILTER"]["FILTER_NOTEXCEPT"].ToBool(true);
             if (this._MODEL_FILTER.useNOTEXCEPT)
                 this.checkEdit1.Checked = true;
@@ -164,10 +167,12 @@ namespace renrirel.Page
                 this._MODEL_FILTER.시간To = DateTime.Parse("2021-12-01 15:30:00");
             else
                 this._MODEL_FILTER.시간To = DateTime.Parse(시간to);
+            isLoading = false;
         }
 
         private void simpleButton적용_Click(object sender, EventArgs e)
         {
+            if (isLoading) return;
             SAVE_FILETER_INFO();
         }
 
