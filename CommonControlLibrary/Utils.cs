@@ -73,6 +73,21 @@ namespace CommonControlLibrary
             return false;
         }
 
+        /// <summary>True when path lies inside baseDir; false for a path that cannot be resolved.</summary>
+        public static bool IsUnderDirectory(string baseDir, string path)
+        {
+            try
+            {
+                string root = Path.GetFullPath(baseDir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                string full = Path.GetFullPath(path);
+                return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public static List<string> GetFilePath(string directory)
         {
             List<string> dirList = GetDirList(directory);

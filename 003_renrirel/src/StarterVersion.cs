@@ -83,8 +83,7 @@ namespace renrirel
             var srcZipPath = $"{_MODEL.SRC_ROOT}/{_MODEL.ZIPNAME}";
             var srcZipFullPath = srcZipPath + ".zip";
             // Names from the server are used only inside the program's folder.
-            var root = Path.GetFullPath(_MODEL.SRC_ROOT).TrimEnd('/', '\\') + Path.DirectorySeparatorChar;
-            if (!Path.GetFullPath(srcZipFullPath).StartsWith(root, StringComparison.OrdinalIgnoreCase)) return false;
+            if (!Utils.IsUnderDirectory(_MODEL.SRC_ROOT, srcZipFullPath)) return false;
 
             try
             {
@@ -94,7 +93,7 @@ namespace renrirel
                     var dstNameList = new List<string>(_MODEL.FTP_VERSION_INFO.Select(fi => fi.ftpPath.Replace(_MODEL.FTP_ROOT, _MODEL.SRC_ROOT)));
                     foreach (var dir in dstNameList)
                     {
-                        if (File.Exists(dir) && Path.GetFullPath(dir).StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                        if (File.Exists(dir) && Utils.IsUnderDirectory(_MODEL.SRC_ROOT, dir))
                         {
                             File.Delete(dir);
                         }
